@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.DMS.Common
+{
+    /// <summary>
+    /// Empty reply; status is on the base response.
+    /// </summary>
+    [DataContract()]
+    public class DeleteKeywordResponse : ServiceResponse
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.DMS.Common
+{
+    /// <summary>
+    /// No parameters beyond the base request.
+    /// </summary>
+    [DataContract()]
+    public class GetScanDirectoriesRequest : ServiceRequest
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.DMS;
+using WELROFEN.Globals.Search;
+using System.Collections.Generic;
+
+namespace WELROFEN.SharedObjects.DMS.FileTransfer
+{
+    [DataContract]
+    public class GetScanDatesByUserResponse : ServiceResponse
+    {
+        [DataMember]
+        public List<ScanDateAndId> Dates { get; set; }
+
+        /// <summary>
+        /// Nullable and independent of Dates, so it can arrive as nil while Dates holds entries.
+        /// </summary>
+        [DataMember]
+        public DateTime? LastDate { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.DMS;
+using WELROFEN.Globals.Search;
+
+namespace WELROFEN.SharedObjects.DMS.FileTransfer
+{
+    [DataContract]
+    public class ImportScannedDocumentResponse : ServiceResponse
+    {
+        /// <summary>
+        /// An unset Document reference is serialized as nil and deserializes as null.
+        /// </summary>
+        [DataMember]
+        public Document Document { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.Global.LogInOff
+{
+    [DataContract]
+    public class DeleteUserResponse : ServiceResponse
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.MasterData.ContactPersons
+{
+
+	/// <summary>
+	/// Response to deleting mailing activities of one contact person; OK carries the outcome.
+	/// </summary>
+	[DataContract]
+	public class DeleteMailingActivitiesByConstactPersonResponse : WELROFEN.Globals.Web.ServiceResponse
+	{
+
+		[DataMember]
+		public bool OK { get; set; }
+	}
+
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Utils.Globalization;
+using WELROFEN.Globals.Web;
+
+
+//###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS
+// document all used namespaces here
+//###[PROTECTED REGION END]NAMESPACE_ASSIGNEMENTS
+
+namespace WELROFEN.SharedObjects.MasterData.Items
+{		
+	/// <summary>
+	/// <para>
+	/// No Information for AddOrUpdateChemicalElementsResponse!
+	/// </para>
+	/// 	
+	/// </summary>		
+	[DataContract]
+	public class AddOrUpdateChemicalElementsResponse:ServiceResponse
+	{		
+	}
+}

@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.Utils.Globalization;
+
+
+//###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS
+// document all used namespaces here
+//###[PROTECTED REGION END]NAMESPACE_ASSIGNEMENTS
+
+namespace WELROFEN.SharedObjects.MasterData.Items
+{		
+	/// <summary>
+	/// <para>
+	/// Response for deleting Production Cost Center Criteria Profilings.
+	/// </para>
+	/// 	
+	/// </summary>		
+	[DataContract]
+	public class DeleteProductionCostCenterCriteriaProfilingsResponse:ServiceResponse
+	{	        	
+	}
+}

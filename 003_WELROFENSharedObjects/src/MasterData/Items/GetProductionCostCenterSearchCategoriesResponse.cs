@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.Serialization;
+using System.Collections.Generic;   
+
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.Utils.Globalization;
+
+
+//###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS
+// document all used namespaces here
+//###[PROTECTED REGION END]NAMESPACE_ASSIGNEMENTS
+
+namespace WELROFEN.SharedObjects.MasterData.Items
+{		
+	/// <summary>
+	/// <para>
+	/// Response for getting production cost center search category assignments.
+	/// </para>
+	/// 	
+	/// </summary>		
+	[DataContract]
+	public class GetProductionCostCenterSearchCategoriesResponse:ServiceResponse
+	{	        
+        /// <summary>
+        /// <para>
+        /// Gets or sets AvailableValues.
+        /// </para>
+        /// <para>
+        /// No information for the remark!
+        /// </para>		
+        /// </summary>						
+        [DataMember]
+        public List<System.String> AvailableValues 
+        {
+            // Left null when not filled; this type does not keep it disjoint from AssignedValues.
+            get;
+            set;
+        }
+        /// <summary>
+        /// <para>
+        /// Gets or sets AssignedValues.
+        /// </para>
+        /// <para>
+        /// No information for the remark!
+        /// </para>		
+        /// </summary>						
+        [DataMember]
+        public List<System.String> AssignedValues 
+        {
+            // Plain strings with duplicates allowed; null when not filled.
+            get;
+            set;
+        }
+	}
+}

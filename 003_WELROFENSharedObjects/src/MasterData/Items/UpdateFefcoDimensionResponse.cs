@@ -1,0 +1,23 @@
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.Utils.Globalization;
+
+
+//###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS
+// document all used namespaces here
+//###[PROTECTED REGION END]NAMESPACE_ASSIGNEMENTS
+
+namespace WELROFEN.SharedObjects.MasterData.Items
+{		
+	/// <summary>
+	/// <para>
+	/// Response for updating a given item's FEFCO Dimensions.
+	/// </para>
+	/// 	
+	/// </summary>		
+	[DataContract]
+	public class UpdateFefcoDimensionResponse:ServiceResponse
+	{	        
+	}
+}

@@ -1,0 +1,13 @@
+namespace WELROFEN.SharedObjects.MasterData.Prices
+{
+    using System.Runtime.Serialization;
+    using WELROFEN.Globals.Web;
+
+    /// <summary>
+    /// No payload beyond the ServiceResponse base.
+    /// </summary>
+    [DataContract]
+    public class AddOrUpdateSPListPricesResponse : ServiceResponse
+    {
+    }
+}

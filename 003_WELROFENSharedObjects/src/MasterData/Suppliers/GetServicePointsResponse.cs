@@ -1,0 +1,19 @@
+namespace WELROFEN.SharedObjects.MasterData.Suppliers
+{
+    using System.Runtime.Serialization;
+
+    using WELROFEN.Globals.Web;
+
+    /// <summary>
+    /// Service points returned as a compressed DataSet.
+    /// </summary>
+    [DataContract]
+    public class GetServicePointsResponse : ServiceResponse
+    {
+        /// <summary>
+        /// Decompress with the same scheme used by the service.
+        /// </summary>
+        [DataMember]
+        public byte[] CompressedDataSet { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.MasterData.Vehicles
+{
+
+	/// <summary>
+	/// Carries no data beyond the inherited ServiceResponse members.
+	/// </summary>
+	[DataContract]
+	public class AddOrUpdateVehiclesResponse : WELROFEN.Globals.Web.ServiceResponse
+	{
+
+	}
+
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Auditing
+{
+    /// <summary>
+    /// Null if the service never fills the data.
+    /// </summary>
+    public class GetAuditingInfoResponse : ServiceResponse
+    {
+        #region Properties
+
+        [DataMember]
+        public Byte[] CompressedDataSet { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Inventory
+{
+    /// <summary>
+    /// Lists the serials of one count list position.
+    /// </summary>
+    [DataContract]
+    public class GetCountListSerialsRequest : ServiceRequest
+    {
+        /// <summary>
+        /// The Inx of the position.
+        /// </summary>
+        [DataMember]
+        public long? CountListPositionInx { get; set; }
+    }
+}

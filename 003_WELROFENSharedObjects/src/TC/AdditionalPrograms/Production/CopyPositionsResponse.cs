@@ -1,0 +1,13 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
+{
+    /// <summary>
+    /// Response to copying positions; it has no fields of its own.
+    /// </summary>
+    [DataContract]
+    public class CopyPositionsResponse : ServiceResponse
+    {
+    }
+}

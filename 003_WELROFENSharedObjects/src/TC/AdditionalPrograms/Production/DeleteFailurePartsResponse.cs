@@ -1,0 +1,13 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
+{
+    /// <summary>
+    /// Response to deleting missing parts; it has no fields of its own.
+    /// </summary>
+    [DataContract]
+    public class DeleteFailurePartsResponse : ServiceResponse
+    {
+    }
+}

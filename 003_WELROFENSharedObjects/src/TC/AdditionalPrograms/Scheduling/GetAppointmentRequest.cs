@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.Enumerations.Scheduling;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling
+{
+  [DataContract]
+  public class GetAppointmentRequest : ServiceRequest
+  {
+    /// <summary>
+    /// Index of the single appointment to load.
+    /// </summary>
+    [DataMember]
+    public long Index { get; set; }
+  }
+}

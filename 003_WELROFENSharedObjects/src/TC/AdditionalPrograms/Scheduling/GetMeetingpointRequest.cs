@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling
+{
+  [DataContract]
+  public class GetMeetingpointRequest : ServiceRequest
+  {
+    /// <summary>
+    /// Index of the single meeting point to load.
+    /// </summary>
+    [DataMember]
+    public long Index { get; set; }
+  }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+using WELROFEN.Globals.Enumerations;
+using WELROFEN.SharedObjects.Scheduling;
+
+namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling
+{
+  [DataContract]
+  public class UpdateAppointmentOrderResponse : ServiceResponse
+  {
+    /// <summary>
+    /// Reports whether the order update was applied.
+    /// </summary>
+    [DataMember]
+    public bool IsSuccessful { get; set; }
+  }
+}

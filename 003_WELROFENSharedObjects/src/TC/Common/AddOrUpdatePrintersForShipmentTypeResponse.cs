@@ -1,0 +1,9 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Common
+{
+  // AddOrUpdatePrintersForShipmentTypeResponse
+  public class AddOrUpdatePrintersForShipmentTypeResponse: ServiceResponse
+  {
+  }
+}

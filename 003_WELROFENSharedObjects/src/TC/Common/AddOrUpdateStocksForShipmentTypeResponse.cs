@@ -1,0 +1,9 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Common
+{
+  // AddOrUpdateStocksForShipmentTypeResponse
+  public class AddOrUpdateStocksForShipmentTypeResponse: ServiceResponse
+  {
+  }
+}

@@ -1,0 +1,10 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Common
+{
+  // DeletePrintersForShipmentTypeResponse
+  public class DeletePrintersForShipmentTypeResponse : ServiceResponse
+  {
+
+  }
+}

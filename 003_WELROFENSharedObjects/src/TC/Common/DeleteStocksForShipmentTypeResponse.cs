@@ -1,0 +1,9 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Common
+{
+  // DeleteStocksForShipmentTypeResponse
+  public class DeleteStocksForShipmentTypeResponse : ServiceResponse
+  {
+  }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Common
+{
+  // GetAdditionalTextsRequest
+  [DataContract]
+  public class GetAdditionalTextsRequest : ServiceRequest
+  {
+  }
+}

@@ -1,0 +1,10 @@
+namespace WELROFEN.SharedObjects.TC.ControlPanel.OrgUnit
+{
+    /// <summary>
+    /// Has no members and only an empty constructor.
+    /// </summary>
+    public class OrgUnitSettings
+    {
+        public OrgUnitSettings() { }
+    }
+}

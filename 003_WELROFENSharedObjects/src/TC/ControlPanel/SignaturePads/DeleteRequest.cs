@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.ControlPanel.SignaturePads
+{
+	/// <summary>
+	/// Deletes the signature pads listed in Indexes.
+	/// </summary>
+	[DataContract]
+	public class DeleteRequest : ServiceRequest
+	{
+		#region Public Properties
+
+		[DataMember]
+		public List<long> Indexes { get; set; }
+
+		#endregion Public Properties
+
+	}
+}

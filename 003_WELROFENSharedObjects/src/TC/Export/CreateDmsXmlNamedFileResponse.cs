@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.Export
+{
+	/// <summary>
+	/// Has no members of its own; the outcome travels in the inherited ServiceResponse fields.
+	/// </summary>
+	[DataContract]
+	public class CreateDmsXmlNamedFileResponse : ServiceResponse
+	{
+		#region Public Properties
+		#endregion Public Properties
+	}	
+}

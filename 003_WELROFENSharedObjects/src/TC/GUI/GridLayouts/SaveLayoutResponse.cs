@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.GUI.GridLayouts
+{
+	/// <summary>
+	/// Has no members of its own; the outcome travels in the inherited ServiceResponse fields.
+	/// </summary>
+	[DataContract]
+	public class SaveLayoutResponse : ServiceResponse
+	{
+		#region Public Properties
+
+		#endregion Public Properties
+	}	
+}

@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.Import
+{
+	/// <summary>
+	/// Sends edited Callero home delivery order data back, packed as a compressed data set, for
+	/// the run that TanIndex picks.
+	/// </summary>
+	public class UpdateCalleroHomeDeliveryOrdersRequest : Globals.Web.ServiceRequest
+	{
+		#region Public Properties
+
+		[DataMember]
+		public byte[] CompressedDataSet { get; set; }
+
+		[DataMember]
+		public long? TanIndex { get; set; }
+
+		#endregion Public Properties
+	}
+}

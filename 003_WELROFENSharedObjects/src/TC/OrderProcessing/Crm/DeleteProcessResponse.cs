@@ -1,0 +1,16 @@
+using WELROFEN.Globals.DTO;
+using System.Runtime.Serialization;
+using WELROFEN.Globals.WorkFlow;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Crm
+{
+    /// <summary>
+    /// IsDeleted reports whether the process was removed.
+    /// </summary>
+    [DataContract]
+    public class DeleteProcessResponse : AutomatedTaskServiceResponse
+    {
+        [DataMember]
+        public bool IsDeleted { get; set; }
+    }
+}

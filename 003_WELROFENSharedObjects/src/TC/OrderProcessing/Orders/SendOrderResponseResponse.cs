@@ -1,0 +1,33 @@
+using WELROFEN.Globals;
+using WELROFEN.Globals.AdditionalPrograms.Edifact;
+using WELROFEN.Globals.AdditionalPrograms.Iso20022;
+using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.SystemProcessing.Administration;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using WELROFEN.SharedObjects.TC.OrderProcessing.Metadata;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders
+{
+    [DataContract]
+    public class SendOrderResponseResponse : ServiceResponse
+    {
+        [DataMember]
+        public ExportDocumentPreview Preview { get; set; }
+
+        [DataMember]
+        public bool IsExported { get; set; }
+        /// <summary>
+        /// Gives the outcome message, most likely the reason when IsExported is false.
+        /// </summary>
+        [DataMember]
+        public Message Message { get; set; }
+        [DataMember]
+        public EdifactAccountFormat? AccountFormat { get; set; }
+        /// <summary>
+        /// Holds the name of the export method used, as free text.
+        /// </summary>
+        [DataMember]
+        public string TransferMethod { get; set; } // ExportMethod.Http f.ex. 
+    }
+}

@@ -1,0 +1,9 @@
+using WELROFEN.Globals;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders
+{
+    public class UpdateDeliveryNoteParameterResponse : ServiceResponse
+    {
+    }
+}

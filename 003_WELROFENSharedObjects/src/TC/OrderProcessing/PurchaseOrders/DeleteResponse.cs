@@ -1,0 +1,10 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+ 
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.PurchaseOrders
+{
+    [DataContract]
+    public class DeleteResponse : ServiceResponse
+    {
+    }
+}

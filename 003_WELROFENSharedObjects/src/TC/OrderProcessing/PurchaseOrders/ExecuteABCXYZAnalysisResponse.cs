@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.PurchaseOrders
+{
+    [DataContract]
+    public class ExecuteABCXYZAnalysisResponse : ServiceResponse
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.PurchaseOrders
+{
+    [DataContract]
+    public class ExportPurchaseOrderResponse : ServiceResponse
+    {
+        [DataMember]
+        public ExportPurchaseOrderResultItem PurchaseOrder { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.PurchaseOrders
+{
+    public class GetOCUrgenciesRequest : ServiceRequest
+    {
+    }
+}

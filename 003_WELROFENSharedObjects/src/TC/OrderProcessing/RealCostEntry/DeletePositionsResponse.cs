@@ -1,0 +1,11 @@
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.RealCostEntry
+{
+    /// <summary>
+    /// Carries only the base service result.
+    /// </summary>
+    public class DeletePositionsResponse : ServiceResponse
+    {
+    }
+}

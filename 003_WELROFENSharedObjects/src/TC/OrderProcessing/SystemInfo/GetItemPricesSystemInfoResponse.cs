@@ -1,0 +1,20 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.SystemInfo
+{
+    /// <summary>
+    /// Result rows in compressed form.
+    /// </summary>
+    [DataContract]
+    public class GetItemPricesSystemInfoResponse : ServiceResponse
+    {
+        #region auto-properties
+
+        [DataMember]
+        public byte[] CompressedDataSet { get; set; }
+
+        #endregion
+    } // end class GetItemPricesSystemInfoResponse
+} // end namespace WELROFEN.SharedObjects.TC.OrderProcessing.SystemInfo

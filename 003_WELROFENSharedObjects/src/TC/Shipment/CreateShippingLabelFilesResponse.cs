@@ -1,0 +1,10 @@
+using WELROFEN.Globals.Web;
+using System.Runtime.Serialization;
+
+namespace WELROFEN.SharedObjects.TC.Shipment
+{
+    [DataContract]
+    public class CreateShippingLabelFilesResponse : ServiceResponse
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+using WELROFEN.Globals.Web;
+
+namespace WELROFEN.SharedObjects.TC.StockManagement.StockLocations
+{
+    [DataContract]
+    public class InsertStorageFeeIntoOrderResponse : ServiceResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using WELROFEN.LCFunctions;
+
+namespace CyleDor.Common
+{
+    /// <summary>
+    /// Factory that builds a polling interface for the given application base path.
+    /// </summary>
+    public delegate PollingInterface CreatePollingInterfaceMethod(string appBase);
+}

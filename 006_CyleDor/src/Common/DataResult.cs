@@ -1,0 +1,11 @@
+namespace CyleDor.Common
+{
+    public class DataResult<T> : ServiceResponse
+    {
+        #region Public
+
+        public T Data { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace CyleDor.Common
+{
+    [DataContract]
+    public class ServiceRequest
+	{
+		[DataMember(Order = 0)]
+		public string Connection { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+namespace CyleDor.DORTADOR.API
+{
+	/// <summary>
+	/// NoInfo is the default for an unset value. ContactRequired is neither yes nor no.
+	/// </summary>
+	public enum TPMSState
+	{
+		NoInfo,
+		Yes,
+		No,
+		ContactRequired
+	}
+}

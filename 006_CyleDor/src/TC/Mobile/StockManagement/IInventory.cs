@@ -1,0 +1,49 @@
+using System;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using CyleDor;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Inventory;
+using CyleDor.LCAppGlobals;
+using System.Web.Http;
+using WELROFEN.SharedObjects.Interfaces;
+using WELROFEN.SharedObjects.Enums;
+using WELROFEN.LCFunctions;
+using WELROFEN.LCFunctions.Enums;
+using WELROFEN.LCFunctions.Exceptions;
+using WELROFEN.DBAccess;
+using WELROFEN.Globals;
+using WELROFEN.Globals.Interfaces;
+using WELROFEN.Globals.Enums;
+using WELROFEN.SharedObjects;
+using WELROFEN.SharedObjects.DelegateEvents;
+using WELROFEN.SmartMethods;
+using WELROFEN.SmartMethods.Interfaces;
+using WELROFEN.SmartMethods.Models;
+using WELROFEN.SmartMethods.Models.NetStandard;
+using WELROFEN.SmartMethods.Enums;
+using GrapeCity.ActiveReports.Export.Pdf;
+using GrapeCity.ActiveReports;
+using WELROFEN.PdfFunctions;
+
+namespace CyleDor.TC.Mobile.StockManagement
+{
+    /// <summary>
+    /// Inventory counting. Adding an item and listing items are two POST routes with JSON
+    /// responses.
+    /// </summary>
+    [ServiceContract]
+    public interface IInventory
+    {
+        /// <summary>
+        /// The route string "AddInventoryItem" is what clients post to. Renaming the method alone
+        /// does not change it.
+        /// </summary>
+        [OperationContract]
+        [WebInvoke( Method = "POST", UriTemplate = "AddInventoryItem", ResponseFormat = WebMessageFormat.Json )]
+        AddInventoryItemResponse AddInventoryItem( AddInventoryItemRequest request );
+
+        [OperationContract]
+        [WebInvoke( Method = "POST", UriTemplate = "GetInventoryItems", ResponseFormat = WebMessageFormat.Json )]
+        GetInventoryItemsResponse GetInventoryItems( GetInventoryItemsRequest request );
+    }
+}
