@@ -3141,7 +3141,7 @@ WHERE
         private string ReplaceParameter(SqlCommand command, string sqlText)
         {
             string ret = sqlText;
-            foreach (SqlParameter param in command.Parameters)
+            foreach (System.Data.SqlClient.SqlParameter param in command.Parameters)
             {
                 string oldParameterName = ":" + param.ParameterName;
                 string newParameterName = "@" + param.ParameterName;
@@ -3218,7 +3218,7 @@ WHERE
             // here. That command has no Output parameters, so the clearing below then runs.
             bool existsOutputParameter = false;
 
-            foreach (SqlParameter parameter in Command.Parameters)
+            foreach (System.Data.SqlClient.SqlParameter parameter in Command.Parameters)
             {
                 if (parameter.Direction == ParameterDirection.Output)
                 {

@@ -67,12 +67,12 @@ namespace CyleDor.Host
 		}
 
 		/// <summary>
-		/// The public classes of CyleDor that implement a service contract.
+		/// The public classes of CyleDor that implement a service contract (client proxies aside).
 		/// </summary>
 		private static IEnumerable<Type> ServiceClasses()
 		{
 			return Assembly.Load("CyleDor").GetExportedTypes()
-				.Where(t => t.IsClass && !t.IsAbstract && t.GetInterfaces().Any(i => i.GetCustomAttribute<ServiceContractAttribute>() != null))
+				.Where(t => t.IsClass && !t.IsAbstract && !typeof(ICommunicationObject).IsAssignableFrom(t) && t.GetInterfaces().Any(i => i.GetCustomAttribute<ServiceContractAttribute>() != null))
 				.Where(t => ConfigurationManager.AppSettings["skip:" + t.FullName] == null)
 				.OrderBy(t => t.FullName);
 		}

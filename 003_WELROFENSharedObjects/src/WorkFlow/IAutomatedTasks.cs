@@ -1,6 +1,7 @@
 using System.ServiceModel;
 using WELROFEN.SharedObjects.WorkFlow.AutomatedTasks;
 using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.TC.Common;
 
 namespace WELROFEN.SharedObjects.WorkFlow
 {

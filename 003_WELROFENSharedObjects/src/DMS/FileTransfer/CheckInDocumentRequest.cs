@@ -2,7 +2,6 @@ using System;
 using WELROFEN.Globals.DMS;
 using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
-using WELROFEN.Globals.Search;
 namespace WELROFEN.SharedObjects.DMS.FileTransfer
 {
     [DataContract]

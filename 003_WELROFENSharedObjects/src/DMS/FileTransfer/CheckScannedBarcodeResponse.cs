@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.DMS;
-using WELROFEN.Globals.Search;
 
 namespace WELROFEN.SharedObjects.DMS.FileTransfer
 {

@@ -1,7 +1,6 @@
 using WELROFEN.Globals.DMS;
 using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
-using WELROFEN.Globals.Search;
 namespace WELROFEN.SharedObjects.DMS.FileTransfer
 {
     [DataContract]

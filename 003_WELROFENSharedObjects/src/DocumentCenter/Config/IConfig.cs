@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.DMS.Common;
 
 namespace WELROFEN.SharedObjects.DocumentCenter.Config
 {

@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.DMS.Documents;
 
 namespace WELROFEN.SharedObjects.DocumentCenter.Documents
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Web.Database;
 
 namespace WELROFEN.SharedObjects.Global.Main
 {

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Web.Database;
 
 namespace WELROFEN.SharedObjects.Global.Main
 {

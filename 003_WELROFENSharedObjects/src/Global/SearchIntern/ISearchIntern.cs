@@ -1,5 +1,7 @@
 using System.ServiceModel;
 using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.DMS.Documents;
+using WELROFEN.SharedObjects.TC.Search.FullTextSearch;
 
 namespace WELROFEN.SharedObjects.Global.SearchIntern
 {

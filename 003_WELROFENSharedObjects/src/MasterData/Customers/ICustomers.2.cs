@@ -3,7 +3,6 @@ namespace WELROFEN.SharedObjects.MasterData.Customers
     using WELROFEN.Globals.Web;
     using System.ServiceModel;
     using System.Xml.Serialization;
-    using WELROFEN.Globals.Classes;
     using WELROFEN.SmartMethods;
 
     #region ICustomers

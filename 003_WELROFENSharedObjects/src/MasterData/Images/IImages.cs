@@ -4,7 +4,6 @@ namespace WELROFEN.SharedObjects.MasterData.Images
     using WELROFEN.Globals.Web;
     using System.ServiceModel;
     using System.Xml.Serialization;
-    using WELROFEN.Globals.Classes;
     using WELROFEN.SmartMethods;
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using WELROFEN.Globals.Utils.Globalization;
 using WELROFEN.Globals.Web;
 
 

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using WELROFEN.Globals.Utils.Globalization;
 using WELROFEN.Globals.Web;
 
 

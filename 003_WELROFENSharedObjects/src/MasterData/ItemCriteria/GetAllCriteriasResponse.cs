@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-using WELROFEN.Globals.Utils.Globalization;
 using WELROFEN.Globals.Web;
 
 

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-using WELROFEN.Globals.Utils.Globalization;
 using WELROFEN.Globals.Web;
 
 

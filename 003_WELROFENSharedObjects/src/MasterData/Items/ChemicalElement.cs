@@ -1,7 +1,5 @@
 using System;
 
-using WELROFEN.Globals.Interface;
-using WELROFEN.Globals.Utils.Globalization;
 
 
 //###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS

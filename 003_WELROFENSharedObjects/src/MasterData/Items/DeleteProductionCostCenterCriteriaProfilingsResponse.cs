@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Utils.Globalization;
 
 
 //###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS

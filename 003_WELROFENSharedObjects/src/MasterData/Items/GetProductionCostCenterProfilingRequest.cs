@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Utils.Globalization;
 
 
 //###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS

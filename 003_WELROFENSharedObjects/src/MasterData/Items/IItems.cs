@@ -5,7 +5,6 @@ namespace WELROFEN.SharedObjects.MasterData.Items
     using WELROFEN.Globals.Web;
     using System.ServiceModel;
     using System.Xml.Serialization;
-    using WELROFEN.Globals.Classes;
 
     #region DeliveryAddressTypes
 

@@ -1195,7 +1195,7 @@ namespace WELROFEN.SharedObjects.MasterData.Items
     }
 
     [DataContract]
-    public class GetPriceListItemsRespone : Response
+    public class GetPriceListItemsRespone : ServiceResponse
     {
         #region public properties
 
@@ -1260,7 +1260,7 @@ namespace WELROFEN.SharedObjects.MasterData.Items
 
     }
     [DataContract]
-    public class GetItemSuppliersRespone : Response
+    public class GetItemSuppliersRespone : ServiceResponse
     {
         #region public properties
 

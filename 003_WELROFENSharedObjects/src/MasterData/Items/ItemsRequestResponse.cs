@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
-using WELROFEN.SharedObjects.Globals;
 
 namespace WELROFEN.SharedObjects.MasterData.Items
 { 

@@ -1,7 +1,5 @@
 using System;
 
-using WELROFEN.Globals.Utils.Globalization;
-using WELROFEN.Globals.Interface;
 
 
 //###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Utils.Globalization;
 
 //###[PROTECTED REGION START]NAMESPACE_ASSIGNEMENTS
 // document all used namespaces here

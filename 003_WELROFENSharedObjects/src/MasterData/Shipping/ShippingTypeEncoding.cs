@@ -1,4 +1,3 @@
-using System;
 using WELROFEN.SmartMethods;
 
 namespace WELROFEN.SharedObjects.MasterData.Shipping

@@ -1,5 +1,4 @@
 using WELROFEN.SmartMethods;
-using System;
 
 namespace WELROFEN.SharedObjects.MasterData.VAT
 {

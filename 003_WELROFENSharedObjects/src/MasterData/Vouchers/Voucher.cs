@@ -1,4 +1,3 @@
-using WELROFEN.Globals.Enumerations.MasterData;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.SharedObjects.Common;
 
 namespace WELROFEN.SharedObjects.TC.Common
 {

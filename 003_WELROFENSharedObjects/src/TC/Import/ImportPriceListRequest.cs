@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using WELROFEN.SharedObjects.TC.PriceListImport;
 using System;
 
 namespace WELROFEN.SharedObjects.TC.Import

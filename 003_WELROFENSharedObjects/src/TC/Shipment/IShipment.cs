@@ -1,12 +1,6 @@
 using System.ServiceModel;
-using WELROFEN.Globals.Entity;
-using WELROFEN.Globals.DataSet;
-using WELROFEN.Globals.Logistics;
-using WELROFEN.Globals.TC;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.TC.StockManagement.LotNumber;
 using WELROFEN.SharedObjects.TC.StockManagement.StockLevel;
-using WELROFEN.Globals.TC.StockManagement.SerialNumber;
 
 namespace WELROFEN.SharedObjects.TC.Shipment
 {

@@ -1,7 +1,5 @@
 using System;
 using System.ServiceModel;
-using WELROFEN.Globals.TC.StockManagement;
-using WELROFEN.Globals.TC.StockManagement.Settings;
 using WELROFEN.Globals.Web;
 namespace WELROFEN.SharedObjects.TCMobile.ControlPanel
 {

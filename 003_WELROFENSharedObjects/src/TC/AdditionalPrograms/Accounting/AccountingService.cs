@@ -202,7 +202,7 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Accounting
         /// The only member of this request without a DataMember attribute; any change to how it is
         /// sent must keep the service's reading of DocumentType in step.
         /// </summary>
-        public SharedObjects.DocumentTypeEnum DocumentType { get; set; }
+        public DocumentTypeEnum DocumentType { get; set; }
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.DTO.Accounting;
-using WELROFEN.Globals.Exceptions;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Accounting

@@ -1,4 +1,3 @@
-using WELROFEN.Globals.Exceptions;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Accounting

@@ -1,6 +1,5 @@
 using System;
 using WELROFEN.Globals;
-using WELROFEN.Globals.ServiceClientGlobals;
 using WELROFEN.Globals.Web;
 using WELROFEN.SmartMethods;
 

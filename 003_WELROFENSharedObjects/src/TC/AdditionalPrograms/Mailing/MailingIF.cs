@@ -1,11 +1,8 @@
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
 using WELROFEN.SmartMethods;
-using WELROFEN.Web.Common;
-using WELROFEN.Globals.TableNames;
 using System.Xml.Serialization;
 using System.ServiceModel;
-using WELROFEN.Globals.ServiceClientGlobals;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Mailing
 {

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.IO.CashDraws;
-using WELROFEN.SmartMethods.WPFControls;
 using WELROFEN.Globals.IO.CashTerminals;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.POS

@@ -1,6 +1,5 @@
 using System;
 using WELROFEN.Globals.IO.CashDraws;
-using WELROFEN.SmartMethods.WPFControls;
 using WELROFEN.Globals.IO.CashTerminals;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;

@@ -1,7 +1,4 @@
 using System.ServiceModel;
-using WELROFEN.Globals.Selections;
-using WELROFEN.SharedObjects.TC.POS;
-using WELROFEN.Web.Globals;
 using WELROFEN.Globals.Web;
 using WELROFEN.SmartMethods;
 

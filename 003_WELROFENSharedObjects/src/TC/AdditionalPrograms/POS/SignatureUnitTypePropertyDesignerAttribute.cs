@@ -1,4 +1,3 @@
-using WELROFEN.Globals.IO.SignatureUnits;
 using WELROFEN.SmartMethods.PropertyDesigner;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.POS

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
 {
     using WELROFEN.SmartMethods;
-    using WELROFEN.SmartMethods.DataSets;
 
     /// <summary>
     /// Holds one escalation row. Each property maps to the column named in its DbField attribute.

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
 {
     using WELROFEN.SmartMethods;
-    using WELROFEN.SmartMethods.DataSets;
 
     using WELROFEN.Globals;
     using WELROFEN.Globals.Web;

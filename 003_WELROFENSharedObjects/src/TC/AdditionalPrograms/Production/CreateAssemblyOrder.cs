@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;

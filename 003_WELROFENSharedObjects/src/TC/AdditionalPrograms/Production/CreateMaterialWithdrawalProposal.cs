@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Language;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
 {

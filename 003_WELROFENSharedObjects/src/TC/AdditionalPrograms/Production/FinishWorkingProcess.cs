@@ -1,11 +1,9 @@
 using System.Runtime.Serialization;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Language;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
 {    

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Data;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;

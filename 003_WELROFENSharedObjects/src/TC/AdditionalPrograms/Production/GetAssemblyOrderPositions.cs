@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Enumerations.Base;
 using WELROFEN.Globals.Enumerations.AdditionalPrograms.Production;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production {

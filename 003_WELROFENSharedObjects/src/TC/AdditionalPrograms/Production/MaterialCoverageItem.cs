@@ -1,7 +1,6 @@
 using System;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals;
-using WELROFEN.Globals.Enumerations.AdditionalPrograms.Precalculation;
 using WELROFEN.Globals.Enumerations.AdditionalPrograms.Production;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
-using WELROFEN.Globals.Attributes.AdditionalPrograms.Production;
 using WELROFEN.Globals.Enumerations;
 using WELROFEN.Globals.Enumerations.AdditionalPrograms.Production;
 using WELROFEN.Globals.WorkFlow;

@@ -4,7 +4,6 @@ using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
 
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.DataSets;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.SharedObjects.Enumerations.Scheduling;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling
 {

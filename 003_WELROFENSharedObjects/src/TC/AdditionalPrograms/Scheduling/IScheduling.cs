@@ -4,8 +4,6 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling
 
     using WELROFEN.Globals;
     using WELROFEN.Globals.Web;
-    using WELROFEN.SmartMethods.AdditionalPrograms.Scheduling.Model;
-    using WELROFEN.SmartMethods.AdditionalPrograms.Scheduling.Web;
 
 #pragma warning disable 612, 618
     [ServiceContract]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.IO.SignatureUnits;
 using WELROFEN.SmartMethods.PropertyDesigner;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.WorkingTimeRecording

@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using WELROFEN.Globals.Web;
+using WELROFEN.SharedObjects.TC.Common;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.AdditionalTexts
 {

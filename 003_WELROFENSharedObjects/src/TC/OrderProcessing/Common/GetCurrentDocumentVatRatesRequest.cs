@@ -1,7 +1,6 @@
 using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
 using WELROFEN.Globals;
-using WELROFEN.Globals.SQL;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.Common
 {

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System;
 using System.Collections.Generic;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
     /// <summary>
     /// Request that checks, and optionally creates, delivery note, invoice or cash sales documents
     /// for one order. The flags below select which documents are made.

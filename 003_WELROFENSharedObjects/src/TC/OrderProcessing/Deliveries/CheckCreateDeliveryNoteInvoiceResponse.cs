@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.WorkFlow;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
     /// <summary>
     /// Terms of payment, credit rating and a compressed stock level DataSet, returned to the caller
     /// for the check.

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
 
   /// <summary>
   /// This type has no DataContract attribute. The DataMember attributes only act when that

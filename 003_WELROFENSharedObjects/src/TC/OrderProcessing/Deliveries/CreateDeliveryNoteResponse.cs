@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Runtime.Serialization;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
     /// <summary>
     /// Object of response for creating delivery note which includes informations about the delivery note like delivery note number, delivery note index 
     /// and informations about state if order was finished and delivery note was delivered.

@@ -1,4 +1,4 @@
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
   /// <summary>
   /// Plain type with no data contract attributes, so every public property is serialized. Null
   /// fields mean the value was not given.

@@ -3,7 +3,7 @@ using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
   /// <summary>
   /// Request for creating purchase orders at an organizational unit
   /// </summary>

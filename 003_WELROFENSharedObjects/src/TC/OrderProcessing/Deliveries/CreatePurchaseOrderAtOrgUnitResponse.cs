@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
     [DataContract]
     public class CreatePurchaseOrderAtOrgUnitResponse : ServiceResponse {
         /// <summary>

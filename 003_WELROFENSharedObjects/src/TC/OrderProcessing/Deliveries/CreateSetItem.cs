@@ -2,7 +2,7 @@ using WELROFEN.Globals.Web;
 using System;
 using System.Collections.Generic;
 
-namespace WELROFEN.SharedObjects.TC.OrderProcessing.Deliveries {
+namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders {
   /// <summary>
   /// The request to create a set item
   /// </summary> 

@@ -1,6 +1,5 @@
 using System;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Tracking;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.DeliveryProposal
 {

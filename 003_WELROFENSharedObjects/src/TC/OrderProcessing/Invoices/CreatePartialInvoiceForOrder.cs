@@ -1,4 +1,3 @@
-using WELROFEN.Globals.Tracking;
 using WELROFEN.Globals.WorkFlow;
 using System;
 

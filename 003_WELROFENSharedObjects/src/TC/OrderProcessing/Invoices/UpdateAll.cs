@@ -1,5 +1,4 @@
 using WELROFEN.Globals.WorkFlow;
-using WELROFEN.Globals.Tracking;
 using System.Data;
 using WELROFEN.Globals.Web;
 

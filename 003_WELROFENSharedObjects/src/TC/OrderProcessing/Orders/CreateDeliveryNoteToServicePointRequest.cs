@@ -5,7 +5,6 @@ using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.WorkFlow;
 using WELROFEN.Globals.AdditionalPrograms.Edifact;
-using WELROFEN.Globals.AdditionalPrograms.Iso20022;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders
 {

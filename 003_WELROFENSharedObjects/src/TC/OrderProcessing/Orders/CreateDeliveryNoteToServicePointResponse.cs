@@ -4,7 +4,6 @@ using WELROFEN.Globals.Web;
 using System.ServiceModel;
 using WELROFEN.Globals.WorkFlow;
 using WELROFEN.Globals.AdditionalPrograms.Edifact;
-using WELROFEN.Globals.AdditionalPrograms.Iso20022;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders
 {

@@ -1,5 +1,4 @@
 using WELROFEN.Globals;
-using WELROFEN.Models.OrderProcessing;
 using System.Runtime.Serialization;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders

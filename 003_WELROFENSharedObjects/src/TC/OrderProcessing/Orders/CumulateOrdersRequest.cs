@@ -1,9 +1,6 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using WELROFEN.Globals.AdditionalPrograms;
 using System.Collections.Generic;
-using WELROFEN.SharedObjects.CustomerProcessing.Customer;
-using WELROFEN.Models.OrderProcessing;
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.AdditionalPrograms.Edifact;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using WELROFEN.Globals.Web;
-using WELROFEN.SmartMethods.Web.Server.AutomatedProcesses;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,11 +1,8 @@
 using WELROFEN.Globals;
 using WELROFEN.Globals.AdditionalPrograms.Edifact;
-using WELROFEN.Globals.AdditionalPrograms.Iso20022;
 using WELROFEN.Globals.Web;
-using WELROFEN.SharedObjects.SystemProcessing.Administration;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using WELROFEN.SharedObjects.TC.OrderProcessing.Metadata;
 
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.Orders
 {

@@ -1,8 +1,5 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using WELROFEN.Globals.AdditionalPrograms;
-using WELROFEN.SharedObjects.CustomerProcessing.Customer;
-using WELROFEN.Models.OrderProcessing;
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.AdditionalPrograms.Edifact;

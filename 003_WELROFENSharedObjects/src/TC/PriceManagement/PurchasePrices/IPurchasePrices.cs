@@ -5,6 +5,7 @@ namespace WELROFEN.SharedObjects.TC.PriceManagement.PurchasePrices
     using System.ServiceModel;
 
     using WELROFEN.Globals.Web;
+    using WELROFEN.SharedObjects.TC.PriceManagement.SalesPrices;
 
     #endregion
 

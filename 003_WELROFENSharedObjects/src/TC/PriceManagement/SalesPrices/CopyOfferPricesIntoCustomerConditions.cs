@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
 
 
 namespace WELROFEN.SharedObjects.TC.PriceManagement.SalesPrices

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Constants;
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
 using WELROFEN.Globals.Web;
 
 

@@ -1,5 +1,4 @@
 using WELROFEN.Globals.Calculation;
-using WELROFEN.Globals.Logging;
 using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
 

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.Constants;
 
-using WELROFEN.SmartMethods.SqlBuilder;
 using System.Runtime.Serialization;
 using WELROFEN.SharedObjects.TC.Common;
 

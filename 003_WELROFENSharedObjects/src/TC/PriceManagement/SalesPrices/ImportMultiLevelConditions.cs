@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.PriceManagement.SalesPrices

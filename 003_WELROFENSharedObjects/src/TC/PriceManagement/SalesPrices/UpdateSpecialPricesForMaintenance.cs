@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
 
 using WELROFEN.Globals.Web;
 

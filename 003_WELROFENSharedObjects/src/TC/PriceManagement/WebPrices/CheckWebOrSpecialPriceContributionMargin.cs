@@ -4,8 +4,6 @@ using System.Runtime.Serialization;
 
 using WELROFEN.Globals.Web;
 using WELROFEN.Globals.Configuration;
-using WELROFEN.Globals.Logging;
-using WELROFEN.SmartMethods.SqlBuilder;
 
 namespace WELROFEN.SharedObjects.TC.PriceManagement.WebPrices
 {

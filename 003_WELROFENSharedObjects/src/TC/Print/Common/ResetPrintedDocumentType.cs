@@ -11,19 +11,19 @@ namespace WELROFEN.SharedObjects.TC.Print.Common
 		/// <summary>
 		/// Offers/ Orders
 		/// </summary>
-		[ResetPrintedDescription("ANGEBOTE", "GEDRUCKT", "NUMMER", "ANGEBOTSNUMMER")]
+		[ResetPrintedDescriptionAttribute("ANGEBOTE", "GEDRUCKT", "NUMMER", "ANGEBOTSNUMMER")]
 		OffersOrder = 0,
 
 		/// <summary>
 		/// Delivery Note
 		/// </summary>
-		[ResetPrintedDescription("LIEFERSCHEINE", "D", "INX", "LSNUMMER")]
+		[ResetPrintedDescriptionAttribute("LIEFERSCHEINE", "D", "INX", "LSNUMMER")]
 		DeliveryNote = 1,
 
 		/// <summary>
 		/// Invoice
 		/// </summary>
-		[ResetPrintedDescription("RECHNUNGEN", "D", "INX", "RENUMMER")]
+		[ResetPrintedDescriptionAttribute("RECHNUNGEN", "D", "INX", "RENUMMER")]
 		Invoice = 2
 	}
 

@@ -1,5 +1,3 @@
-using WELROFEN.Globals.Exceptions;
-using WELROFEN.Globals.Extensions;
 using WELROFEN.Globals.Web;
 using System.Runtime.Serialization;
 

@@ -12,7 +12,7 @@ namespace WELROFEN.SharedObjects.TC.StockManagement.Availability
         /// Lower-case member name, so the wire element name is lower-case too.
         /// </summary>
         [DataMember]
-        public Constants.NegativPostingsTypes postingType { get; set; }
+        public WELROFEN.Globals.Constants.NegativPostingsTypes postingType { get; set; }
 
         /// <summary>
         /// Raw condition text passed to the service.

@@ -14,7 +14,7 @@ namespace WELROFEN.SharedObjects.TC.StockManagement.SerialNumbers
         /// Non-nullable, so an unset value is sent as the enum's zero value.
         /// </summary>
         [DataMember]
-        public Constants.SeriennummernTypen SerialNumberType { get; set; }
+        public WELROFEN.Globals.Constants.SeriennummernTypen SerialNumberType { get; set; }
 
         [DataMember]
         public string ItemNumber { get; set; }

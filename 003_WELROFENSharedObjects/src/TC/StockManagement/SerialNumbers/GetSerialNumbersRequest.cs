@@ -12,7 +12,7 @@ namespace WELROFEN.SharedObjects.TC.StockManagement.SerialNumbers
         /// unset here.
         /// </summary>
         [DataMember]
-        public Constants.SeriennummernTypen? SerialNumberType { get; set; }
+        public WELROFEN.Globals.Constants.SeriennummernTypen? SerialNumberType { get; set; }
 
         /// <summary>
         /// Non-nullable, so an unset value is sent as 0.

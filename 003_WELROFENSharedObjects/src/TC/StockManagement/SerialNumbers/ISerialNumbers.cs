@@ -1,7 +1,4 @@
 using System.ServiceModel;
-using WELROFEN.Globals.Logistics;
-using WELROFEN.Globals.TC;
-using WELROFEN.Globals.TC.StockManagement;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.StockManagement.SerialNumbers

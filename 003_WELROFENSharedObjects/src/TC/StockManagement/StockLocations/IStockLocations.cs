@@ -1,7 +1,5 @@
 using System.ServiceModel;
-using WELROFEN.Globals.TC.StockManagement.StockLocation;
 using WELROFEN.Globals.Web;
-using WELROFEN.Globals.Logistics;
 namespace WELROFEN.SharedObjects.TC.StockManagement.StockLocations
 {
 	/// <summary>

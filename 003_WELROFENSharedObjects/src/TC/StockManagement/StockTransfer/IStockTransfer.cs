@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using WELROFEN.Globals.TC.StockManagement.StockTransfer;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.StockManagement.StockTransfer

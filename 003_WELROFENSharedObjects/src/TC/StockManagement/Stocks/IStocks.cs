@@ -1,6 +1,4 @@
 using System.ServiceModel;
-using WELROFEN.Globals.Logistics;
-using WELROFEN.Globals.TC.StockManagement.Stock;
 using WELROFEN.Globals.Web;
 
 namespace WELROFEN.SharedObjects.TC.StockManagement.Stocks

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using WELROFEN.Globals.Web;
-using WELROFEN.SharedObjects.TC.OrderProcessing.Admin.Intake.Orders;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc
 {

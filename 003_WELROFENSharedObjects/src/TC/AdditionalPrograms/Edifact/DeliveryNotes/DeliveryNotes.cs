@@ -1,6 +1,4 @@
-using WELROFEN.SharedObjects.TC.Invoices;
 using WELROFEN.SmartMethods;
-using WELROFEN.Web.Globals;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using WELROFEN.Globals.Web;

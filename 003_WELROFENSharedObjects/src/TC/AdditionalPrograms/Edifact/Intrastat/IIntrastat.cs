@@ -1,5 +1,3 @@
-using WELROFEN.Core.Globals;
-using WELROFEN.Web.Globals;
 using System.ServiceModel;
 using WELROFEN.Globals.Web;
 

@@ -1,4 +1,3 @@
-using WELROFEN.Web.Globals;
 using System.Xml.Serialization;
 using WELROFEN.Globals.Web;
 using System.ServiceModel;

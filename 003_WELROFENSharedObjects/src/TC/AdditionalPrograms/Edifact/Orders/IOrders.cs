@@ -1,10 +1,6 @@
 using System.Xml.Serialization;
 using WELROFEN.Globals;
-using WELROFEN.Globals.Selections;
-using WELROFEN.Globals.ServiceClientGlobals;
-using WELROFEN.Globals.TableNames;
 using WELROFEN.Globals.Web;
-using WELROFEN.Web.Globals;
 using System.ServiceModel;
 
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.Orders

@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using TC.Mobile.ConnectionModels.Models;
+
+namespace TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders
+{
+    /// <summary>
+    /// Whether it was done.
+    /// </summary>
+    [DataContract]
+    public class AssignLotToWorkStepItemAndDoStockPostingResponse : ServiceResponse
+    {
+        [DataMember]
+        public bool IsDone { get; set; }
+    }
+}

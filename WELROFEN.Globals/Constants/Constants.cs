@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace WELROFEN.Globals.Constants
+{
+    // Enumerations of fixed values shared by services and clients.
+    [DataContract] public enum AccountingConfigurationSectionTypes { }
+    [DataContract] public enum AdditionalTextTypeEnum { }
+    [DataContract] public enum DocumentTypes { }
+    [DataContract] public enum IntrastatDirectionEnum { }
+    [DataContract] public enum IntrastatReportTypeEnum { }
+    [DataContract] public enum NegativPostingsTypes { }
+    [DataContract] public enum PrintTypes { }
+    [DataContract] public enum SeriennummernTypen { }
+    [DataContract] public enum SpecialAccountingTypeEnum { }
+}

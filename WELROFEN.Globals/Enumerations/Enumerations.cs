@@ -1,0 +1,116 @@
+using System.Runtime.Serialization;
+
+namespace WELROFEN.Globals.Enumerations
+{
+    /// <summary>Program (application part) a call comes from or a record was created by.</summary>
+    [DataContract]
+    public enum APType
+    {
+        [EnumMember] CP_GUI,
+        [EnumMember] CallFromSystem,
+        [EnumMember] LCTACCOS,
+        [EnumMember] TRADE_COMPANION_MOBILE_REST_SERVICE,
+        [EnumMember] WebShop
+    }
+
+    /// <summary>Object kinds the internal search looks in.</summary>
+    [DataContract]
+    public enum SearchType
+    {
+        [EnumMember] Item,
+        [EnumMember] ItemText,
+        [EnumMember] ItemProfilingCriterion,
+        [EnumMember] Customer,
+        [EnumMember] Supplier,
+        [EnumMember] ContactPerson,
+        [EnumMember] Employee,
+        [EnumMember] Process,
+        [EnumMember] ProcessTask,
+        [EnumMember] Task,
+        [EnumMember] GarletixDMS,
+        [EnumMember] Device,
+        [EnumMember] DeviceSupplier,
+        [EnumMember] DeviceManufacturer,
+        [EnumMember] Legacy,
+        [EnumMember] CRMObjectOrder,
+        [EnumMember] CRMSortation
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.POS
+{
+    /// <summary>Version of the data collection protocol (DEP) of a cash register.</summary>
+    [DataContract]
+    public enum DEPVersion
+    {
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.Scheduling
+{
+    /// <summary>Kind of an appointment.</summary>
+    [DataContract]
+    public enum AppointmentType
+    {
+    }
+
+    /// <summary>How an appointment repeats.</summary>
+    [DataContract]
+    public enum AppointmentRepetitiveType
+    {
+    }
+
+    /// <summary>How an appointment is shown.</summary>
+    [DataContract]
+    public enum AppointmentDisplayType
+    {
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.MasterData.Items
+{
+    /// <summary>Kind of follow-up item of a document position.</summary>
+    [DataContract]
+    public enum FollowUpItemType
+    {
+    }
+
+    /// <summary>Code of a special price.</summary>
+    [DataContract]
+    public enum SpecialPriceCode
+    {
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.AdditionalPrograms.Production
+{
+    /// <summary>Day of the week of a shift calendar entry.</summary>
+    [DataContract]
+    public enum ShiftCalendarDayOfWeekType
+    {
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.PriceManagement.CostCenter
+{
+    /// <summary>Kind of a cost center.</summary>
+    [DataContract]
+    public enum CostCenterType
+    {
+    }
+}
+
+namespace WELROFEN.Globals.Enumerations.Search.FullTextSearch
+{
+    /// <summary>Kind of a full text search pattern.</summary>
+    [DataContract]
+    public enum PatternType
+    {
+    }
+
+    /// <summary>A field the full text search looks in.</summary>
+    [DataContract]
+    public class SearchField
+    {
+    }
+}

@@ -1,0 +1,64 @@
+// Stand-in for the outside Orders server (see Program.cs): creates the delivery note of an order
+// from the order's positions in the database.
+using System;
+using System.Data;
+using System.ServiceModel;
+using WELROFEN.DBAccess;
+using WELROFEN.SharedObjects.TC.OrderProcessing.Orders;
+
+namespace OutsideServers
+{
+	/// <summary>
+	/// The operation of the Orders server's contract (IOrders) that CyleDor calls, on the proxy's
+	/// own data contracts.
+	/// </summary>
+	[ServiceContract(Name = "IOrders", Namespace = "http://tempuri.org/")]
+	public interface IOrdersStandIn
+	{
+		/// <summary>Delivers an order completely.</summary>
+		[OperationContract(Action = "http://tempuri.org/IOrders/CreateDeliveryNote", ReplyAction = "http://tempuri.org/IOrders/CreateDeliveryNoteResponse")]
+		CreateDeliveryNoteResponse CreateDeliveryNote(CreateDeliveryNoteRequest request);
+	}
+
+	/// <summary>
+	/// Creates one delivery note (lieferscheine) with all positions of the order (angebotspositionen)
+	/// as its positions (lspositionen), numbered after the highest existing one.
+	/// </summary>
+	public class OrdersStandIn : IOrdersStandIn
+	{
+		public CreateDeliveryNoteResponse CreateDeliveryNote(CreateDeliveryNoteRequest request)
+		{
+			_ = request ?? throw new ArgumentNullException(nameof(request));
+			_ = request.OrderNumber ?? throw new FaultException("request.OrderNumber is missing");
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(request.Connection);
+				dbConn.BeginTransaction(IsolationLevel.ReadCommitted);
+				dbConn.CreateCommand();
+				long inx = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM lieferscheine"));
+				long deliveryNoteNumber = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(lsnummer), 0) + 1 FROM lieferscheine"));
+				dbConn.AddParameter("inx", GarletixDBType.Number, inx);
+				dbConn.AddParameter("lsnummer", GarletixDBType.Number, deliveryNoteNumber);
+				dbConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
+				dbConn.ExecuteCommand("INSERT INTO lieferscheine (inx, lsnummer, datum) VALUES (:inx, :lsnummer, :datum)");
+				dbConn.ClearCommand();
+				dbConn.AddParameter("lsindex", GarletixDBType.Number, inx);
+				dbConn.AddParameter("angebotsnummer", GarletixDBType.Number, request.OrderNumber.Value);
+				int positions = dbConn.ExecuteCommand("INSERT INTO lspositionen (lsindex, auftragsnummer, artikelnummer, bezeichnung, menge) SELECT :lsindex, angebotsnummer, artikelnummer, bezeichnung, vk_stueck FROM angebotspositionen WHERE angebotsnummer = :angebotsnummer");
+				dbConn.ClearCommand();
+				if (positions == 0)
+				{
+					dbConn.Rollback();
+					throw new FaultException("Auftrag " + request.OrderNumber.Value + " hat keine Positionen");
+				}
+				dbConn.Commit();
+				return new CreateDeliveryNoteResponse { DeliveryNoteNumber = deliveryNoteNumber, DeliveryNoteInx = inx, OrderFinished = true };
+			}
+			finally
+			{
+				dbConn?.CloseConnection();
+			}
+		}
+	}
+}

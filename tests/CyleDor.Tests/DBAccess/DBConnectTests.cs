@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Security.Cryptography;
+using WELROFEN.DBAccess;
+using WELROFEN.SmartMethods;
+using Xunit;
+
+namespace CyleDor.Tests.DBAccess
+{
+	/// <summary>
+	/// A row of the tests' own table DBACCESS_TEST.
+	/// </summary>
+	public class DBAccessTestRow
+	{
+		[DbField("DBACCESS_TEST", "NUMMER")]
+		public long Nummer { get; set; }
+
+		[DbField("DBACCESS_TEST", "NAME")]
+		public string Name { get; set; }
+	}
+
+	/// <summary>
+	/// DBConnect against the Oracle stand-in, opened with a full connection info.
+	/// </summary>
+	public class DBConnectTests
+	{
+		private static string FullConnectionInfo()
+		{
+			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
+			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
+		}
+
+		[Fact]
+		public void InsertCommitRollbackReadAndNumbers()
+		{
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(FullConnectionInfo());
+				Assert.Equal("ora", dbConn.DbType);
+				Assert.Equal(Settings.DbUser, dbConn.DbUser);
+				dbConn.CreateCommand();
+				dbConn.ExecuteCommand("DROP TABLE IF EXISTS dbaccess_test");
+				dbConn.ExecuteCommand("CREATE TABLE dbaccess_test (nummer number(12) PRIMARY KEY, name varchar2(40))");
+
+				dbConn.BeginTransaction();
+				dbConn.CreateCommand();
+				dbConn.AddParameter("nummer", GarletixDBType.Number, 1);
+				dbConn.AddParameter("name", GarletixDBType.Varchar, "Erster: 'a'");
+				Assert.Equal(1, dbConn.ExecuteCommand("INSERT INTO dbaccess_test (nummer, name) VALUES (:nummer, :name)"));
+				dbConn.Commit();
+
+				// A number drawn inside a transaction is not rolled back with it (NoTrans).
+				dbConn.BeginTransaction();
+				long inTransaction = dbConn.NeuerIndex("INX");
+				dbConn.CreateCommand();
+				dbConn.AddParameter("nummer", GarletixDBType.Number, 2);
+				dbConn.AddParameter("name", GarletixDBType.Varchar, "Zweiter");
+				dbConn.ExecuteCommand("INSERT INTO dbaccess_test (nummer, name) VALUES (:nummer, :name)");
+				dbConn.Rollback();
+				long afterRollback = dbConn.NeuerIndex("INX");
+				Assert.True(afterRollback > inTransaction);
+
+				dbConn.CreateCommand();
+				dbConn.AddParameter("nummer", GarletixDBType.Number, 0);
+				DataTable dt = dbConn.FillTable("SELECT nummer, name FROM dbaccess_test WHERE nummer > :nummer ORDER BY nummer");
+				Assert.Single(dt.Rows);
+				Assert.Equal("Erster: 'a'", dt.Rows[0]["NAME"]);
+
+				dbConn.CreateCommand();
+				var rows = dbConn.FillDTOs<DBAccessTestRow>("SELECT nummer, name FROM dbaccess_test", "DBACCESS_TEST");
+				Assert.Single(rows);
+				Assert.Equal(1L, rows[0].Nummer);
+				Assert.Equal("Erster: 'a'", rows[0].Name);
+			}
+			finally
+			{
+				if (dbConn != null)
+				{
+					dbConn.CloseConnection();
+				}
+			}
+		}
+
+		[Fact]
+		public void ConnectionInfoWithoutDbTypeFails()
+		{
+			string info = Cryption.Encrypt("Data Source=SYSADM;user id=" + Settings.DbUser);
+			string connString, database, username, dbType;
+			Assert.Throws<ArgumentOutOfRangeException>(() => DBConnect.ExtractLoginDataFromConnection(info, out connString, out database, out username, out dbType));
+		}
+
+		[Fact]
+		public void CryptionRoundTripAndRejectsPlainText()
+		{
+			string encrypted = Cryption.Encrypt("Data Source=SYSADM;user id=x;dbType=ora");
+			Assert.NotEqual("Data Source=SYSADM;user id=x;dbType=ora", encrypted);
+			Assert.Equal("Data Source=SYSADM;user id=x;dbType=ora", Cryption.Decrypt(encrypted));
+			Assert.ThrowsAny<CryptographicException>(() => Cryption.Decrypt("SYSADM"));
+			Assert.ThrowsAny<CryptographicException>(() => Cryption.Decrypt(Convert.ToBase64String(new byte[64])));
+		}
+	}
+}
