@@ -45,14 +45,14 @@ namespace LCServiceBase
 
             if (dbConn == null) { throw new GarletixException("dbConn not initialized"); }
             if (string.IsNullOrWhiteSpace(username)) { throw new GarletixException("Username required!"); }
-            if (string.IsNullOrWhiteSpace(username)) { throw new GarletixException("Password required!"); }
+            if (string.IsNullOrWhiteSpace(password)) { throw new GarletixException("Password required!"); }
 
             string sqlGetEdifactAccount = "select * from lieferanten_oe where upper(benutzername)=:benutzername and passwort=:passwort and kunde is not null and (dokumenttyp=:dokumenttyp or dokumenttyp is null) and (hersteller=:hersteller or hersteller is null) order by nvl(hersteller,'ZZZ'),nvl(dokumenttyp,9999)";
             dbConn.CreateCommand();
-            dbConn.AddParameter("benutzername", GarletixDBType.VarChar, username.ToUpper());
-            dbConn.AddParameter("passwort", GarletixDBType.VarChar, password);
+            dbConn.AddParameter("benutzername", GarletixDBType.Varchar, username.ToUpper());
+            dbConn.AddParameter("passwort", GarletixDBType.Varchar, password);
             dbConn.AddParameter("dokumenttyp", GarletixDBType.Number, (int)documentType);
-            dbConn.AddParameter("hersteller", GarletixDBType.VarChar, accountFormat.GetStringValue());
+            dbConn.AddParameter("hersteller", GarletixDBType.Varchar, accountFormat.GetStringValue());
 
             List<EdifactAccount> edifactAccounts = dbConn.FillDTOs<EdifactAccount>(sqlGetEdifactAccount, "LIEFERANTEN_OE");
             if (edifactAccounts.IsNullOrEmpty())

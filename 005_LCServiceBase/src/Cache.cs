@@ -249,9 +249,9 @@ namespace LCServiceBase
             if (_wwwRootPath == null)
             {
                 // Den Wert nicht aus der Registry lesen, sondern einfach aus dem Programmpfad ableiten: z. B. D:/Inetpub/wwwroot/production
-                string path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\');
-                path = path.Substring(0, path.LastIndexOf("\\"));
-                path = path.Substring(0, path.LastIndexOf("\\"));
+                string path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+                path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
+                path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
                 _wwwRootPath = path;
             }
             return _wwwRootPath;

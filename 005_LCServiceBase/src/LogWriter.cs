@@ -20,7 +20,7 @@ namespace LCServiceBase
         {
             string sqlGetWert = "select wert from grundlagen_werte where upper(name)=:name";
             dbConn.CreateCommand();
-            dbConn.AddParameter("name", GarletixDBType.VarChar, methodKey.ToUpper());
+            dbConn.AddParameter("name", GarletixDBType.Varchar, methodKey.ToUpper());
             bool wert = Converter.ParseBool(dbConn.ExecuteScalar(sqlGetWert));
             if (wert)
             {

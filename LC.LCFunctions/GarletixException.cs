@@ -1,0 +1,46 @@
+using System;
+using System.Text;
+
+using LC.Globals;
+
+namespace LC.LCFunctions
+{
+    /// <summary>
+    /// An error of the program's rules, told to the caller in words. With a text number (DLL
+    /// number) the text can be given in the caller's language (TranslateableMessage, see
+    /// LanguageDictionary.ConvertTranslatedText).
+    /// </summary>
+    public class GarletixException : Exception
+    {
+        /// <summary>The number of the text; 0 without.</summary>
+        public int DllNr { get; private set; }
+
+        /// <summary>The text, its number and its replacements in the form LanguageDictionary translates; null without number.</summary>
+        public string TranslateableMessage { get; private set; }
+
+        public GarletixException(string message) : base(message)
+        {
+        }
+
+        /// <summary>
+        /// The German text of the number, with &lt;KEY&gt; of each replacement replaced by its value.
+        /// </summary>
+        public GarletixException(string message, int dllNr, params Replacement[] replacements) : base(Replace(message, replacements))
+        {
+            DllNr = dllNr;
+            StringBuilder translatable = new StringBuilder();
+            translatable.Append(dllNr).Append(LanguageDictionary.TranslatableTextSeparator).Append(message);
+            foreach (Replacement replacement in replacements ?? new Replacement[0])
+                translatable.Append(LanguageDictionary.TranslatableTextSeparator).Append(replacement.Key).Append(LanguageDictionary.TranslatableTextSeparator).Append(replacement.Value);
+            TranslateableMessage = translatable.ToString();
+        }
+
+        private static string Replace(string message, Replacement[] replacements)
+        {
+            string result = message ?? string.Empty;
+            foreach (Replacement replacement in replacements ?? new Replacement[0])
+                result = result.Replace("<" + replacement.Key + ">", replacement.Value);
+            return result;
+        }
+    }
+}
