@@ -5,4 +5,5 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 bash stubs/start-db.sh
 dotnet build CyleDor.slnx -nologo -v q
+mono stubs/OutsideServers/bin/Debug/OutsideServers.exe &
 exec mono 006_CyleDor/Host/bin/Debug/CyleDor.Host.exe

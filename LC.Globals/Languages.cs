@@ -81,6 +81,26 @@ namespace LC.Globals
         }
 
         /// <summary>
+        /// The texts of this language, by text number.
+        /// </summary>
+        public Dictionary<int, string> Dictionary
+        {
+            get { return _texts; }
+        }
+
+        /// <summary>
+        /// The text of the number in this language (the given text when the language has none),
+        /// with each replacement's value in place of its &lt;KEY&gt;.
+        /// </summary>
+        public string Translate(int dllNumber, string text, params Replacement[] replacements)
+        {
+            string result = Translate(dllNumber, text) ?? string.Empty;
+            foreach (Replacement replacement in replacements ?? new Replacement[0])
+                result = result.Replace("<" + replacement.Key + ">", replacement.Value);
+            return result;
+        }
+
+        /// <summary>
         /// Translates a translatable text (see TranslatableTextSeparator) and puts the values in
         /// place of their keys. Any other text is given back as it is.
         /// </summary>

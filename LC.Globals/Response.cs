@@ -65,5 +65,49 @@ namespace LC.Globals
             Status = status;
             StatusMessage = message;
         }
+
+        /// <summary>
+        /// True when the outcome is Ok.
+        /// </summary>
+        public bool IsSuccessful
+        {
+            get { return Status == ResponseStatusType.Ok; }
+        }
+
+        /// <summary>
+        /// The outcomes of the parts of a call that handles several keys, in the order made.
+        /// </summary>
+        [DataMember]
+        public System.Collections.Generic.List<ResponseStatusType> SubStatus { get; set; }
+
+        /// <summary>
+        /// Adds a sub-outcome (Error until set) and returns its position.
+        /// </summary>
+        public int CreateSubStatus()
+        {
+            if (SubStatus == null)
+                SubStatus = new System.Collections.Generic.List<ResponseStatusType>();
+            SubStatus.Add(ResponseStatusType.Error);
+            return SubStatus.Count - 1;
+        }
+
+        /// <summary>
+        /// Sets the sub-outcome at the position CreateSubStatus returned.
+        /// </summary>
+        public void SetSubStatus(int index, ResponseStatusType status)
+        {
+            SubStatus[index] = status;
+        }
+
+        /// <summary>
+        /// Takes over the outcome and sub-outcomes of another response as sub-outcomes.
+        /// </summary>
+        public void AddSubStatus(Response response)
+        {
+            _ = response ?? throw new System.ArgumentNullException(nameof(response));
+            SetSubStatus(CreateSubStatus(), response.Status);
+            if (response.SubStatus != null)
+                SubStatus.AddRange(response.SubStatus);
+        }
     }
 }

@@ -13,7 +13,22 @@ namespace LC.Globals
         /// <summary>
         /// The address the web services of this host are reached at (ends in LC.WebMainService/).
         /// </summary>
-        Host
+        Host,
+
+        /// <summary>
+        /// The print server (PrintService.asmx) that prints documents and makes their PDFs.
+        /// </summary>
+        PrintServer,
+
+        /// <summary>
+        /// The print service of this program's own web services.
+        /// </summary>
+        CyleDor,
+
+        /// <summary>
+        /// The print server's service of version 25.00 (delivery proposals).
+        /// </summary>
+        Print_25_00
     }
 
     /// <summary>

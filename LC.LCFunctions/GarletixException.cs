@@ -23,6 +23,19 @@ namespace LC.LCFunctions
         }
 
         /// <summary>
+        /// The message's text; with its number and replacements when it has a number.
+        /// </summary>
+        public GarletixException(Message message) : base(message?.ToString())
+        {
+            _ = message ?? throw new ArgumentNullException(nameof(message));
+            if (message.Code.HasValue)
+            {
+                DllNr = message.Code.Value;
+                TranslateableMessage = message.GetTranslatableMessage();
+            }
+        }
+
+        /// <summary>
         /// The German text of the number, with &lt;KEY&gt; of each replacement replaced by its value.
         /// </summary>
         public GarletixException(string message, int dllNr, params Replacement[] replacements) : base(Replace(message, replacements))

@@ -146,6 +146,14 @@ namespace WELROFEN.DBAccess
 		public string DbType { get; private set; }
 
 		/// <summary>
+		/// True when the database is a SQL Server (its SQL differs, e.g. TOP instead of rownum).
+		/// </summary>
+		public bool isSqlServer
+		{
+			get { return _dal is SqlDAL; }
+		}
+
+		/// <summary>
 		/// The database user; as given, else as read from the connection string.
 		/// </summary>
 		public string DbUser

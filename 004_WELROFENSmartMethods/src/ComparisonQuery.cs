@@ -13,6 +13,10 @@ namespace WELROFEN.SmartMethods
         [DataMember]
         public T Key { get; set; }
 
+        /// <summary>How the field is compared with the value.</summary>
+        [DataMember]
+        public ComparisonOperator Operator { get; set; }
+
         /// <summary>Value the field is compared with.</summary>
         [DataMember]
         public object Value { get; set; }

@@ -15,5 +15,13 @@ namespace WELROFEN.SmartMethods
         {
             return source == null || !source.Any();
         }
+
+        /// <summary>
+        /// Whether the sequence of any element type is null or has no element.
+        /// </summary>
+        public static bool IsNullOrEmpty(this System.Collections.IEnumerable source)
+        {
+            return source == null || !source.GetEnumerator().MoveNext();
+        }
     }
 }

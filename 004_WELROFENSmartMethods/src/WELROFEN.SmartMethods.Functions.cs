@@ -558,5 +558,43 @@ namespace WELROFEN.SmartMethods
             return result;
         }
         #endregion
+        #region Compress DataSet
+        /// <summary>
+        /// Compresses a DataSet (its XML together with the schema) with GZip, so that it can travel
+        /// as a byte array; <see cref="UnCompressDataSet"/> turns it back into a DataSet.
+        /// </summary>
+        public static byte[] CompressDataSet(DataSet ds)
+        {
+            _ = ds ?? throw new ArgumentNullException(nameof(ds));
+
+            using (var memoryStream = new System.IO.MemoryStream())
+            {
+                using (var gZipStream = new System.IO.Compression.GZipStream(memoryStream, System.IO.Compression.CompressionMode.Compress))
+                {
+                    ds.WriteXml(gZipStream, XmlWriteMode.WriteSchema);
+                }
+
+                return memoryStream.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Turns a byte array made by <see cref="CompressDataSet"/> back into a DataSet.
+        /// </summary>
+        public static DataSet UnCompressDataSet(byte[] compressedDataSet)
+        {
+            _ = compressedDataSet ?? throw new ArgumentNullException(nameof(compressedDataSet));
+
+            var ds = new DataSet();
+
+            using (var memoryStream = new System.IO.MemoryStream(compressedDataSet))
+            using (var gZipStream = new System.IO.Compression.GZipStream(memoryStream, System.IO.Compression.CompressionMode.Decompress))
+            {
+                ds.ReadXml(gZipStream, XmlReadMode.ReadSchema);
+            }
+
+            return ds;
+        }
+        #endregion
     }
 }

@@ -18,6 +18,8 @@ namespace LC.Globals.DTO
         public string WebServiceUrl { get; set; }
         /// <summary>Whether search codes of customers may hold a comma.</summary>
         public bool CustomerSearchCodeWithComma { get; set; }
+        /// <summary>Whether DORTADOR writes an appointment's acceptance text into REPARATUR.USER10 instead of ANNAHMETEXT.</summary>
+        public bool DORTADORUseRepairUser10 { get; set; }
 
         public LoginSettings Login { get; } = new LoginSettings();
         public FullTextSearchSettings FullTextSearch { get; } = new FullTextSearchSettings();
@@ -81,6 +83,23 @@ namespace LC.Globals.DTO
             public string DefaultDimension { get; set; }
             public string PrepaidCardsItemNumber { get; set; }
             public string ItemPicturePathRoot { get; set; }
+            /// <summary>The root folder of the items' documents.</summary>
+            public string ItemDocumentPathRoot { get; set; }
+        }
+
+        /// <summary>Settings of the price calculation.</summary>
+        public PriceSettings Prices { get; } = new PriceSettings();
+
+        /// <summary>
+        /// VAT rates in percent by organisational unit and VAT code (table USTSAETZE), filled by
+        /// CyleDor.Core.GetSystemSettings.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<double, System.Collections.Generic.Dictionary<int, double>> UstSatzOE { get; } = new System.Collections.Generic.Dictionary<double, System.Collections.Generic.Dictionary<int, double>>();
+
+        public class PriceSettings
+        {
+            /// <summary>Condition carriers (price codes) per item instead of per customer.</summary>
+            public bool KonditionstraegerJeArtikel { get; set; }
         }
 
         public class DocumentSettings

@@ -5,7 +5,7 @@ namespace WELROFEN.Globals.Constants
     // Enumerations of fixed values shared by services and clients.
     [DataContract] public enum AccountingConfigurationSectionTypes { }
     [DataContract] public enum AdditionalTextTypeEnum { }
-    [DataContract] public enum DocumentTypes { }
+    [DataContract] public enum DocumentTypes { [EnumMember] Unknown, [EnumMember] PRICETAX_INFO }
     [DataContract] public enum IntrastatDirectionEnum { }
     [DataContract] public enum IntrastatReportTypeEnum { }
     [DataContract] public enum NegativPostingsTypes { }

@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using WELROFEN.DBAccess;
+using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.TC.OrderProcessing.DeliveryNotes;
 
 namespace OutsideServers
@@ -22,7 +23,8 @@ namespace OutsideServers
 
 	/// <summary>
 	/// Creates one invoice (rechnungen) with all positions of the delivery note (lspositionen) as its
-	/// positions (repositionen), numbered after the highest existing one.
+	/// positions (repositionen), numbered after the highest existing one. An unknown delivery note
+	/// gets no invoice: Status Error and the reason in ErrorMessage.
 	/// </summary>
 	public class DeliveryNoteStandIn : IDeliveryNoteStandIn
 	{
@@ -41,7 +43,7 @@ namespace OutsideServers
 				if (deliveryNoteInx == null || deliveryNoteInx is DBNull)
 				{
 					dbConn.Rollback();
-					throw new FaultException("Lieferschein " + request.DeliveryNoteNumber + " nicht gefunden");
+					return new CreateInvoiceResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "Lieferschein " + request.DeliveryNoteNumber + " nicht gefunden" };
 				}
 				long inx = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM rechnungen"));
 				long invoiceNumber = request.UseInvoiceNumber ?? Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(renummer), 0) + 1 FROM rechnungen"));

@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.ServiceModel;
 using WELROFEN.DBAccess;
+using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.TC.OrderProcessing.Orders;
 
 namespace OutsideServers
@@ -21,15 +22,17 @@ namespace OutsideServers
 	}
 
 	/// <summary>
-	/// Creates one delivery note (lieferscheine) with all positions of the order (angebotspositionen)
-	/// as its positions (lspositionen), numbered after the highest existing one.
+	/// Creates one delivery note (lieferscheine) with all positions of the order (angebote, angebotspositionen)
+	/// as its positions (lspositionen), numbered after the highest existing one. An order without
+	/// positions gets no delivery note: Status Error and the reason in ErrorMessage.
 	/// </summary>
 	public class OrdersStandIn : IOrdersStandIn
 	{
 		public CreateDeliveryNoteResponse CreateDeliveryNote(CreateDeliveryNoteRequest request)
 		{
 			_ = request ?? throw new ArgumentNullException(nameof(request));
-			_ = request.OrderNumber ?? throw new FaultException("request.OrderNumber is missing");
+			if (!request.OrderNumber.HasValue)
+				return new CreateDeliveryNoteResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "request.OrderNumber is missing" };
 			DBConnect dbConn = null;
 			try
 			{
@@ -45,12 +48,12 @@ namespace OutsideServers
 				dbConn.ClearCommand();
 				dbConn.AddParameter("lsindex", GarletixDBType.Number, inx);
 				dbConn.AddParameter("angebotsnummer", GarletixDBType.Number, request.OrderNumber.Value);
-				int positions = dbConn.ExecuteCommand("INSERT INTO lspositionen (lsindex, auftragsnummer, artikelnummer, bezeichnung, menge) SELECT :lsindex, angebotsnummer, artikelnummer, bezeichnung, vk_stueck FROM angebotspositionen WHERE angebotsnummer = :angebotsnummer");
+				int positions = dbConn.ExecuteCommand("INSERT INTO lspositionen (lsindex, auftragsnummer, artikelnummer, bezeichnung, menge) SELECT :lsindex, a.angebotsnummer, p.artikelnummer, p.bezeichnung, p.stueck FROM angebote a, angebotspositionen p WHERE a.nummer = p.nummer AND a.angebotsnummer = :angebotsnummer");
 				dbConn.ClearCommand();
 				if (positions == 0)
 				{
 					dbConn.Rollback();
-					throw new FaultException("Auftrag " + request.OrderNumber.Value + " hat keine Positionen");
+					return new CreateDeliveryNoteResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "Auftrag " + request.OrderNumber.Value + " hat keine Positionen" };
 				}
 				dbConn.Commit();
 				return new CreateDeliveryNoteResponse { DeliveryNoteNumber = deliveryNoteNumber, DeliveryNoteInx = inx, OrderFinished = true };

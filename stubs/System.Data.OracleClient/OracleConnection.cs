@@ -99,6 +99,9 @@ namespace System.Data.OracleClient
                 TreatTinyAsBoolean = false,
                 ConvertZeroDateTime = true,
                 CharacterSet = "utf8mb4",
+                // The code takes its transactions from BeginTransaction only; Mono's ServiceHost.Open
+                // leaves an ambient transaction on its thread that must not swallow later writes.
+                AutoEnlist = false,
             };
             return builder.ConnectionString;
         }

@@ -1,4 +1,8 @@
 using System;
+using Xunit;
+
+// Mono's WCF opens HTTP listeners through a table that is not safe for hosts opened side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace CyleDor.Tests
 {

@@ -1,22 +1,11 @@
 using WELROFEN.DBAccess;
 using LC.Globals;
 using LC.LCFunctions.DTO;
-using LC.LCFunctions.MasterData.Common.Images;
-using LC.LCFunctions.MasterData.Logistics;
-using LC.LCFunctions.Purchasing;
-using LC.LCFunctions.Sales;
-using LC.LCFunctions.Inventory;
-using LC.LCFunctions.Modules.Logistics.RouteInfo;
-using LC.LCFunctions.PriceManagement;
-using WELROFEN.SharedObjects.TC.Id;
-using WELROFEN.SharedObjects.TC.Mobile.DTO.Finance;
 using WELROFEN.SharedObjects.TC.PriceManagement;
 using System;
 using System.Collections.Generic;
-using WELROFEN.SharedObjects.TC.Peppol;
 using LC.LCFunctions;
 using CyleDor.Common.Conditions;
-using LC.LCFunctions.PriceManagement.FinalDiscounts;
 
 namespace CyleDor.Common
 {

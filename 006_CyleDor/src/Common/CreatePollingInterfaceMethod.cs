@@ -1,4 +1,4 @@
-using WELROFEN.LCFunctions;
+using LC.LCFunctions.Common;
 
 namespace CyleDor.Common
 {

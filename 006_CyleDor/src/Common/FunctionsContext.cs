@@ -1,7 +1,8 @@
 using WELROFEN.DBAccess;
 using LC.Globals;
-using LC.Globals.Data;
+using WELROFEN.Globals.Data;
 using LC.Globals.DTO;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
 using LC.Globals.Print;
 using LC.LCFunctions;
 using LC.LCFunctions.Common;

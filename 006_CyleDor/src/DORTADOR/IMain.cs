@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using CyleDor.DORTADOR.API;
+using DORTADORSettings = WELROFEN.SharedObjects.Scheduling.DORTADORSettings;
 
 namespace CyleDor.DORTADOR
 {

@@ -1,48 +1,48 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WELROFEN.Globals.DTO;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
+using DORTADORSettings = WELROFEN.SharedObjects.Scheduling.DORTADORSettings;
 using WELROFEN.LCFunctions.Scheduling;
 using WELROFEN.LCFunctions.Web.DORTADOR;
 using WELROFEN.SmartMethods;
-using LCServiceBase.Exceptions;
-using CyleDor.Common.ServiceResponse;
+using static CyleDor.Common.ServiceResponse;
 using DBAccess = WELROFEN.DBAccess;
 using LCFunctions = WELROFEN.LCFunctions;
-using CreateCustomerRequest = CyleDor.DORTADOR.DataContracts.CreateCustomerRequest;
-using CreateCustomerResponse = CyleDor.DORTADOR.DataContracts.CreateCustomerResponse;
-using CreateVehicleRequest = CyleDor.DORTADOR.DataContracts.CreateVehicleRequest;
-using CreateVehicleResponse = CyleDor.DORTADOR.DataContracts.CreateVehicleResponse;
-using CustomerCreateStatus = WELROFEN.LCFunctions.Web.DORTADOR.CustomerCreateStatus;
-using GetAppointmentAvailabilityRequest = CyleDor.DORTADOR.DataContracts.GetAppointmentAvailabilityRequest;
-using GetAppointmentAvailabilityResponse = CyleDor.DORTADOR.DataContracts.GetAppointmentAvailabilityResponse;
-using GetAppointmentRangeDataRequest = CyleDor.DORTADOR.DataContracts.GetAppointmentRangeDataRequest;
-using GetAppointmentRangeDataResponse = CyleDor.DORTADOR.DataContracts.GetAppointmentRangeDataResponse;
-using GetAvailableMeetingPointsRequest = CyleDor.DORTADOR.DataContracts.GetAvailableMeetingPointsRequest;
-using GetAvailableMeetingPointsResponse = CyleDor.DORTADOR.DataContracts.GetAvailableMeetingPointsResponse;
-using GetLicenseNumberDataRequest = CyleDor.DORTADOR.DataContracts.GetLicenseNumberDataRequest;
-using GetLicenseNumberDataResponse = CyleDor.DORTADOR.DataContracts.GetLicenseNumberDataResponse;
-using GetMeetingPointsRequest = CyleDor.DORTADOR.DataContracts.GetMeetingPointsRequest;
-using GetMeetingPointsResponse = CyleDor.DORTADOR.DataContracts.GetMeetingPointsResponse;
-using GetPreparedDataRequest = CyleDor.DORTADOR.DataContracts.GetPreparedDataRequest;
-using GetPreparedDataResponse = CyleDor.DORTADOR.DataContracts.GetPreparedDataResponse;
-using GetUserDataByEmailRequest = CyleDor.DORTADOR.DataContracts.GetUserDataByEmailRequest;
-using GetUserDataByEmailResponse = CyleDor.DORTADOR.DataContracts.GetUserDataByEmailResponse;
-using GetVehicleBrandsRequest = CyleDor.DORTADOR.DataContracts.GetVehicleBrandsRequest;
-using GetVehicleBrandsResponse = CyleDor.DORTADOR.DataContracts.GetVehicleBrandsResponse;
-using GetVehicleTypesRequest = CyleDor.DORTADOR.DataContracts.GetVehicleTypesRequest;
-using GetVehicleTypesResponse = CyleDor.DORTADOR.DataContracts.GetVehicleTypesResponse;
-using IsAppointmentAvailableRequest = CyleDor.DORTADOR.DataContracts.IsAppointmentAvailableRequest;
-using IsAppointmentAvailableResponse = CyleDor.DORTADOR.DataContracts.IsAppointmentAvailableResponse;
-using IsOrderExistingRequest = CyleDor.DORTADOR.DataContracts.IsOrderExistingRequest;
-using IsOrderExistingResponse = CyleDor.DORTADOR.DataContracts.IsOrderExistingResponse;
-using NewAppointment = CyleDor.DORTADOR.DataContracts.NewAppointment;
-using NewAppointmentOrder = CyleDor.DORTADOR.DataContracts.NewAppointmentOrder;
-using SearchAppointmentsRequest = CyleDor.DORTADOR.DataContracts.SearchAppointmentsRequest;
-using SearchAppointmentsResponse = CyleDor.DORTADOR.DataContracts.SearchAppointmentsResponse;
-using SetUserDataRequest = CyleDor.DORTADOR.DataContracts.SetUserDataRequest;
-using SetUserDataResponse = CyleDor.DORTADOR.DataContracts.SetUserDataResponse;
-using VehicleCreateStatus = WELROFEN.LCFunctions.Web.DORTADOR.VehicleCreateStatus;
+using CreateCustomerRequest = CyleDor.DORTADOR.CreateCustomerRequest;
+using CreateCustomerResponse = CyleDor.DORTADOR.CreateCustomerResponse;
+using CreateVehicleRequest = CyleDor.DORTADOR.CreateVehicleRequest;
+using CreateVehicleResponse = CyleDor.DORTADOR.CreateVehicleResponse;
+using CustomerCreateStatus = CyleDor.DORTADOR.CustomerCreateStatus;
+using GetAppointmentAvailabilityRequest = CyleDor.DORTADOR.GetAppointmentAvailabilityRequest;
+using GetAppointmentAvailabilityResponse = CyleDor.DORTADOR.GetAppointmentAvailabilityResponse;
+using GetAppointmentRangeDataRequest = CyleDor.DORTADOR.GetAppointmentRangeDataRequest;
+using GetAppointmentRangeDataResponse = CyleDor.DORTADOR.GetAppointmentRangeDataResponse;
+using GetAvailableMeetingPointsRequest = CyleDor.DORTADOR.GetAvailableMeetingPointsRequest;
+using GetAvailableMeetingPointsResponse = CyleDor.DORTADOR.GetAvailableMeetingPointsResponse;
+using GetLicenseNumberDataRequest = CyleDor.DORTADOR.GetLicenseNumberDataRequest;
+using GetLicenseNumberDataResponse = CyleDor.DORTADOR.GetLicenseNumberDataResponse;
+using GetMeetingPointsRequest = CyleDor.DORTADOR.GetMeetingPointsRequest;
+using GetMeetingPointsResponse = CyleDor.DORTADOR.GetMeetingPointsResponse;
+using GetPreparedDataRequest = CyleDor.DORTADOR.GetPreparedDataRequest;
+using GetPreparedDataResponse = CyleDor.DORTADOR.GetPreparedDataResponse;
+using GetUserDataByEmailRequest = CyleDor.DORTADOR.GetUserDataByEmailRequest;
+using GetUserDataByEmailResponse = CyleDor.DORTADOR.GetUserDataByEmailResponse;
+using GetVehicleBrandsRequest = CyleDor.DORTADOR.GetVehicleBrandsRequest;
+using GetVehicleBrandsResponse = CyleDor.DORTADOR.GetVehicleBrandsResponse;
+using GetVehicleTypesRequest = CyleDor.DORTADOR.GetVehicleTypesRequest;
+using GetVehicleTypesResponse = CyleDor.DORTADOR.GetVehicleTypesResponse;
+using IsAppointmentAvailableRequest = CyleDor.DORTADOR.IsAppointmentAvailableRequest;
+using IsAppointmentAvailableResponse = CyleDor.DORTADOR.IsAppointmentAvailableResponse;
+using IsOrderExistingRequest = CyleDor.DORTADOR.IsOrderExistingRequest;
+using IsOrderExistingResponse = CyleDor.DORTADOR.IsOrderExistingResponse;
+using NewAppointment = CyleDor.DORTADOR.NewAppointment;
+using NewAppointmentOrder = CyleDor.DORTADOR.NewAppointmentOrder;
+using SearchAppointmentsRequest = CyleDor.DORTADOR.SearchAppointmentsRequest;
+using SearchAppointmentsResponse = CyleDor.DORTADOR.SearchAppointmentsResponse;
+using SetUserDataRequest = CyleDor.DORTADOR.SetUserDataRequest;
+using SetUserDataResponse = CyleDor.DORTADOR.SetUserDataResponse;
+using VehicleCreateStatus = CyleDor.DORTADOR.VehicleCreateStatus;
 
 namespace CyleDor.DORTADOR
 {
@@ -906,7 +906,7 @@ namespace CyleDor.DORTADOR
 					{
 						string _sql = "SELECT t.name FROM dortador_treffpunkt t, dortador_zeitplan z WHERE t.inx = z.treffpunkt_inx AND z.inx = :inx";
 						dbConnect.CreateCommand();
-						dbConnect.AddParameter("inx", DBAccess.GarletixDBType.INDEX, index);
+						dbConnect.AddParameter("inx", DBAccess.GarletixDBType.Long, index);
 						string meetingPointName = dbConnect.ExecuteScalar(_sql).ToString();
 						string annahmeText = string.Format("{0} {1}", meetingPointName, data.From.ToString("dd.MM. HH:mm"));
 
@@ -916,8 +916,8 @@ namespace CyleDor.DORTADOR
 						_sql = string.Format(@"UPDATE reparatur SET {0} = :text WHERE reparatur.nummer = " +
 																 @"(SELECT a.nummer FROM angebote a WHERE a.angebotsnummer = :angebotsnummer)", annahmeTextDatabaseField);
 						dbConnect.CreateCommand();
-						dbConnect.AddParameter("text", DBAccess.GarletixDBType.STRING, Converter.StringCut(annahmeText, 40));
-						dbConnect.AddParameter("angebotsnummer", DBAccess.GarletixDBType.INDEX, data.Number);
+						dbConnect.AddParameter("text", DBAccess.GarletixDBType.Varchar, Converter.StringCut(annahmeText, 40));
+						dbConnect.AddParameter("angebotsnummer", DBAccess.GarletixDBType.Long, data.Number);
 						dbConnect.ExecuteCommand(_sql);
 					}
 

@@ -1,10 +1,9 @@
 namespace CyleDor.DeliveryNotesService {
-    using LC.Globals.Sec;
     using System.Diagnostics;
     using System.ServiceModel;
     using LC.Globals;
     using CyleDor.Common;
-    using LC.Globals.Web;
+    using WELROFEN.Globals.Web;
     using WELROFEN.SharedObjects.TC.OrderProcessing.DeliveryNotes;
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -33,11 +32,11 @@ namespace CyleDor.DeliveryNotesService {
         /// <summary>
         /// Poll to get background process results.
         /// </summary>
-        public LC.Globals.Web.GetPollingDataResponse GetPollingData(string database, string methodName, double sessionId) {
+        public WELROFEN.Globals.Web.GetPollingDataResponse GetPollingData(string database, string methodName, double sessionId) {
             return base.Channel.GetPollingData(database, methodName, sessionId);
         }
         
-        public System.Threading.Tasks.Task<LC.Globals.Web.GetPollingDataResponse> GetPollingDataAsync(string database, string methodName, double sessionId) {
+        public System.Threading.Tasks.Task<WELROFEN.Globals.Web.GetPollingDataResponse> GetPollingDataAsync(string database, string methodName, double sessionId) {
             return base.Channel.GetPollingDataAsync(database, methodName, sessionId);
         }
 

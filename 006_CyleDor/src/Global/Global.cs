@@ -6,7 +6,6 @@ namespace CyleDor.Global {
     using System.Runtime.Serialization;
     using System.ComponentModel;
     using WELROFEN.SharedObjects.TC.PriceManagement.FinalDiscounts;
-    using LC.Globals.App;
     using CyleDor.Common.Conditions;
 
     #region DataMember

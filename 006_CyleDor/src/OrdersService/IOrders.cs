@@ -4,10 +4,10 @@ namespace CyleDor.OrdersService {
     public interface IOrders {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IBaseService/GetPollingData", ReplyAction="http://tempuri.org/IBaseService/GetPollingDataResponse")]
-        LC.Globals.Web.GetPollingDataResponse GetPollingData(string database, string methodName, double sessionId);
+        WELROFEN.Globals.Web.GetPollingDataResponse GetPollingData(string database, string methodName, double sessionId);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IBaseService/GetPollingData", ReplyAction="http://tempuri.org/IBaseService/GetPollingDataResponse")]
-        System.Threading.Tasks.Task<LC.Globals.Web.GetPollingDataResponse> GetPollingDataAsync(string database, string methodName, double sessionId);
+        System.Threading.Tasks.Task<WELROFEN.Globals.Web.GetPollingDataResponse> GetPollingDataAsync(string database, string methodName, double sessionId);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IBaseService/CancelAsync", ReplyAction="http://tempuri.org/IBaseService/CancelAsyncResponse")]
         void CancelAsync(string database, string methodName, double sessionId);
@@ -153,7 +153,7 @@ namespace CyleDor.OrdersService {
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetDeliveryAddressesForOrdersResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.LockPurchasePriceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetOrdersForInvoiceBatchResponse))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(LC.Globals.WorkFlow.AutomatedTaskServiceResponse))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.Globals.WorkFlow.AutomatedTaskServiceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CheckCreateDeliveryNoteInvoiceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateDeliveryNoteResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreatePurchaseDeliveryNoteResponse))]
@@ -169,11 +169,11 @@ namespace CyleDor.OrdersService {
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateReturnDeliveryNoteFromServicePointResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.WorkFlow.AutomatedTasks.ExecuteResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateDownPaymentInvoiceResponse))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(LC.Globals.Web.GetPollingDataResponse))]
-        LC.Globals.Web.ServiceResponse RemoveFromConsignment(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.RemoveFromConsignmentRequest request);
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.Globals.Web.GetPollingDataResponse))]
+        WELROFEN.Globals.Web.ServiceResponse RemoveFromConsignment(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.RemoveFromConsignmentRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOrders/RemoveFromConsignment", ReplyAction="http://tempuri.org/IOrders/RemoveFromConsignmentResponse")]
-        System.Threading.Tasks.Task<LC.Globals.Web.ServiceResponse> RemoveFromConsignmentAsync(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.RemoveFromConsignmentRequest request);
+        System.Threading.Tasks.Task<WELROFEN.Globals.Web.ServiceResponse> RemoveFromConsignmentAsync(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.RemoveFromConsignmentRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOrders/CumulateOrderPositions", ReplyAction="http://tempuri.org/IOrders/CumulateOrderPositionsResponse")]
         WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CumulateOrderPositionsResponse CumulateOrderPositions(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CumulateOrderPositionsRequest request);
@@ -337,7 +337,7 @@ namespace CyleDor.OrdersService {
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetDeliveryAddressesForOrdersResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.LockPurchasePriceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetOrdersForInvoiceBatchResponse))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(LC.Globals.WorkFlow.AutomatedTaskServiceResponse))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.Globals.WorkFlow.AutomatedTaskServiceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CheckCreateDeliveryNoteInvoiceResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateDeliveryNoteResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreatePurchaseDeliveryNoteResponse))]
@@ -353,11 +353,11 @@ namespace CyleDor.OrdersService {
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateReturnDeliveryNoteFromServicePointResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.WorkFlow.AutomatedTasks.ExecuteResponse))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.CreateDownPaymentInvoiceResponse))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(LC.Globals.Web.GetPollingDataResponse))]
-        LC.Globals.Web.ServiceResponse BreakUpAssemblyIntoCustomerOrder(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.BreakUpAssemblyIntoCustomerOrderRequest request);
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(WELROFEN.Globals.Web.GetPollingDataResponse))]
+        WELROFEN.Globals.Web.ServiceResponse BreakUpAssemblyIntoCustomerOrder(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.BreakUpAssemblyIntoCustomerOrderRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOrders/BreakUpAssemblyIntoCustomerOrder", ReplyAction="http://tempuri.org/IOrders/BreakUpAssemblyIntoCustomerOrderResponse")]
-        System.Threading.Tasks.Task<LC.Globals.Web.ServiceResponse> BreakUpAssemblyIntoCustomerOrderAsync(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.BreakUpAssemblyIntoCustomerOrderRequest request);
+        System.Threading.Tasks.Task<WELROFEN.Globals.Web.ServiceResponse> BreakUpAssemblyIntoCustomerOrderAsync(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.BreakUpAssemblyIntoCustomerOrderRequest request);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IOrders/GetOpenSemiFinishedOrders", ReplyAction="http://tempuri.org/IOrders/GetOpenSemiFinishedOrdersResponse")]
         WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetOpenSemiFinishedOrdersResponse GetOpenSemiFinishedOrders(WELROFEN.SharedObjects.TC.OrderProcessing.Orders.GetOpenSemiFinishedOrdersRequest request);

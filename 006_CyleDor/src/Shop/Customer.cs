@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.DBAccess;
-using WELROFEN.SharedObjects.QBC;
 using CyleDor.Common;
 using WELROFEN.Globals;
+using LC.Globals;
 
 namespace CyleDor.Shop
 {

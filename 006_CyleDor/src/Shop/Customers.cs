@@ -32,6 +32,7 @@ using SharedVatRegAddress = WELROFEN.SharedObjects.MasterData.VAT.VatRegAddress;
 using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
 using CustomerRawAddress = LC.LCFunctions.MasterData.Addresses.RawAddress;
 using CustomerFunctions = LC.LCFunctions.MasterData.Customers.Customers;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
 using System.ServiceModel;
 namespace CyleDor.Shop
 {
@@ -747,7 +748,7 @@ namespace CyleDor.Shop
                 dbConn = new DBConnect(request.Connection);
                 var query = "SELECT * FROM vorgabewerte_user WHERE code = :code";
                 dbConn.CreateCommand();
-                dbConn.AddParameter("code", GarletixDBType.SHORT, 69);
+                dbConn.AddParameter("code", GarletixDBType.Number, 69);
                 var data = dbConn.FillTable(query);
                 if (data.HasValues())
                 {
@@ -822,7 +823,7 @@ namespace CyleDor.Shop
                 dbConn = new DBConnect(request.Connection);
                 var query = "SELECT COUNT(*) FROM geraete WHERE geraet_nr = :geraet_nr";
                 dbConn.CreateCommand();
-                dbConn.AddParameter("geraet_nr", GarletixDBType.STRING, request.LicensePlate);
+                dbConn.AddParameter("geraet_nr", GarletixDBType.Varchar, request.LicensePlate);
                 response.Exists = Converter.ParseLong(dbConn.ExecuteScalar(query)) > 0;
             }
             catch { throw; }
@@ -861,10 +862,10 @@ namespace CyleDor.Shop
                     {
                         switch (response.Validation)
                         {
-                            case VatRegValidation.Valid:
+                            case VatRegValidation.IsValid:
                                 VAT.UpdateVatCheckDate(dbConn, request.CustomerNumber.Value, DateTime.Now);
                                 break;
-                            case VatRegValidation.Invalid:
+                            case VatRegValidation.IsInvalid:
                                 VAT.UpdateVatCheckDate(dbConn, request.CustomerNumber.Value, null);
                                 break;
                         }
@@ -888,7 +889,7 @@ namespace CyleDor.Shop
             }
             catch (SoapException)
             {
-                response.Validation = VatRegValidation.Error;
+                response.Validation = VatRegValidation.NoConnection;
             }
             catch (GarletixException ex)
             {
@@ -931,7 +932,7 @@ namespace CyleDor.Shop
                         response.ErrorMessage = ex.Message;
                     }
                 }
-                response.Validation = VatRegValidation.Error;
+                response.Validation = VatRegValidation.Other;
             }
             catch { throw; }
             finally
@@ -1163,7 +1164,7 @@ namespace CyleDor.Shop
                 if (ouNumber.HasValue)
                 {
                     var sqlstring = "SELECT land FROM filialen WHERE nummer = :nummer";
-                    dbConn.AddParameter("nummer", GarletixDBType.INTEGER, ouNumber.Value);
+                    dbConn.AddParameter("nummer", GarletixDBType.Number, ouNumber.Value);
                     var countryResult = dbConn.ExecuteScalar(sqlstring);
                     if (countryResult != null)
                     {
@@ -1173,7 +1174,7 @@ namespace CyleDor.Shop
                 if (!string.IsNullOrWhiteSpace(countryCode) && customer.RawAddress.CountryCode.ToUpper() != countryCode.ToUpper())
                 {
                     var sqlstring = "SELECT eu FROM p_code WHERE upper(land) = upper(:land)";
-                    dbConn.AddParameter("land", GarletixDBType.STRING, customer.RawAddress.CountryCode);
+                    dbConn.AddParameter("land", GarletixDBType.Varchar, customer.RawAddress.CountryCode);
                     var result = dbConn.ExecuteScalar(sqlstring);
                     if (result != null)
                     {
@@ -1244,11 +1245,11 @@ namespace CyleDor.Shop
                     {
                         var query =
                             @"insert into dok_anhang (dateiname, dok_inx, inx, pfad, typ) values (:dateiname, :dok_inx, :inx, :pfad, :typ)";
-                        dbConn.AddParameter("dateiname", GarletixDBType.STRING, filename);
-                        dbConn.AddParameter("dok_inx", GarletixDBType.INTEGER, customerIndex);
-                        dbConn.AddParameter("inx", GarletixDBType.INTEGER, fileIndex);
-                        dbConn.AddParameter("pfad", GarletixDBType.STRING, System.IO.Path.Combine(path, filename));
-                        dbConn.AddParameter("typ", GarletixDBType.SHORT, 101);
+                        dbConn.AddParameter("dateiname", GarletixDBType.Varchar, filename);
+                        dbConn.AddParameter("dok_inx", GarletixDBType.Number, customerIndex);
+                        dbConn.AddParameter("inx", GarletixDBType.Number, fileIndex);
+                        dbConn.AddParameter("pfad", GarletixDBType.Varchar, System.IO.Path.Combine(path, filename));
+                        dbConn.AddParameter("typ", GarletixDBType.Number, 101);
                         dbConn.ExecuteCommand(query);
                     }
                     result = true;
@@ -1264,16 +1265,16 @@ namespace CyleDor.Shop
             var now = DateTime.Now;
             var query = "INSERT INTO geraete (inx, geraet_nr, geraet, typ, anspinx, ad, au, md, mu, kundennummer) VALUES (:inx, :geraet_nr, :geraet, :typ, :anspinx, :ad, :au, :md, :mu, :kundennummer)";
             dbConn.CreateCommand();
-            dbConn.AddParameter("inx", GarletixDBType.INTEGER, dbConn.NeuerIndex("GVINX", true));
-            dbConn.AddParameter("geraet_nr", GarletixDBType.STRING, Converter.StringCut(licensePlate, 30));
-            dbConn.AddParameter("geraet", GarletixDBType.STRING, Converter.StringCut(vehicleBrand, 30));
-            dbConn.AddParameter("typ", GarletixDBType.STRING, Converter.StringCut(vehicleType, 5));
-            dbConn.AddParameter("anspinx", GarletixDBType.INTEGER, contactPersonIndex);
-            dbConn.AddParameter("ad", GarletixDBType.DATE, now);
-            dbConn.AddParameter("au", GarletixDBType.STRING, Converter.StringCut(dbConn.DbUser, 8));
-            dbConn.AddParameter("md", GarletixDBType.DATE, now);
-            dbConn.AddParameter("mu", GarletixDBType.STRING, Converter.StringCut(dbConn.DbUser, 8));
-            dbConn.AddParameter("kundennummer", GarletixDBType.INTEGER, customerNumber);
+            dbConn.AddParameter("inx", GarletixDBType.Number, dbConn.NeuerIndex("GVINX", true));
+            dbConn.AddParameter("geraet_nr", GarletixDBType.Varchar, Converter.StringCut(licensePlate, 30));
+            dbConn.AddParameter("geraet", GarletixDBType.Varchar, Converter.StringCut(vehicleBrand, 30));
+            dbConn.AddParameter("typ", GarletixDBType.Varchar, Converter.StringCut(vehicleType, 5));
+            dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonIndex);
+            dbConn.AddParameter("ad", GarletixDBType.Date, now);
+            dbConn.AddParameter("au", GarletixDBType.Varchar, Converter.StringCut(dbConn.DbUser, 8));
+            dbConn.AddParameter("md", GarletixDBType.Date, now);
+            dbConn.AddParameter("mu", GarletixDBType.Varchar, Converter.StringCut(dbConn.DbUser, 8));
+            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
             result = dbConn.ExecuteCommand(query) > 0;
             dbConn.ClearCommand();
             return result;

@@ -73,8 +73,8 @@ namespace CyleDor.Shop
             const string COMMAND_TEXT = "SELECT * FROM geraete WHERE inx = :inx";
 
             // A fresh command is created before the parameter is added so it binds to this query.
-            _ = dbConn.CreateCommand();
-            _ = dbConn.AddParameter("inx", GarletixDBType.ptLong, Index);
+            dbConn.CreateCommand();
+            dbConn.AddParameter("inx", GarletixDBType.Long, Index);
             var dt = dbConn.FillTable(COMMAND_TEXT);
 
             if (dt != null && dt.Rows.Count > 0)

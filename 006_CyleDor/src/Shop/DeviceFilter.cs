@@ -30,7 +30,7 @@ namespace CyleDor.Shop
             {
                 _ = sb.Append(" AND ").Append(alias).Append("md >= :md");
 
-                _ = dbConn.AddParameter("md", GarletixDBType.ptDate, LastChangeDate.Value);
+                dbConn.AddParameter("md", GarletixDBType.Date, LastChangeDate.Value);
             }
 
             string whereCondition = sb.ToString().Trim();

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using WELROFEN.Globals;
+using LC.Globals;
 using CyleDor.Common;
 
 namespace CyleDor.Shop

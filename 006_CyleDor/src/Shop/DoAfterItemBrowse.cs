@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using WELROFEN.Globals;
+using LC.Globals;
 using CyleDor.Common;
 
 namespace CyleDor.Shop

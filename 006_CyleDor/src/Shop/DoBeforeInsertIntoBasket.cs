@@ -1,4 +1,5 @@
 using WELROFEN.Globals;
+using LC.Globals;
 using CyleDor.Common;
 using System;
 using System.Runtime.Serialization;

@@ -1,4 +1,5 @@
 using WELROFEN.Globals;
+using LC.Globals;
 using CyleDor.Common;
 using System.Collections.Generic;
 using System.Runtime.Serialization;

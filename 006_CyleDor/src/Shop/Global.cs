@@ -1,6 +1,5 @@
 namespace CyleDor.Shop
 {
-    using LCDEF;
     using WELROFEN.DBAccess;
     using LC.Globals;
     using LCServiceBase;

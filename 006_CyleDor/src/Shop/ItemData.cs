@@ -9,7 +9,7 @@ using LC.Globals;
 using LC.Globals.DTO;
 using WELROFEN.SmartMethods;
 using LCFunctions = LC.LCFunctions;
-using LCGlobalsConstants = LC.Globals.Constants;
+using LCGlobalsConstants = WELROFEN.Globals.Constants;
 using CyleDor.Shop;
 
 namespace CyleDor.Shop
@@ -909,9 +909,9 @@ namespace CyleDor.Shop
       var sqlItemTextLongtext = string.Format(
           "SELECT typ, langtext FROM langtexte WHERE posinx = :posinx AND typ IN (:typ2, :typ3)");
 
-      dbConn.AddParameter("posinx", GarletixDBType.numeric, this.Index);
-      dbConn.AddParameter("typ2", GarletixDBType.number, (int)ItemTextType.Catalog);
-      dbConn.AddParameter("typ3", GarletixDBType.number, (int)ItemTextType.PriceList);
+      dbConn.AddParameter("posinx", GarletixDBType.Number, this.Index);
+      dbConn.AddParameter("typ2", GarletixDBType.Number, (int)ItemTextType.Catalog);
+      dbConn.AddParameter("typ3", GarletixDBType.Number, (int)ItemTextType.PriceList);
 
       var dataTableLongtext = dbConn.FillTable(sqlItemTextLongtext);
       if (dataTableLongtext != null && dataTableLongtext.Rows.Count > 0)
@@ -992,7 +992,7 @@ namespace CyleDor.Shop
 
         foreach (var key in quantityUnitDictionary.Keys)
         {
-          dbConn.AddParameter(key, GarletixDBType.varchar, quantityUnitDictionary[key]);
+          dbConn.AddParameter(key, GarletixDBType.Varchar, quantityUnitDictionary[key]);
         }
 
         var dataTableQuantityUnit = dbConn.FillTable(sqlQu);
@@ -1038,8 +1038,8 @@ namespace CyleDor.Shop
       // code used as the dictionary key.
       string sqlTexts = @"select t.*, l.iso from artikeltext t, laenderkennzeichen l where t.sprache = l.land and t.artikelnummer = :artikelnummer and t.web = :web";
 
-      dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
-      dbConn.AddParameter("web", GarletixDBType.boolean, true);
+      dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
+      dbConn.AddParameter("web", GarletixDBType.Bool, true);
 
       var textsList = dbConn.FillDTOs<ItemTexts>(sqlTexts, "ARTIKELTEXT");
 
@@ -1128,7 +1128,7 @@ namespace CyleDor.Shop
 
         foreach (var key in quantityUnitDictionary.Keys)
         {
-          dbConn.AddParameter(key, GarletixDBType.varchar, quantityUnitDictionary[key]);
+          dbConn.AddParameter(key, GarletixDBType.Varchar, quantityUnitDictionary[key]);
         }
 
         var qus = dbConn.FillDTOs<ItemTexts>(sqlQu, "FR_MEH");
@@ -1222,7 +1222,7 @@ namespace CyleDor.Shop
       // master-level fields of ItemInformation.
       string sqlInformation = "SELECT t.*, a.* FROM artikelstamm_texte t, artikelstamm a WHERE t.nummer = a.nummer AND a.nummer = :nummer";
 
-      dbConn.AddParameter("nummer", GarletixDBType.numeric, this.Index);
+      dbConn.AddParameter("nummer", GarletixDBType.Number, this.Index);
 
       var informations = dbConn.FillDTO<ItemInformation>(sqlInformation, "ARTIKELSTAMM_TEXTE");
 
@@ -1233,8 +1233,8 @@ namespace CyleDor.Shop
 
       string sqlInformationTexts = "select t.*, l.iso from artikeltext t, laenderkennzeichen l where t.sprache = l.land and t.artikelnummer = :artikelnummer and t.web = :web";
 
-      dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
-      dbConn.AddParameter("web", GarletixDBType.boolean, true);
+      dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
+      dbConn.AddParameter("web", GarletixDBType.Bool, true);
       var itemInformationList = dbConn.FillDTOs<ItemInformation>(sqlInformationTexts, "ARTIKELTEXT");
 
       if (itemInformationList != null)
@@ -1312,9 +1312,9 @@ namespace CyleDor.Shop
         // Get item specific setting for accessories
         string sqlUsedItems = "SELECT a.nummer, v.vorschlagsmenge, v.zuordnung, v.zeilennummer FROM vorschlagsartikel v, artikelstamm a WHERE v.artikelnummer = a.artikelnummer AND v.vorschlagsartikel = :vorschlagsartikel AND a.aktiv = :aktiv AND a.show_net = :show_net AND v.artikelnummer NOT LIKE v.vorschlagsartikel";
 
-        dbConn.AddParameter("vorschlagsartikel", GarletixDBType.varchar, this.Number);
-        dbConn.AddParameter("aktiv", GarletixDBType.boolean, true);
-        dbConn.AddParameter("show_net", GarletixDBType.boolean, this.IsShowNet);
+        dbConn.AddParameter("vorschlagsartikel", GarletixDBType.Varchar, this.Number);
+        dbConn.AddParameter("aktiv", GarletixDBType.Bool, true);
+        dbConn.AddParameter("show_net", GarletixDBType.Bool, this.IsShowNet);
 
         var usedItems = dbConn.FillTable(sqlUsedItems);
         if (usedItems != null && usedItems.Rows.Count > 0)
@@ -1362,9 +1362,9 @@ namespace CyleDor.Shop
         //Get item specific setting for optionals
         string sqlItemOptionals = "SELECT a.nummer, f.menge, f.zwingend, f.halten, f.prozent, a.vk, f.ausschliessen FROM folgeartikel f, artikelstamm a WHERE f.folgeartikel = a.artikelnummer AND f.artikelnummer = :artikelnummer AND a.aktiv = :aktiv AND a.show_net = :show_net AND f.artikelnummer NOT LIKE f.folgeartikel";
 
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
-        dbConn.AddParameter("aktiv", GarletixDBType.boolean, true);
-        dbConn.AddParameter("show_net", GarletixDBType.boolean, this.IsShowNet);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
+        dbConn.AddParameter("aktiv", GarletixDBType.Bool, true);
+        dbConn.AddParameter("show_net", GarletixDBType.Bool, this.IsShowNet);
 
         var itemOptionals = dbConn.FillTable(sqlItemOptionals);
         if (itemOptionals != null && itemOptionals.Rows.Count > 0)
@@ -1427,11 +1427,11 @@ namespace CyleDor.Shop
         // Get row specific setting for optionals
         string sqlRowOptionals = "SELECT a.nummer, f.menge, f.zwingend, f.halten, f.fa_typ, f.gueltig_von, f.gueltig_bis, f.preis, f.wert_bis, f.wert_von FROM folgeartikel2 f, artikelstamm a WHERE f.artikelnummer = a.artikelnummer AND a.aktiv = :aktiv AND a.show_net = :show_net AND f.typ = :typ AND f.rhe_nr = :rhe_nr AND f.artikelnummer NOT LIKE :artikelnummer";
 
-        dbConn.AddParameter("aktiv", GarletixDBType.boolean, true);
-        dbConn.AddParameter("show_net", GarletixDBType.boolean, this.IsShowNet);
-        dbConn.AddParameter("typ", GarletixDBType.number, 1);
-        dbConn.AddParameter("rhe_nr", GarletixDBType.numeric, this.RowNumber);
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("aktiv", GarletixDBType.Bool, true);
+        dbConn.AddParameter("show_net", GarletixDBType.Bool, this.IsShowNet);
+        dbConn.AddParameter("typ", GarletixDBType.Number, 1);
+        dbConn.AddParameter("rhe_nr", GarletixDBType.Number, this.RowNumber);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
 
         var rowOptionals = dbConn.FillTable(sqlRowOptionals);
         if (rowOptionals != null && rowOptionals.Rows.Count > 0)
@@ -1538,7 +1538,7 @@ namespace CyleDor.Shop
       // while enabled, bonus and sale come from the branch row when they parse.
       string sqlOrgUnit = "SELECT oe, show_net, bonusfaehig, rausverkauf FROM artikelstamm_oe WHERE artikelnummer = :artikelnummer";
 
-      dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+      dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
 
       var dtOUs = dbConn.FillTable(sqlOrgUnit);
       if (dtOUs != null)
@@ -1625,10 +1625,10 @@ namespace CyleDor.Shop
       this.PriceData = new List<ItemPriceData>();
       string sqlItemPrices = "SELECT * FROM sonderpreise WHERE artikelnummer = :artikelnummer AND code = :code";
 
-      dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+      dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
       // Code 14 selects the special price rows that are taken as shop prices; they store the price
       // including tax.
-      dbConn.AddParameter("code", GarletixDBType.numeric, 14);
+      dbConn.AddParameter("code", GarletixDBType.Number, 14);
 
       var itemPrices = dbConn.FillTable(sqlItemPrices);
 
@@ -1636,7 +1636,7 @@ namespace CyleDor.Shop
       {
         string sqlItemVAT = "SELECT ustcode FROM artikelstamm WHERE artikelnummer = :artikelnummer";
 
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
 
         // The VAT code is read again from the database instead of VATCode, so it matches the
         // stored master row.
@@ -1727,7 +1727,7 @@ namespace CyleDor.Shop
           @"SELECT nummer FROM artikelstamm WHERE artikelnummer IN "
           + "(SELECT artikelnummer FROM artikelvarianten WHERE variantenartikel = :variantenartikel)";
 
-        dbConn.AddParameter("variantenartikel", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("variantenartikel", GarletixDBType.Varchar, this.Number);
 
         var variantTable = dbConn.FillTable(sqlVariants);
 
@@ -1752,7 +1752,7 @@ namespace CyleDor.Shop
 
         // A fresh command is created before the parameter is added.
         dbConn.CreateCommand();
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
         this.CustomerItems = dbConn.FillDTOs<CustomerItemData>(sqlCustomerItem, "KUNDEN_ARTNR");
       }
 
@@ -1765,7 +1765,7 @@ namespace CyleDor.Shop
         string sqlVariants =
           @"SELECT a.nummer, s.stueck FROM artikelstamm a, artikellisten s WHERE a.artikelnummer = s.artikelnummer and s.listennummer = :artikelnummer and s.art is null";
 
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
 
         var setTable = dbConn.FillTable(sqlVariants);
 
@@ -1792,7 +1792,7 @@ namespace CyleDor.Shop
         string sqlItemSupplier = "SELECT * FROM alief WHERE artikelnummer = :artikelnummer";
 
         dbConn.CreateCommand();
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
         this.ItemSuppliers = dbConn.FillDTOs<ItemSupplierData>(sqlItemSupplier, "ALIEF");
       }
 
@@ -1805,7 +1805,7 @@ namespace CyleDor.Shop
         string sqlVariants =
           @"SELECT nummer FROM artikelstamm WHERE artikelnummer = :artikelnummer";
 
-        dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.ReplacementItemNumber);
+        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.ReplacementItemNumber);
 
         long index = Converter.ParseLong(dbConn.ExecuteScalar(sqlVariants));
 
@@ -1820,7 +1820,7 @@ namespace CyleDor.Shop
 
       string sqlCats = "SELECT * FROM kataloge WHERE artikelnummer = :artikelnummer";
 
-      dbConn.AddParameter("artikelnummer", GarletixDBType.varchar, this.Number);
+      dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, this.Number);
 
       this.Catalogs = dbConn.FillDTOs<ItemCatalogData>(sqlCats, "KATALOGE");
 

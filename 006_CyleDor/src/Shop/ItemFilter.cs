@@ -105,7 +105,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("aktiv = :aktiv");
 
-                dbConn.AddParameter("aktiv", GarletixDBType.Integer, Converter.ParseIntFromBool(IsEnabled.Value));
+                dbConn.AddParameter("aktiv", GarletixDBType.Number, Converter.ParseIntFromBool(IsEnabled.Value));
             }
 
             if (IsWebItem != null && !IgnoreParameters)
@@ -113,7 +113,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("show_net = :show_net");
 
-                dbConn.AddParameter("show_net", GarletixDBType.Integer, Converter.ParseIntFromBool(IsWebItem.Value));
+                dbConn.AddParameter("show_net", GarletixDBType.Number, Converter.ParseIntFromBool(IsWebItem.Value));
             }
 
             if (IsLocked != null && !IgnoreParameters)
@@ -121,7 +121,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("gesperrt = :gesperrt");
 
-                dbConn.AddParameter("gesperrt", GarletixDBType.Integer, Converter.ParseIntFromBool(IsLocked.Value));
+                dbConn.AddParameter("gesperrt", GarletixDBType.Number, Converter.ParseIntFromBool(IsLocked.Value));
             }
 
             if (IsTemporary != null && !IgnoreParameters)
@@ -129,7 +129,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("tempartikel = :tempartikel");
 
-                dbConn.AddParameter("tempartikel", GarletixDBType.Integer, Converter.ParseIntFromBool(IsTemporary.Value));
+                dbConn.AddParameter("tempartikel", GarletixDBType.Number, Converter.ParseIntFromBool(IsTemporary.Value));
             }
 
             if (IsNotComplete != null && !IgnoreParameters)
@@ -139,7 +139,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append("NVL(").Append(alias).Append("unvollst, 0) = :unvollst");
 
-                dbConn.AddParameter("unvollst", GarletixDBType.Integer, Converter.ParseIntFromBool(IsNotComplete.Value));
+                dbConn.AddParameter("unvollst", GarletixDBType.Number, Converter.ParseIntFromBool(IsNotComplete.Value));
             }
 
             if (!string.IsNullOrWhiteSpace(ItemNumber) && !IgnoreParameters)
@@ -198,7 +198,7 @@ namespace CyleDor.Shop
                         }
 
                         whereBuilder.Append(":").Append(param);
-                        dbConn.AddParameter(param, GarletixDBType.Decimal, itemid);
+                        dbConn.AddParameter(param, GarletixDBType.Number, itemid);
 
                         i++;
                     }
@@ -212,7 +212,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("md >= :md");
 
-                dbConn.AddParameter("md", GarletixDBType.DateTime, LastChangeDate);
+                dbConn.AddParameter("md", GarletixDBType.Date, LastChangeDate);
             }
 
             if (LastChangeDateTo != null && !IgnoreParameters)
@@ -220,7 +220,7 @@ namespace CyleDor.Shop
                 whereBuilder.Append(" and ")
                             .Append(alias).Append("md <= :mdto");
 
-                dbConn.AddParameter("mdto", GarletixDBType.DateTime, LastChangeDateTo);
+                dbConn.AddParameter("mdto", GarletixDBType.Date, LastChangeDateTo);
             }
 
             var whereSql = whereBuilder.ToString().Trim();
@@ -256,7 +256,7 @@ namespace CyleDor.Shop
 
                         // The same parameter name is added for each row before executing, so this
                         // relies on ExecuteCommand consuming the parameters it was given.
-                        dbConn.AddParameter("artikelindex", GarletixDBType.Decimal, itemid);
+                        dbConn.AddParameter("artikelindex", GarletixDBType.Number, itemid);
                         dbConn.ExecuteCommand(insertItemIndex);
                     }
                 }

@@ -4,10 +4,8 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
-using WELROFEN.Globals;
-using LCServiceBase.AgentServices;
+using LC.Globals;
 using CyleDor.Common;
-using CyleDor.LCFunctions;
 using TC.Mobile;
 
 namespace CyleDor.Shop

@@ -7,17 +7,19 @@ using System.Text;
 using System.Threading.Tasks;
 using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
-using WELROFEN.LCFunctions;
-using WELROFEN.LCFunctions.MasterData.Common;
+using LC.LCFunctions;
+using LC.LCFunctions.MasterData.Common;
 using Converter = WELROFEN.SmartMethods.Converter;
 using CyleDor.Common;
 using WELROFEN.Globals;
 using WELROFEN.Globals.DTO;
-using WELROFEN.LCFunctions.Shop;
-using WELROFEN.LCFunctions.DTO;
-using WELROFEN.LCFunctions.MasterData.Items;
-using Translations = CyleDor.DTO.Translations;
-using Translation = CyleDor.DTO.Translation;
+using LC.LCFunctions.DTO;
+using LC.LCFunctions.MasterData.Items;
+using Translations = CyleDor.Shop.Translations;
+using Translation = CyleDor.Shop.Translation;
+using LC.Globals;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
+using Constants = WELROFEN.Globals.Constants;
 
 namespace CyleDor.Shop
 {
@@ -1476,7 +1478,7 @@ namespace CyleDor.Shop
                 List<long> stockNumbers = new List<long>();
 
                 string sqlStock = "SELECT nummer FROM lager WHERE aktiv = :aktiv";
-                dbConn.AddParameter("aktiv", GarletixDBType.Integer, 1);
+                dbConn.AddParameter("aktiv", GarletixDBType.Number, 1);
                 DataTable dtStocks = dbConn.FillTable(sqlStock);
 
                 if (dtStocks != null)
@@ -1496,7 +1498,7 @@ namespace CyleDor.Shop
                 #region ItemData
 
                 string sql = "select * from artikelstamm where nummer = :nummer";
-                dbConn.AddParameter("nummer", GarletixDBType.Integer, request.ItemIndex);
+                dbConn.AddParameter("nummer", GarletixDBType.Number, request.ItemIndex);
                 ItemData itemData = dbConn.FillDTO<ItemData>(sql, "ARTIKELSTAMM");
 
                 itemData.FillItemData(dbConn, systemSettings, stockNumbers, request.WithStockData, request.WithImageData, request.WithAccessoryData, request.WithOptionalData, request.WithCustomerItemData, request.OnlyItemTextsFromLanguage, request.WithItemSupplierData, request.UseInfoDb);
@@ -1518,7 +1520,7 @@ namespace CyleDor.Shop
                 #region Zusatztexte
 
                 sql = @"SELECT t.bezeichnung, t.dok_inx, (SELECT iso FROM laenderkennzeichen WHERE land = t.sprache) AS iso, t.titel, t.text, nvl(t.sortierung,d.sortierung) AS sortierung FROM zusatztexte t, zusatztexte_def d WHERE t.bezeichnung = d.bezeichnung AND d.bereichstyp = t.bereichstyp AND d.bereichstyp = 200 AND d.web = 1 AND t.dok_inx = :dok_inx";
-                dbConn.AddParameter("dok_inx", GarletixDBType.Integer, request.ItemIndex);
+                dbConn.AddParameter("dok_inx", GarletixDBType.Number, request.ItemIndex);
                 response.AdditionalTexts = dbConn.FillDTOs<ItemAdditionalText>(sql, "ZUSATZTEXTE");
 
                 #endregion
@@ -1667,7 +1669,7 @@ namespace CyleDor.Shop
                 var salesTax = new SalesTax(default(Constants.DocumentTypes), double.NaN, ouNumber, systemSettings);
 
                 string sql = "select ustcode,vk,vk2,vk3,vk4,vk5,nummer from artikelstamm where artikelnummer = :artikelnummer";
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
                 DataTable dt = dbConn.FillTable(sql);
                 // An unknown item number returns null rather than throwing.
                 if (dt != null && dt.Rows.Count > 0)
@@ -1678,7 +1680,7 @@ namespace CyleDor.Shop
                     itemPrices.ItemIndex = Converter.ParseLong(dr["NUMMER"]);
                     // The VAT rate is looked up by the item's VAT code in the tax table built for
                     // this OU.
-                    itemPrices.VATRate = Common.Converter.DoubleToDecimal(salesTax.salesTax[itemPrices.VATCode]);
+                    itemPrices.VATRate = CyleDor.Common.Converter.DoubleToDecimal(salesTax.salesTax[itemPrices.VATCode]);
                     itemPrices.SalesPrice1 = Converter.ParseDecimalN(dr["VK"]);
                     itemPrices.SalesPrice2 = Converter.ParseDecimalN(dr["VK2"]);
                     itemPrices.SalesPrice3 = Converter.ParseDecimalN(dr["VK3"]);
@@ -1688,8 +1690,8 @@ namespace CyleDor.Shop
                     itemPrices.OUNumber = ouNumber;
                     string sqlIPrice = "SELECT sonderpreis_inkl FROM sonderpreise WHERE code = :code and artikelnummer = :artikelnummer and oe = :oe";
                     dbConn.AddParameter("code", GarletixDBType.Number, 14);
-                    dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
-                    dbConn.AddParameter("oe", GarletixDBType.Integer, ouNumber);
+                    dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+                    dbConn.AddParameter("oe", GarletixDBType.Number, ouNumber);
                     object dtIPrice = dbConn.ExecuteScalar(sqlIPrice);
                     decimal iPrice;
                     // A missing special price (code 14) leaves ItemPrice null. The net price is
@@ -1762,9 +1764,9 @@ namespace CyleDor.Shop
 
         #region GetCustomerPrice
 
-        public CyleDor.DTO.ItemCustomerPrice GetCustomerPrice(string connection, string itemNumber, long customerNumber, string currency, int ouNumber, decimal quantity, long? supplierNumber)
+        public CyleDor.Shop.ItemCustomerPrice GetCustomerPrice(string connection, string itemNumber, long customerNumber, string currency, int ouNumber, decimal quantity, long? supplierNumber)
         {    
-            CyleDor.DTO.ItemCustomerPrice itemCustomerPrice = null;
+            CyleDor.Shop.ItemCustomerPrice itemCustomerPrice = null;
             if (string.IsNullOrWhiteSpace(connection))
             {
                 throw new ArgumentNullException("connection");
@@ -1783,23 +1785,23 @@ namespace CyleDor.Shop
                 var priceInfoReturnValues = Core.GetCustomerPrice(dbConn, systemSettings, itemNumber, customerNumber, currency, ouNumber, quantity, supplierNumber);
                 if (priceInfoReturnValues != null)
                 {
-                    itemCustomerPrice = new CyleDor.DTO.ItemCustomerPrice();
+                    itemCustomerPrice = new CyleDor.Shop.ItemCustomerPrice();
 
-                    itemCustomerPrice.Discount = Common.Converter.DoubleToDecimal(priceInfoReturnValues.Discount);
-                    itemCustomerPrice.GrossPriceExclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceExcl);
-                    itemCustomerPrice.GrossPriceInclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceIncl);
-                    itemCustomerPrice.GrossPriceWithoutAdditional = Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceWithoutAdditional);
+                    itemCustomerPrice.Discount = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.Discount);
+                    itemCustomerPrice.GrossPriceExclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceExcl);
+                    itemCustomerPrice.GrossPriceInclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceIncl);
+                    itemCustomerPrice.GrossPriceWithoutAdditional = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.GrossPriceWithoutAdditional);
                     itemCustomerPrice.IsContributionCorretion = priceInfoReturnValues.IsContributionCorretion;
                     itemCustomerPrice.IsNetPrice = priceInfoReturnValues.IsNetPrice;
                     itemCustomerPrice.IsPromotionPrice = priceInfoReturnValues.IsPromotionPrice;
                     itemCustomerPrice.IsSpecialPrice = priceInfoReturnValues.IsSpecialPrice;
-                    itemCustomerPrice.NetPriceExclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.NetPriceExcl);
-                    itemCustomerPrice.NetPriceInclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.NetPriceIncl);
-                    itemCustomerPrice.PurchasePrice = Common.Converter.DoubleToDecimal(priceInfoReturnValues.PurchasePrice);
-                    itemCustomerPrice.SpecialPriceExclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.SpecialPriceExcl);
-                    itemCustomerPrice.SpecialPriceInclusive = Common.Converter.DoubleToDecimal(priceInfoReturnValues.SpecialPriceIncl);
+                    itemCustomerPrice.NetPriceExclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.NetPriceExcl);
+                    itemCustomerPrice.NetPriceInclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.NetPriceIncl);
+                    itemCustomerPrice.PurchasePrice = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.PurchasePrice);
+                    itemCustomerPrice.SpecialPriceExclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.SpecialPriceExcl);
+                    itemCustomerPrice.SpecialPriceInclusive = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.SpecialPriceIncl);
                     itemCustomerPrice.VATCode = priceInfoReturnValues.VATCode;
-                    itemCustomerPrice.VATRate = Common.Converter.DoubleToDecimal(priceInfoReturnValues.VATRate);
+                    itemCustomerPrice.VATRate = CyleDor.Common.Converter.DoubleToDecimal(priceInfoReturnValues.VATRate);
                     itemCustomerPrice.IsDiscountable = !priceInfoReturnValues.IsNotDiscountable;
                     itemCustomerPrice.PromotionName = priceInfoReturnValues.PromotionText;
 
@@ -1835,9 +1837,9 @@ namespace CyleDor.Shop
             return itemCustomerPrice;
         }
 
-        public Dictionary<string, CyleDor.DTO.ItemCustomerPrice> GetCustomerPrices(string connection, Dictionary<string, decimal> itemNumberQuantities, long customerNumber, string currency, int ouNumber, long? supplierNumber)
+        public Dictionary<string, CyleDor.Shop.ItemCustomerPrice> GetCustomerPrices(string connection, Dictionary<string, decimal> itemNumberQuantities, long customerNumber, string currency, int ouNumber, long? supplierNumber)
         {
-            Dictionary<string, CyleDor.DTO.ItemCustomerPrice> itemCustomerPrices = null;
+            Dictionary<string, CyleDor.Shop.ItemCustomerPrice> itemCustomerPrices = null;
             if (string.IsNullOrWhiteSpace(connection))
             {
                 throw new ArgumentNullException("connection");
@@ -1852,7 +1854,7 @@ namespace CyleDor.Shop
             try
             {
                 dbConn = new DBConnect(connection);
-                itemCustomerPrices = new Dictionary<string,CyleDor.DTO.ItemCustomerPrice>();
+                itemCustomerPrices = new Dictionary<string,CyleDor.Shop.ItemCustomerPrice>();
 
                 foreach (string itemNumber in itemNumberQuantities.Keys)
                 {
@@ -2208,14 +2210,14 @@ namespace CyleDor.Shop
                                 {
                                     string sqlMasterDataMainGroups = "SELECT kriterium FROM suchkategorie WHERE ebene = :ebene AND kuerzel = :kuerzel";
                                     dbConn.AddParameter("ebene", GarletixDBType.Number, 1);
-                                    dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                    dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                     DataTable dtMasterDataMainGroups = dbConn.FillTable(sqlMasterDataMainGroups);
                                     if (dtMasterDataMainGroups != null)
                                     {
                                         foreach (DataRow drMasterDataMainGroups in dtMasterDataMainGroups.Rows)
                                         {
                                             string sqlMasterData = "SELECT * FROM v_artikelkriterien WHERE hpg_nr = :hpg_nr ORDER BY hpg_nr";
-                                            dbConn.AddParameter("hpg_nr", GarletixDBType.Integer, drMasterDataMainGroups["KRITERIUM"]);
+                                            dbConn.AddParameter("hpg_nr", GarletixDBType.Number, drMasterDataMainGroups["KRITERIUM"]);
                                             category.SubCategories.AddRange(this.GetCategoriesMasterDataRecursive(dbConn, dbConn.FillTable(sqlMasterData), "HPG_NR", "HAUPTGRUPPE", ref category));
                                         }
                                     }
@@ -2225,14 +2227,14 @@ namespace CyleDor.Shop
                                 {
                                     string sqlMasterDataMainGroups = "SELECT kriterium FROM suchkategorie WHERE ebene = :ebene AND kuerzel = :kuerzel";
                                     dbConn.AddParameter("ebene", GarletixDBType.Number, 2);
-                                    dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                    dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                     DataTable dtMasterDataMainGroups = dbConn.FillTable(sqlMasterDataMainGroups);
                                     if (dtMasterDataMainGroups != null)
                                     {
                                         foreach (DataRow drMasterDataMainGroups in dtMasterDataMainGroups.Rows)
                                         {
                                             string sqlMasterData = "SELECT * FROM v_artikelkriterien WHERE sort_nr = :sort_nr ORDER BY sort_nr";
-                                            dbConn.AddParameter("sort_nr", GarletixDBType.Integer, drMasterDataMainGroups["KRITERIUM"]);
+                                            dbConn.AddParameter("sort_nr", GarletixDBType.Number, drMasterDataMainGroups["KRITERIUM"]);
                                             category.SubCategories.AddRange(this.GetCategoriesMasterDataRecursive(dbConn, dbConn.FillTable(sqlMasterData), "SORT_NR", "SORTIMENT", ref category));
                                         }
                                     }                                    
@@ -2242,14 +2244,14 @@ namespace CyleDor.Shop
                                 {
                                     string sqlMasterDataMainGroups = "SELECT kriterium FROM suchkategorie WHERE ebene = :ebene AND kuerzel = :kuerzel";
                                     dbConn.AddParameter("ebene", GarletixDBType.Number, 3);
-                                    dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                    dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                     DataTable dtMasterDataMainGroups = dbConn.FillTable(sqlMasterDataMainGroups);
                                     if (dtMasterDataMainGroups != null)
                                     {
                                         foreach (DataRow drMasterDataMainGroups in dtMasterDataMainGroups.Rows)
                                         {
                                             string sqlMasterData = "SELECT * FROM v_artikelkriterien WHERE grp_nr = :grp_nr ORDER BY grp_nr";
-                                            dbConn.AddParameter("grp_nr", GarletixDBType.Integer, drMasterDataMainGroups["KRITERIUM"]);                                            
+                                            dbConn.AddParameter("grp_nr", GarletixDBType.Number, drMasterDataMainGroups["KRITERIUM"]);                                            
                                             category.SubCategories.AddRange(this.GetCategoriesMasterDataRecursive(dbConn, dbConn.FillTable(sqlMasterData), "GRP_NR", "GRUPPE", ref category));
                                         }
                                     }                                    
@@ -2259,14 +2261,14 @@ namespace CyleDor.Shop
                                 {
                                     string sqlMasterDataMainGroups = "SELECT kriterium FROM suchkategorie WHERE ebene = :ebene AND kuerzel = :kuerzel";
                                     dbConn.AddParameter("ebene", GarletixDBType.Number, 4);
-                                    dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                    dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                     DataTable dtMasterDataMainGroups = dbConn.FillTable(sqlMasterDataMainGroups);
                                     if (dtMasterDataMainGroups != null)
                                     {
                                         foreach (DataRow drMasterDataMainGroups in dtMasterDataMainGroups.Rows)
                                         {
                                             string sqlMasterData = "SELECT * FROM v_artikelkriterien WHERE rhe_nr = :rhe_nr ORDER BY rhe_nr";
-                                            dbConn.AddParameter("rhe_nr", GarletixDBType.Integer, drMasterDataMainGroups["KRITERIUM"]);
+                                            dbConn.AddParameter("rhe_nr", GarletixDBType.Number, drMasterDataMainGroups["KRITERIUM"]);
                                             category.SubCategories.AddRange(this.GetCategoriesMasterDataRecursive(dbConn, dbConn.FillTable(sqlMasterData), "RHE_NR", "REIHE", ref category));
                                         }
                                     }
@@ -2304,7 +2306,7 @@ namespace CyleDor.Shop
                                         #region zuerst alle artikel holen die unter dieser top level kategorie fallen
 
                                         string sqlCategory = "SELECT kriterium, ebene FROM suchkategorie WHERE kuerzel = :kuerzel";
-                                        dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                        dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                         DataTable dtCategory = dbConn.FillTable(sqlCategory);
                                         if (dtCategory != null)
                                         {
@@ -2379,7 +2381,7 @@ namespace CyleDor.Shop
                                 {
                                     string sql = "SELECT kriterium FROM suchkategorie WHERE ebene = :ebene AND kuerzel = :kuerzel";
                                     dbConn.AddParameter("ebene", GarletixDBType.Number, 1);
-                                    dbConn.AddParameter("kuerzel", GarletixDBType.Char, category.Key);
+                                    dbConn.AddParameter("kuerzel", GarletixDBType.Varchar, category.Key);
                                     DataTable dt = dbConn.FillTable(sql);
                                     if (dt != null)
                                     {
@@ -2813,7 +2815,7 @@ namespace CyleDor.Shop
             if (dbConn != null)
             {
                 string sqlCategoryTranslation = "select nvl((select l.iso from laenderkennzeichen l where l.land = f.kuerzel), f.kuerzel) as kuerzel, f.text from fr_werte f where f.inx = :inx";
-                dbConn.AddParameter("inx", GarletixDBType.Integer, languageIndex);
+                dbConn.AddParameter("inx", GarletixDBType.Number, languageIndex);
                 categoryTranslations = dbConn.FillDTOs<ItemCategoryTranslation>(sqlCategoryTranslation, "FR_WERTE");
             }
 
@@ -2829,13 +2831,13 @@ namespace CyleDor.Shop
                 // Values equal to "FALSE" in any case are excluded, so yes/no criteria set to
                 // false contribute no items.
                 string sqlArticlesValues = "SELECT DISTINCT artikelinx FROM art_profkrit WHERE kritinx = :kritinx AND UPPER(disp_wert) NOT LIKE :disp_wert_false";
-                dbConn.AddParameter("kritinx", GarletixDBType.Integer, criterionIndex);
-                dbConn.AddParameter("disp_wert_false", GarletixDBType.Char, "FALSE");
+                dbConn.AddParameter("kritinx", GarletixDBType.Number, criterionIndex);
+                dbConn.AddParameter("disp_wert_false", GarletixDBType.Varchar, "FALSE");
 
                 if (!string.IsNullOrEmpty(itemCriterionValue))
                 {
                     sqlArticlesValues += " AND disp_wert LIKE :disp_wert";
-                    dbConn.AddParameter("disp_wert", GarletixDBType.Char, itemCriterionValue);
+                    dbConn.AddParameter("disp_wert", GarletixDBType.Varchar, itemCriterionValue);
                 }
 
                 DataTable dtArticlesValues = dbConn.FillTable(sqlArticlesValues);
@@ -2859,7 +2861,7 @@ namespace CyleDor.Shop
                 // The column name is inserted into the SQL text. Callers pass only one of HPG_NR,
                 // SORT_NR, GRP_NR or RHE_NR.
                 string sqlItemNumbers = "SELECT DISTINCT nummer FROM artikelstamm WHERE " + colmunNameNumber + " = :value";
-                dbConn.AddParameter("value", GarletixDBType.Integer, value);
+                dbConn.AddParameter("value", GarletixDBType.Number, value);
 
                 DataTable dtArticlesValues = dbConn.FillTable(sqlItemNumbers);
                 if (dtArticlesValues != null && dtArticlesValues.Rows.Count > 0)
@@ -2897,7 +2899,7 @@ namespace CyleDor.Shop
 
                 if (request.Filter != null)
                 {
-                    itemCriteriaRequest.Filter = new WELROFEN.LCFunctions.DTO.Filter.ItemCriterionFilter();
+                    itemCriteriaRequest.Filter = new LC.LCFunctions.DTO.Filter.ItemCriterionFilter();
                     itemCriteriaRequest.Filter.IsWeb = request.Filter.IsWeb;
                     itemCriteriaRequest.Filter.IsWebCategory = request.Filter.IsWebCategory;
                     itemCriteriaRequest.Filter.IsWebFilter = request.Filter.IsWebFilter;
@@ -2907,7 +2909,7 @@ namespace CyleDor.Shop
                     itemCriteriaRequest.Filter.ItemIndex = request.Filter.ItemIndex;
                 }
 
-                Dictionary<long, List<WELROFEN.LCFunctions.DTO.Translation>> criterionTranslations = null;
+                Dictionary<long, List<LC.LCFunctions.DTO.Translation>> criterionTranslations = null;
 
                 if (!itemCriteriaRequest.Filter.ItemIndex.HasValue)
                 {
@@ -2970,7 +2972,7 @@ namespace CyleDor.Shop
                         var getItemCriterionValuesRequest = new ItemCriteriaFunctions.GetItemCriterionValuesRequest(dbConn);
                         getItemCriterionValuesRequest.CriterionIndex = itemCriteriaResponseData.Index;
                         
-                        getItemCriterionValuesRequest.ItemFilter = new WELROFEN.LCFunctions.DTO.Filter.ItemFilter();
+                        getItemCriterionValuesRequest.ItemFilter = new LC.LCFunctions.DTO.Filter.ItemFilter();
                         getItemCriterionValuesRequest.ItemFilter.ItemIndex = request.Filter.ItemIndex;
                         
                         var getItemCriterionValuesResponse = ItemCriteriaFunctions.GetItemCriterionValues(getItemCriterionValuesRequest, criterionTranslations);
@@ -3024,7 +3026,7 @@ namespace CyleDor.Shop
                     {
                         response.CriteriaGroups = new List<Translations>(itemCriteriaResponse.CriteriaGroups.Count);
 
-                        foreach (WELROFEN.LCFunctions.DTO.Translations criteriaGroup in itemCriteriaResponse.CriteriaGroups)
+                        foreach (LC.LCFunctions.DTO.Translations criteriaGroup in itemCriteriaResponse.CriteriaGroups)
                         {
                             if (criteriaGroup != null)
                             {
@@ -3032,7 +3034,7 @@ namespace CyleDor.Shop
                                 translation.List = new List<Translation>();
                                 if (criteriaGroup.List != null)
                                 {
-                                    foreach (WELROFEN.LCFunctions.DTO.Translation innerTranslation in criteriaGroup.List)
+                                    foreach (LC.LCFunctions.DTO.Translation innerTranslation in criteriaGroup.List)
                                     {
                                         Translation t = new Translation();
                                         t.LanguageISO = innerTranslation.LanguageISO;
@@ -3076,7 +3078,7 @@ namespace CyleDor.Shop
 
             if (criterionfilter != null)
             {
-                itemCriteriaRequest.Filter = new WELROFEN.LCFunctions.DTO.Filter.ItemCriterionFilter();
+                itemCriteriaRequest.Filter = new LC.LCFunctions.DTO.Filter.ItemCriterionFilter();
                 itemCriteriaRequest.Filter.IsWeb = criterionfilter.IsWeb;
                 itemCriteriaRequest.Filter.IsWebCategory = criterionfilter.IsWebCategory;
                 itemCriteriaRequest.Filter.IsWebFilter = criterionfilter.IsWebFilter;
@@ -3086,7 +3088,7 @@ namespace CyleDor.Shop
                 itemCriteriaRequest.Filter.ItemIndex = criterionfilter.ItemIndex;
             }
 
-            Dictionary<long, List<WELROFEN.LCFunctions.DTO.Translation>> criterionTranslations = null;
+            Dictionary<long, List<LC.LCFunctions.DTO.Translation>> criterionTranslations = null;
 
             if (!itemCriteriaRequest.Filter.ItemIndex.HasValue)
             {
@@ -3149,7 +3151,7 @@ namespace CyleDor.Shop
                     getItemCriterionValuesRequest.CriterionIndex = itemCriteriaResponseData.Index;
 
 
-                    getItemCriterionValuesRequest.ItemFilter = new WELROFEN.LCFunctions.DTO.Filter.ItemFilter();
+                    getItemCriterionValuesRequest.ItemFilter = new LC.LCFunctions.DTO.Filter.ItemFilter();
                     getItemCriterionValuesRequest.ItemFilter.ItemIndex = criterionfilter.ItemIndex;
 
                     var getItemCriterionValuesResponse = ItemCriteriaFunctions.GetItemCriterionValues(getItemCriterionValuesRequest, criterionTranslations);
@@ -3201,7 +3203,7 @@ namespace CyleDor.Shop
                 {
                     criteriaGroups = new List<Translations>(itemCriteriaResponse.CriteriaGroups.Count);
 
-                    foreach (WELROFEN.LCFunctions.DTO.Translations criteriaGroup in itemCriteriaResponse.CriteriaGroups)
+                    foreach (LC.LCFunctions.DTO.Translations criteriaGroup in itemCriteriaResponse.CriteriaGroups)
                     {
                         if (criteriaGroup != null)
                         {
@@ -3209,7 +3211,7 @@ namespace CyleDor.Shop
                             translation.List = new List<Translation>();
                             if (criteriaGroup.List != null)
                             {
-                                foreach (WELROFEN.LCFunctions.DTO.Translation innerTranslation in criteriaGroup.List)
+                                foreach (LC.LCFunctions.DTO.Translation innerTranslation in criteriaGroup.List)
                                 {
                                     Translation t = new Translation();
                                     t.LanguageISO = innerTranslation.LanguageISO;
@@ -3350,7 +3352,7 @@ namespace CyleDor.Shop
             {
                 dbConn = new DBConnect(request.Connection);
 
-                var getLCImagesResponse = WELROFEN.LCFunctions.MasterData.Common.Images.GetImages(dbConn, request.ItemIndizes);
+                var getLCImagesResponse = LC.LCFunctions.MasterData.Common.Images.GetImages(dbConn, request.ItemIndizes);
 
                 if (getLCImagesResponse != null && getLCImagesResponse.IsSuccessful)
                 {
@@ -3691,7 +3693,7 @@ namespace CyleDor.Shop
             try
             {
                 dbConn = new DBConnect(request.Connection);
-                var itemNumber = WELROFEN.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
+                var itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
 
                 if(!string.IsNullOrEmpty(itemNumber))
                 {               
@@ -3711,7 +3713,7 @@ namespace CyleDor.Shop
 
                         decimal? disposable = WELROFEN.SmartMethods.Converter.ParseDecimalNvl(valueSum);
 
-                        response.DisposableQuantity = disposable;
+                        response.DisposableQuantity = disposable.Value;
                     }
 
                     response.SetStatus(ResponseStatusType.Success);
@@ -3763,7 +3765,7 @@ namespace CyleDor.Shop
                 {
                     int subStatusIndex = response.CreateSubStatus();
                     decimal disposableQuantity = 0.0m;
-                    string itemNumber = WELROFEN.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, itemIndex);
+                    string itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, itemIndex);
                    
                     DataSet dsDisposable = DisponibleFunctions.GetItemAvailability(dbConn, systemSettings, itemNumber, false, 100, null, false, false);
 
@@ -3897,7 +3899,7 @@ namespace CyleDor.Shop
                         }
 
                         string sqlOU = "SELECT DISTINCT oe, NVL(show_net, 0) AS show_net, NVL(bonusfaehig, 0) AS bonusfaehig, NVL(rausverkauf,0) AS rausverkauf FROM artikelstamm_oe WHERE artikelnummer = :artikelnummer";
-                        dbConn.AddParameter("artikelnummer", GarletixDBType.Char, drItemData["ARTIKELNUMMER"].ToString());
+                        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, drItemData["ARTIKELNUMMER"].ToString());
                         DataTable dtOu = dbConn.FillTable(sqlOU);
                         if (dtOu != null)
                         {
@@ -4081,19 +4083,19 @@ namespace CyleDor.Shop
             try
             {
                 dbConn = new DBConnect(request.Connection);
-                var itemNumber = WELROFEN.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
+                var itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
 
                 if(!string.IsNullOrWhiteSpace(itemNumber))
                 {
                     string sqlCustomerItemsData = "SELECT * FROM kunden_artnr WHERE artikelnummer = :artikelnummer AND typ = :typ";
                     dbConn.CreateCommand();
-                    dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
+                    dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
                     dbConn.AddParameter("typ", GarletixDBType.Number, (int)request.Type);
                     if (!string.IsNullOrWhiteSpace(request.CustomerItemNumber))
                     {
                         sqlCustomerItemsData += " AND kunartnr = :kunartnr";
                         // The customer item number is cut to 20 characters before matching.
-                        dbConn.AddParameter("kunartnr", GarletixDBType.Char, Converter.StringCut(request.CustomerItemNumber, 20));
+                        dbConn.AddParameter("kunartnr", GarletixDBType.Varchar, Converter.StringCut(request.CustomerItemNumber, 20));
                     }
 
                     response.CustomerItems = dbConn.FillDTOs<CustomerItemData>(sqlCustomerItemsData, "KUNDEN_ARTNR");
@@ -4142,7 +4144,7 @@ namespace CyleDor.Shop
                 dbConn = new DBConnect(request.Connection);
                 SystemSettings systemSettings = Core.GetSystemSettings(dbConn);
 
-                var item = WELROFEN.LCFunctions.MasterData.Items.Items.GetItem(dbConn, request.ItemIndex);
+                var item = LC.LCFunctions.MasterData.Items.Items.GetItem(dbConn, request.ItemIndex);
 
                 if (item != null)
                 {
@@ -4161,7 +4163,7 @@ namespace CyleDor.Shop
                     {
                         if (item.AssemblyItem.HasValue && item.AssemblyItem.Value == 1)
                         {
-                            availableQuantity = WELROFEN.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, item.ItemIndex.Value, new List<long>() { stockNumber });
+                            availableQuantity = LC.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, item.ItemIndex.Value, new List<long>() { stockNumber });
                         }
                         else
                         {
@@ -4189,7 +4191,7 @@ namespace CyleDor.Shop
                         {
                             string sqlTourDays = "SELECT t.* FROM tour_tage t, tour_kunden k WHERE t.tournr = k.tournr AND k.kundennummer = :kundennummer AND t.wochentag = k.wochentag ORDER BY t.bestellende_tag";
                             dbConn.CreateCommand();
-                            dbConn.AddParameter("kundennummer", GarletixDBType.Integer, customerNumber);
+                            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
                             DataTable dtTourDays = dbConn.FillTable(sqlTourDays);
                             if (dtTourDays != null && dtTourDays.Rows.Count > 0)
                             {
@@ -4317,8 +4319,8 @@ namespace CyleDor.Shop
 
             string sqlPurchaseItemData = "SELECT * FROM bestellpositionen WHERE artikelnummer = :artikelnummer AND lager = :lager AND NVL(erledigt, 0) = 0 AND NVL(bes_erledigt, 0) = 0 ORDER BY lieferdatum_ok";
             dbConn.CreateCommand();
-            dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Integer, stockNumber);
+            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+            dbConn.AddParameter("lager", GarletixDBType.Number, stockNumber);
             DataTable dtPurchaseItemData = dbConn.FillTable(sqlPurchaseItemData);
             if (dtPurchaseItemData != null && dtPurchaseItemData.Rows.Count > 0)
             {
@@ -4365,7 +4367,7 @@ namespace CyleDor.Shop
             {
                 string sqlItem = "SELECT lieferantennummer FROM artikelstamm WHERE artikelnummer = :artikelnummer";
                 dbConn.CreateCommand();
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
                 long? supplierNumber = Converter.ParseLongN(dbConn.ExecuteScalar(sqlItem));
 
                 if (supplierNumber.HasValue)
@@ -4374,8 +4376,8 @@ namespace CyleDor.Shop
                     {
                         string sqlItemSupplier = "SELECT lieferzeit FROM alief WHERE artikelnummer = :artikelnummer AND liefnummer = :liefnummer";
                         dbConn.CreateCommand();
-                        dbConn.AddParameter("artikelnummer", GarletixDBType.Char, itemNumber);
-                        dbConn.AddParameter("liefnummer", GarletixDBType.Integer, supplierNumber.Value);
+                        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+                        dbConn.AddParameter("liefnummer", GarletixDBType.Number, supplierNumber.Value);
                         deliveryTime = Converter.ParseIntN(dbConn.ExecuteScalar(sqlItemSupplier));
                     }
 
@@ -4385,7 +4387,7 @@ namespace CyleDor.Shop
                     {
                         string sqlSupplier = "SELECT lieferzeit FROM lieferant WHERE nummer = :nummer";
                         dbConn.CreateCommand();
-                        dbConn.AddParameter("nummer", GarletixDBType.Integer, supplierNumber.Value);
+                        dbConn.AddParameter("nummer", GarletixDBType.Number, supplierNumber.Value);
                         deliveryTime = Converter.ParseIntN(dbConn.ExecuteScalar(sqlSupplier));
                     }
                 }  
@@ -4422,7 +4424,7 @@ namespace CyleDor.Shop
             {
                 dbConn = new DBConnect(request.Connection);
                 response.HasFound = false;
-                var itemNumber = WELROFEN.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
+                var itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
                 if (!string.IsNullOrEmpty(itemNumber))
                 {
                     string stockNumbers = null;
@@ -4596,14 +4598,14 @@ namespace CyleDor.Shop
                         if (!response.ProducibleQuantities.ContainsKey(stockNumber))
                         {
                             // A stock listed twice is computed only once.
-                            decimal producibleQuantity = WELROFEN.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, request.ItemIndex, new List<long>() { stockNumber });
+                            decimal producibleQuantity = LC.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, request.ItemIndex, new List<long>() { stockNumber });
                             response.ProducibleQuantities.Add(stockNumber, producibleQuantity);
                         }
                     }
 
                     if (request.WithQuantityOfAssemblyStock)
                     {
-                        response.ProducibleQuantity = WELROFEN.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, request.ItemIndex);
+                        response.ProducibleQuantity = LC.LCFunctions.Production.Production.GetMaximalAssemblyQuantity(dbConn, request.ItemIndex);
                     }
                     else
                     {
@@ -4651,10 +4653,10 @@ namespace CyleDor.Shop
 
                 if (request.ItemIndex > 0)
                 {
-                    string itemNumber = WELROFEN.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
+                    string itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dbConn, request.ItemIndex);
 
                     string sqlAssemblyItems = "SELECT l.artikelnummer, a.nummer FROM artikellisten l, artikelstamm a WHERE a.artikelnummer = l.artikelnummer AND l.listennummer = :listennummer";
-                    dbConn.AddParameter("listennummer", GarletixDBType.Char, itemNumber);
+                    dbConn.AddParameter("listennummer", GarletixDBType.Varchar, itemNumber);
                     DataTable dtAssemblyItems = dbConn.FillTable(sqlAssemblyItems);
                     if (CollectionExtensionMethods.HasValues(dtAssemblyItems))
                     {
@@ -4710,7 +4712,7 @@ namespace CyleDor.Shop
                 if (request.ItemIndex > 0 && request.OuNumber > 0)
                 {
                     string sqlAssemblyItems = "SELECT ean_nr, lieferantennummer, artikelnummer FROM artikelstamm WHERE nummer = :nummer";
-                    dbConn.AddParameter("nummer", GarletixDBType.Integer, request.ItemIndex);
+                    dbConn.AddParameter("nummer", GarletixDBType.Number, request.ItemIndex);
                     DataTable dtAssemblyItems = dbConn.FillTable(sqlAssemblyItems);
                     if(CollectionExtensionMethods.HasValues(dtAssemblyItems))
                     {
@@ -4725,14 +4727,14 @@ namespace CyleDor.Shop
                             quantity = Converter.ParseDouble(request.Quantity.Value);
                         }
 
-                        var inquiry = new WELROFEN.LCFunctions.AdditionalPrograms.Edifact.AdHoc.RaiseAdHocInquiryRequest()
+                        var inquiry = new WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc.RaiseAdHocInquiryRequest()
                         {
                             SupplierNumber = supplierNumber,
                             OrganisationUnit = request.OuNumber,
                             InquiryFromStockNo = request.StockNumber,
-                            Items = new List<WELROFEN.LCFunctions.AdditionalPrograms.Edifact.AdHoc.AdHocInquiryItem>()
+                            Items = new List<WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc.AdHocInquiryItem>()
                             {
-                                new WELROFEN.LCFunctions.AdditionalPrograms.Edifact.AdHoc.AdHocInquiryItem() 
+                                new WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc.AdHocInquiryItem() 
                                 {
                                     EanNumber = ean,
                                     Quantity = quantity, 
@@ -4742,7 +4744,7 @@ namespace CyleDor.Shop
                             RequestCustomerNumber =  request.CustomerNumber
                         };
                         
-                        var responseInquiry = WELROFEN.LCFunctions.AdditionalPrograms.Edifact.AdHoc.Functions.RaiseAdHocInquiry(dbConn, systemSettings, inquiry);
+                        var responseInquiry = LC.LCFunctions.AdditionalPrograms.Edifact.AdHoc.Functions.RaiseAdHocInquiry(dbConn, systemSettings, inquiry);
 
                         int error;
                         // An error code that is missing or not numeric parses to 0 and is treated

@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using CyleDor.Common;
 using WELROFEN.Globals;
+using LC.Globals;
 
 namespace CyleDor.Shop
 {

@@ -4,17 +4,15 @@ namespace CyleDor.Shop
     using LC.Globals;
     using LC.Globals.DTO;
     using LC.LCFunctions.MasterData.Items;
-    using LC.LCFunctions.GeneralClasses;
     using WELROFEN.SmartMethods;
     using CyleDor.Common;
-    using CyleDor.Common.Data;
     using System;
     using System.Collections.Generic;
     using System.Data;
     using LC.LCFunctions.MasterData.Common;
-    using CyleDor.Common.Geo;
     using LC.LCFunctions;
-    using LC.LCFunctions.Orders;
+    using SystemSettings = LC.Globals.DTO.SystemSettings;
+    using Constants = WELROFEN.Globals.Constants;
 
     public class Update : IUpdate
     {
@@ -94,9 +92,9 @@ namespace CyleDor.Shop
                     strCommand = String.Format(strCommand, "", " ROWNUM <= 100000 AND ");
                 }
 
-                DBConn.AddParameter("isduplicate", GarletixDBType.ptBoolean, false);
-                DBConn.AddParameter("applicationid", GarletixDBType.ptString, request.ApplicationID.ToString());
-                DBConn.AddParameter("status_success", GarletixDBType.ptInteger, (int)UpdateStatusType.Success);
+                DBConn.AddParameter("isduplicate", GarletixDBType.Bool, false);
+                DBConn.AddParameter("applicationid", GarletixDBType.Varchar, request.ApplicationID.ToString());
+                DBConn.AddParameter("status_success", GarletixDBType.Number, (int)UpdateStatusType.Success);
                 DataTable resultUpdates = DBConn.FillTable(strCommand);
 
                 if (resultUpdates != null)
@@ -137,7 +135,7 @@ namespace CyleDor.Shop
                         // an item number; otherwise the parsed index, or minus one, is kept.
                         if (referenceIndexHasValue && referencedByItemNumber && !String.IsNullOrWhiteSpace(value))
                         {
-                            referenceIndex = Items.GetItemIndex(DBConn, value);
+                            referenceIndex = LC.LCFunctions.MasterData.Items.Items.GetItemIndex(DBConn, value);
                         }
 
                         bool duplicate = false;
@@ -154,12 +152,12 @@ namespace CyleDor.Shop
                         {
                             duplicate = true;
                             string cmdDuplicate = "UPDATE webshop_update SET isduplicate = :isduplicate, referenceindex = :referenceindex WHERE id = :id";
-                            DBConn.AddParameter("isduplicate", GarletixDBType.ptBoolean, true);
+                            DBConn.AddParameter("isduplicate", GarletixDBType.Bool, true);
                             // Passing 0 and 0 compares its row with the current collection, not
                             // with other applications; a flagged row is hidden from all
                             // applications from then on.
-                            DBConn.AddParameter("referenceindex", GarletixDBType.ptInteger, referenceIndex);
-                            DBConn.AddParameter("id", GarletixDBType.ptInteger, updateID);
+                            DBConn.AddParameter("referenceindex", GarletixDBType.Number, referenceIndex);
+                            DBConn.AddParameter("id", GarletixDBType.Number, updateID);
                             DBConn.ExecuteCommand(cmdDuplicate);
                         }
                         else
@@ -202,7 +200,7 @@ namespace CyleDor.Shop
                                                 // and defaulting to 1 when the item has no row for
                                                 // that branch.
                                                 string strFilialSQL = "SELECT f.nummer, NVL((SELECT o.show_net FROM artikelstamm_oe o, artikelstamm a WHERE o.artikelnummer = a.artikelnummer AND o.oe = f.nummer AND a.nummer = :nummer), 1) as show_net FROM filialen f";
-                                                DBConn.AddParameter("nummer", GarletixDBType.ptInteger, referenceIndex);
+                                                DBConn.AddParameter("nummer", GarletixDBType.Number, referenceIndex);
                                                 DataTable resultOE = DBConn.FillTable(strFilialSQL);
                                                 if (resultOE != null)
                                                 {
@@ -277,9 +275,9 @@ namespace CyleDor.Shop
                                             // item number and unit; no row yields a price update
                                             // with null values.
                                             string strCmd = "select sonderpreis_inkl from sonderpreise where code = :code and artikelnummer = :artikelnummer and oe = :oe";
-                                            DBConn.AddParameter("code", GarletixDBType.ptInteger, 14);
-                                            DBConn.AddParameter("artikelnummer", GarletixDBType.ptString, priceItemNumber);
-                                            DBConn.AddParameter("oe", GarletixDBType.ptInteger, oeNumber);
+                                            DBConn.AddParameter("code", GarletixDBType.Number, 14);
+                                            DBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, priceItemNumber);
+                                            DBConn.AddParameter("oe", GarletixDBType.Number, oeNumber);
                                             decimal? priceInclusive = WELROFEN.SmartMethods.Converter.ParseDecimalN(DBConn.ExecuteScalar(strCmd));
                                             if (priceInclusive != null)
                                             {
@@ -289,13 +287,13 @@ namespace CyleDor.Shop
                                                 // tax rates come from the unit and system settings.
                                                 SalesTax salesTax = new SalesTax(Constants.DocumentTypes.Unknown, Double.NaN, oeNumber, systemSettings);
                                                 string strVATSQL = "select ustcode from artikelstamm where artikelnummer = :artikelnummer";
-                                                DBConn.AddParameter("artikelnummer", GarletixDBType.ptString, priceItemNumber);
+                                                DBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, priceItemNumber);
                                                 int vatCode = WELROFEN.SmartMethods.Converter.ParseInt(DBConn.ExecuteScalar(strVATSQL));
 
                                                 (updateData as UpdatePriceData).ItemIndex = (long)referenceIndex;
                                                 (updateData as UpdatePriceData).PriceExclusive = salesTax.NetPrice(priceInclusive.Value, vatCode);
                                                 (updateData as UpdatePriceData).PriceInclusive = priceInclusive.Value;
-                                                (updateData as UpdatePriceData).VATRate = Common.Converter.DoubleToDecimal(salesTax.salesTax[vatCode]);
+                                                (updateData as UpdatePriceData).VATRate = CyleDor.Common.Converter.DoubleToDecimal(salesTax.salesTax[vatCode]);
                                                 (updateData as UpdatePriceData).OUNumber = oeNumber;
                                             }
                                             else
@@ -318,7 +316,7 @@ namespace CyleDor.Shop
                                             (updateData as UpdateStockData).ItemIndex = (long)referenceIndex;
                                             (updateData as UpdateStockData).StockNumber = (long)valueNumber.Value;
 
-                                            string itemNumber = Items.GetItemNumber(DBConn, (long)referenceIndex);
+                                            string itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(DBConn, (long)referenceIndex);
                                             // Quantity is set only when the item index resolves to
                                             // an item number; otherwise it keeps its default.
                                             if (!String.IsNullOrEmpty(itemNumber))
@@ -415,8 +413,8 @@ namespace CyleDor.Shop
                                     // status, which is kept; only its edit date is refreshed.
                                     UpdateStatusType? currentStatus = null;
                                     string cmdUpdateExists = "SELECT status from webshop_update_status WHERE id = :id AND applicationid = :applicationid";
-                                    DBConn.AddParameter("id", GarletixDBType.ptInteger, updateID);
-                                    DBConn.AddParameter("applicationid", GarletixDBType.ptString, request.ApplicationID.ToString());
+                                    DBConn.AddParameter("id", GarletixDBType.Number, updateID);
+                                    DBConn.AddParameter("applicationid", GarletixDBType.Varchar, request.ApplicationID.ToString());
                                     object objStatus = DBConn.ExecuteScalar(cmdUpdateExists);
                                     if (objStatus != null)
                                     {
@@ -436,10 +434,10 @@ namespace CyleDor.Shop
                                         // which the client later changes through SetChangeStatus.
                                         currentStatus = UpdateStatusType.NotSpecified;
                                     }
-                                    DBConn.AddParameter("status", GarletixDBType.ptInteger, (int)currentStatus.Value);
-                                    DBConn.AddParameter("lasteditdate", GarletixDBType.ptDateTime, DateTime.Now);
-                                    DBConn.AddParameter("id", GarletixDBType.ptInteger, updateID);
-                                    DBConn.AddParameter("applicationid", GarletixDBType.ptString, request.ApplicationID.ToString());
+                                    DBConn.AddParameter("status", GarletixDBType.Number, (int)currentStatus.Value);
+                                    DBConn.AddParameter("lasteditdate", GarletixDBType.Date, DateTime.Now);
+                                    DBConn.AddParameter("id", GarletixDBType.Number, updateID);
+                                    DBConn.AddParameter("applicationid", GarletixDBType.Varchar, request.ApplicationID.ToString());
                                     DBConn.ExecuteCommand(cmdUpdate);
 
                                     response.UpdateData.Add(updateData);
@@ -457,27 +455,27 @@ namespace CyleDor.Shop
                 // Status rows of duplicates go first, while their update rows still exist for the
                 // EXISTS check.
                 cmd = "DELETE FROM webshop_update_status WHERE EXISTS (SELECT '' FROM webshop_update u WHERE u.id = webshop_update_status.id AND u.isduplicate = :isduplicate)";
-                DBConn.AddParameter("isduplicate", GarletixDBType.ptBoolean, 1);
+                DBConn.AddParameter("isduplicate", GarletixDBType.Bool, 1);
                 DBConn.ExecuteCommand(cmd);
 
                 cmd = "DELETE FROM webshop_update WHERE createdate < :createdate AND isduplicate = :isduplicate";
                 // Duplicates are removed once older than two days before today's midnight.
-                DBConn.AddParameter("createdate", GarletixDBType.ptDateTime, DateTime.Today.Subtract(new TimeSpan(2, 0, 0, 0)));
-                DBConn.AddParameter("isduplicate", GarletixDBType.ptBoolean, 1);
+                DBConn.AddParameter("createdate", GarletixDBType.Date, DateTime.Today.Subtract(new TimeSpan(2, 0, 0, 0)));
+                DBConn.AddParameter("isduplicate", GarletixDBType.Bool, 1);
                 DBConn.ExecuteCommand(cmd);
 
                 cmd = "DELETE FROM webshop_update_status WHERE lasteditdate < :lasteditdate AND status = :status";
                 // Delivered but never confirmed changes lose their status row after fourteen days
                 // without edit, which makes them eligible for delivery again.
-                DBConn.AddParameter("lasteditdate", GarletixDBType.ptDateTime, DateTime.Today.Subtract(new TimeSpan(14, 0, 0, 0)));
-                DBConn.AddParameter("status", GarletixDBType.ptInteger, (int)UpdateStatusType.NotSpecified);
+                DBConn.AddParameter("lasteditdate", GarletixDBType.Date, DateTime.Today.Subtract(new TimeSpan(14, 0, 0, 0)));
+                DBConn.AddParameter("status", GarletixDBType.Number, (int)UpdateStatusType.NotSpecified);
                 DBConn.ExecuteCommand(cmd);
 
                 // Changes confirmed as Success by some application are deleted after seven days,
                 // even if other applications have not confirmed them.
                 cmd = "DELETE FROM webshop_update WHERE createdate < :createdate AND EXISTS (SELECT '' FROM webshop_update_status s WHERE s.id = webshop_update.id AND s.status = :status)";
-                DBConn.AddParameter("createdate", GarletixDBType.ptDateTime, DateTime.Today.Subtract(new TimeSpan(7, 0, 0, 0)));
-                DBConn.AddParameter("status", GarletixDBType.ptInteger, (int)UpdateStatusType.Success);
+                DBConn.AddParameter("createdate", GarletixDBType.Date, DateTime.Today.Subtract(new TimeSpan(7, 0, 0, 0)));
+                DBConn.AddParameter("status", GarletixDBType.Number, (int)UpdateStatusType.Success);
                 DBConn.ExecuteCommand(cmd);
             }
             catch
@@ -525,18 +523,18 @@ namespace CyleDor.Shop
                 DBConn = new DBConnect(request.Connection);
 
                 string strCmd = "SELECT u.id, u.type, s.status FROM webshop_update u, webshop_update_status s WHERE u.id = s.id AND s.applicationid = :applicationid";
-                DBConn.AddParameter("applicationid", GarletixDBType.ptString, request.ApplicationID.ToString());
+                DBConn.AddParameter("applicationid", GarletixDBType.Varchar, request.ApplicationID.ToString());
 
                 if (request.LastEditDate.HasValue)
                 {
                     strCmd += " AND s.lasteditdate >= :lasteditdate";
-                    DBConn.AddParameter("lasteditdate", GarletixDBType.ptDateTime, request.LastEditDate.Value);
+                    DBConn.AddParameter("lasteditdate", GarletixDBType.Date, request.LastEditDate.Value);
                 }
 
                 if (request.Status.HasValue)
                 {
                     strCmd += " AND s.status = :status";
-                    DBConn.AddParameter("status", GarletixDBType.ptInteger, request.Status.Value);
+                    DBConn.AddParameter("status", GarletixDBType.Number, request.Status.Value);
                 }
 
                 DataTable resultUpdates = DBConn.FillTable(strCmd);
@@ -605,10 +603,10 @@ namespace CyleDor.Shop
                 // Only updates; a change never delivered to this application has no status row, so
                 // nothing changes and the response keeps its default status.
                 string strCmd = "UPDATE webshop_update_status SET status = :status, lasteditdate = :lasteditdate WHERE id = :id AND applicationid = :applicationid";
-                DBConn.AddParameter("status", GarletixDBType.ptInteger, (int)request.Status);
-                DBConn.AddParameter("lasteditdate", GarletixDBType.ptDateTime, DateTime.Now);
-                DBConn.AddParameter("id", GarletixDBType.ptInteger, request.ID);
-                DBConn.AddParameter("applicationid", GarletixDBType.ptString, request.ApplicationID.ToString());
+                DBConn.AddParameter("status", GarletixDBType.Number, (int)request.Status);
+                DBConn.AddParameter("lasteditdate", GarletixDBType.Date, DateTime.Now);
+                DBConn.AddParameter("id", GarletixDBType.Number, request.ID);
+                DBConn.AddParameter("applicationid", GarletixDBType.Varchar, request.ApplicationID.ToString());
                 if (DBConn.ExecuteCommand(strCmd) > 0)
                 {
                     response.SetStatus(ResponseStatusType.Success, "");
@@ -656,7 +654,7 @@ namespace CyleDor.Shop
                 SystemSettings systemSettings = Core.GetSystemSettings(DBConn);
 
                 string strCmd = "SELECT nummer, artikelnummer FROM artikelstamm WHERE md >= :md";
-                DBConn.AddParameter("md", GarletixDBType.ptDateTime, request.LastRequestDate);
+                DBConn.AddParameter("md", GarletixDBType.Date, request.LastRequestDate);
 
                 if (request.Filter != null)
                 {
@@ -676,7 +674,7 @@ namespace CyleDor.Shop
                     // queried per item.
                     List<long> activeStockIndices = new List<long>();
                     string stocksCmd = "SELECT nummer FROM lager WHERE aktiv = :aktiv";
-                    DBConn.AddParameter("aktiv", GarletixDBType.ptBoolean, 1);
+                    DBConn.AddParameter("aktiv", GarletixDBType.Bool, 1);
                     DataTable stocks = DBConn.FillTable(stocksCmd);
                     if (stocks != null)
                     {
@@ -700,7 +698,7 @@ namespace CyleDor.Shop
                         if (long.TryParse(itemRow["NUMMER"].ToString(), out itemIndex))
                         {
                             string strCmdItem = "SELECT * FROM artikelstamm WHERE nummer = :nummer";
-                            DBConn.AddParameter("nummer", GarletixDBType.ptInteger, itemIndex);
+                            DBConn.AddParameter("nummer", GarletixDBType.Number, itemIndex);
                             // Each item is reloaded in full by index so FillDTO can map every
                             // column of the table.
                             ItemData itemData = DBConn.FillDTO<ItemData>(strCmdItem, "ARTIKELSTAMM", false);

@@ -1,4 +1,3 @@
-using WELROFEN.SmartMethods.NiceErrorMessages;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;

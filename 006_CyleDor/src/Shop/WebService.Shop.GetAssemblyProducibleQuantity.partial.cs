@@ -1,4 +1,3 @@
-using WELROFEN.SmartMethods.NiceErrorMessages;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ServiceModel;

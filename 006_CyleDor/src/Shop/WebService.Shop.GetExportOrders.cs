@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
 using WELROFEN.SmartMethods;
-using TC.Mobile.ConnectionModels.Enums;
 
 namespace CyleDor.Shop
 {

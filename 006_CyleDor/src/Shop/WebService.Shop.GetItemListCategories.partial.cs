@@ -13,17 +13,12 @@ using GrapeCity.ActiveReports.Export.Pdf;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
 using LC.Globals;
 using WELROFEN.DBAccess;
-using LC.PDFServer;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.NiceErrorMessages;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.SqlClient;
 using System.Web.UI;
 using LC.LCFunctions;
 using TC.Mobile.ConnectionModels;
-using TC.Mobile.ConnectionModels.Enums;
-using CyleDor.Functions;
-using CyleDor.PDF;
 
 namespace CyleDor.Shop
 {

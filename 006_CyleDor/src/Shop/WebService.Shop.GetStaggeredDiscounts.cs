@@ -7,12 +7,8 @@ using WELROFEN.DBAccess;
 using LC.Globals;
 using LC.LCFunctions;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.NiceErrorMessages;
-using CyleDor.Functions;
 using TC.Mobile.ConnectionModels;
 using CyleDor.Common;
-using CyleDor.PDF;
-using TC.Mobile.ConnectionModels.Enums;
 
 namespace CyleDor.Shop
 {

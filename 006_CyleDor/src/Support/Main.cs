@@ -1,43 +1,21 @@
 using WELROFEN.DBAccess;
 using WELROFEN.DBAccess.DTO;
 using LC.Globals;
-using LC.Globals.CRM;
-using LC.Globals.Constants;
-using LC.Globals.DTO;
-using LC.Globals.Enumerations;
-using LC.Globals.Extensions;
-using LC.Globals.LicenseKey;
-using LC.Globals.OrderProcessing.Crm;
-using LC.Globals.OrderProcessing.Informations;
-using LC.Globals.OrderProcessing.Materials;
-using LC.Globals.OrderProcessing.Tasks;
-using LC.Globals.OrderProcessing.Worktime;
-using LC.Globals.Sales;
-using LC.Globals.Tables;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
+using APType = WELROFEN.Globals.Enumerations.APType;
+using WELROFEN.Globals.OrderProcessing.Crm;
+using ProcessInfo = WELROFEN.Globals.OrderProcessing.Crm.ProcessInfo;
 using LC.LCFunctions;
 using LC.LCFunctions.CRM.Processes;
 using LC.LCFunctions.CRM.Processes.ProcessProfiling;
+using ProcessProfilingValue = WELROFEN.SharedObjects.TC.OrderProcessing.Crm.ProcessProfilingValue;
 using LC.LCFunctions.Dms;
 using LC.LCFunctions.DTO;
 using LC.LCFunctions.MasterData.ContactPersons;
 using LC.LCFunctions.OrderProcessing.Crm;
-using LC.LCFunctions.OrderProcessing.Tasks;
-using LC.LCFunctions.OrderProcessing.Worktime;
-using LC.LCFunctions.OrderProcessing.Worktime.Options;
-using LC.LCFunctions.Sales.Offers;
-using LC.LCFunctions.Sales.Orders;
 using LC.LCFunctions.Search;
-using LC.LCFunctions.Server;
-using LC.LCFunctions.TaskCenter;
 using LC.LCFunctions.WorkFlow;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.Extensions;
-using WELROFEN.SmartMethods.Web.Extensions;
-using LC.WebService.Support.GRCContract;
-using LC.WebService.Support.ExtendedDataManagement.Contract;
-using LC.WebService.Support.PAPContract;
-using CyleDor.Properties;
-using CyleDor.Support.TaskCenter;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -78,7 +56,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT csi_passwort FROM kunden WHERE csi = :csi AND aktiv = :aktiv";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
 				string password = dbConn.ExecuteScalar(sql).ParseStringN();
 				if (!password.IsNullOrEmpty())
@@ -131,9 +109,9 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT k.csi_passwort FROM kunden k, vorgang v WHERE k.nummer = v.nummer AND k.aktiv = :aktiv AND (k.csi = :csi OR k.csi IN (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi))) AND v.vorgang = :vorgang AND v.show_net = :show_net AND v.typ = :typ";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 				dbConn.AddParameter("show_net", GarletixDBType.Long, 1);
 				dbConn.AddParameter("typ", GarletixDBType.Long, 1);
 				string password = dbConn.ExecuteScalar(sql).ParseStringN();
@@ -181,7 +159,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(request.Connection);
 				string sql = "SELECT nummer, csi_passwort FROM kunden WHERE csi = :csi AND aktiv = :aktiv";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, request.CSINumber);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, request.CSINumber);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt.HasValues())
@@ -200,7 +178,7 @@ namespace CyleDor.Support
 						{
 							string sql2 = "SELECT inx, csi_passwort FROM ansprechpartner WHERE kundennummer = :kundennummer";
 							dbConn.CreateCommand();
-							dbConn.AddParameter("kundennummer", GarletixDBType.Double, customerNumber);
+							dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
 							DataTable dt2 = dbConn.FillTable(sql2);
 							if (dt2.HasValues())
 							{
@@ -276,7 +254,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT csi, nummer, name1, name2, email, anspinx, telefon FROM kunden WHERE csi = :csi AND aktiv = :aktiv";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
 				result = dbConn.FillDTO<UserData>(sql, "KUNDEN");
 			}
@@ -311,14 +289,14 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(request.Connection);
 				string sql = "SELECT csi, nummer, name1, name2, email, anspinx, telefon FROM kunden WHERE csi = :csi AND aktiv = :aktiv";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, request.CSINumber);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, request.CSINumber);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
 				result.User = dbConn.FillDTO<UserData>(sql, "KUNDEN");
 				if (request.ContactPersonIndex.HasValue)
 				{
 					string sql2 = "SELECT inx, kundennummer, anrede, vorname, name, grad, email, csi_eigene_aufgaben, durchwahl FROM ansprechpartner WHERE inx = :inx";
 					dbConn.CreateCommand();
-					dbConn.AddParameter("inx", GarletixDBType.Double, request.ContactPersonIndex.Value);
+					dbConn.AddParameter("inx", GarletixDBType.Number, request.ContactPersonIndex.Value);
 					result.ContactPerson = dbConn.FillDTO<ContactPersonData>(sql2, "ANSPRECHPARTNER");
 				}
 			}
@@ -358,7 +336,7 @@ namespace CyleDor.Support
 					bool foundGuestCustomer = false;
 					bool foundGuestContactPerson = false;
 					#region Find Guest
-					if (data.IdentifyGuestByDocument && !string.IsNullOrWhiteSpace(data.DocumentNumber) && data.DocumentType != DocumentType.None)
+					if (data.IdentifyGuestByDocument && !string.IsNullOrWhiteSpace(data.DocumentNumber) && data.DocumentType != DocumentType.Unknown)
 					{
 						string sql = string.Empty;
 						switch (data.DocumentType)
@@ -366,7 +344,7 @@ namespace CyleDor.Support
 							case DocumentType.OrderWithPurchaseorderNumber:
 								sql = "SELECT kundennummer FROM angebote WHERE bestellnummer = :bestellnummer";
 								dbConn.CreateCommand();
-								dbConn.AddParameter("bestellnummer", GarletixDBType.String, data.DocumentNumber);
+								dbConn.AddParameter("bestellnummer", GarletixDBType.Varchar, data.DocumentNumber);
 								break;
 						}
 						if (data.CreationProgram.HasValues())
@@ -387,7 +365,7 @@ namespace CyleDor.Support
                         {
 							sql += " " + data.GuestEmailSQLWhere;
 						}
-						dbConn.AddParameter("email", GarletixDBType.String, data.GuestData.EmailAddress);
+						dbConn.AddParameter("email", GarletixDBType.Varchar, data.GuestData.EmailAddress);
 						long? resultCustomer = dbConn.ExecuteScalar(sql).ParseLongN();
 						if (resultCustomer.HasValue)
 						{
@@ -399,8 +377,8 @@ namespace CyleDor.Support
 					{
 						string sql = "Select inx FROM ansprechpartner WHERE kundennummer = :kundennummer AND email = :email AND csi_passwort IS NOT NULL";
 						dbConn.CreateCommand();
-						dbConn.AddParameter("kundennummer", GarletixDBType.String, customerNumber);
-						dbConn.AddParameter("email", GarletixDBType.String, data.GuestData.EmailAddress);
+						dbConn.AddParameter("kundennummer", GarletixDBType.Varchar, customerNumber);
+						dbConn.AddParameter("email", GarletixDBType.Varchar, data.GuestData.EmailAddress);
 						long? resultContactPerson = dbConn.ExecuteScalar(sql).ParseLongN();
 						if (resultContactPerson.HasValue)
 						{
@@ -435,7 +413,7 @@ namespace CyleDor.Support
 					{
 						string sql = "SELECT csi FROM kunden WHERE nummer = :nummer";
 						dbConn.CreateCommand();
-						dbConn.AddParameter("nummer", GarletixDBType.Double, customerNumber);
+						dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
 						string customerCSI = dbConn.ExecuteScalar(sql).ParseString();
 						if (string.IsNullOrWhiteSpace(customerCSI))
 						{
@@ -443,9 +421,9 @@ namespace CyleDor.Support
 							customerCSI = customerNumber.Value.ToString();
 							string sql2 = "Update kunden SET csi=:csi, csi_passwort=:csi_passwort  WHERE nummer = :nummer";
 							dbConn.CreateCommand();
-							dbConn.AddParameter("csi", GarletixDBType.String, customerCSI);
-							dbConn.AddParameter("csi_passwort", GarletixDBType.String, guestPassword);
-							dbConn.AddParameter("nummer", GarletixDBType.Double, customerNumber);
+							dbConn.AddParameter("csi", GarletixDBType.Varchar, customerCSI);
+							dbConn.AddParameter("csi_passwort", GarletixDBType.Varchar, guestPassword);
+							dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
 							dbConn.ExecuteCommand(sql2);
 						}
 						result.GuestCSI = customerCSI;
@@ -454,15 +432,15 @@ namespace CyleDor.Support
 					{
 						string sql = "SELECT csi_passwort FROM ansprechpartner WHERE inx = :inx";
 						dbConn.CreateCommand();
-						dbConn.AddParameter("inx", GarletixDBType.Double, contactPersonIndex);
+						dbConn.AddParameter("inx", GarletixDBType.Number, contactPersonIndex);
 						string contactPersonPassword = dbConn.ExecuteScalar(sql).ParseString();
 						if (string.IsNullOrWhiteSpace(contactPersonPassword))
 						{
 							contactPersonPassword = System.Web.Security.Membership.GeneratePassword(6, 0).Replace('*', '_');
 							string sql2 = "Update ansprechpartner SET csi_passwort=:csi_passwort WHERE inx = :inx";
 							dbConn.CreateCommand();
-							dbConn.AddParameter("csi_passwort", GarletixDBType.String, contactPersonPassword);
-							dbConn.AddParameter("inx", GarletixDBType.Double, contactPersonIndex);
+							dbConn.AddParameter("csi_passwort", GarletixDBType.Varchar, contactPersonPassword);
+							dbConn.AddParameter("inx", GarletixDBType.Number, contactPersonIndex);
 							dbConn.ExecuteCommand(sql2);
 						}
 						result.GuestPassword = contactPersonPassword;
@@ -472,7 +450,7 @@ namespace CyleDor.Support
 				#endregion
 				#region Get ContactPerson
 				string sql3 = "select vorname, name, grad from ansprechpartner where inx = :inx";
-				dbConn.AddParameter("inx", GarletixDBType.Double, contactPersonIndex);
+				dbConn.AddParameter("inx", GarletixDBType.Number, contactPersonIndex);
 				DataTable ansp = dbConn.FillTable(sql3);
 				if (ansp != null && ansp.Rows.Count > 0)
 				{
@@ -496,7 +474,7 @@ namespace CyleDor.Support
 				string contact = string.Empty;
 				string sql4 = string.Empty;
 				sql4 = "SELECT suchbezeichnung FROM kunden WHERE nummer = :nummer";
-				dbConn.AddParameter("nummer", GarletixDBType.Double, customerNumber);
+				dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
 				contact = dbConn.ExecuteScalar(sql4).ParseStringN();
 				#endregion
 				#region Get Final CustomerContactPerson
@@ -504,7 +482,7 @@ namespace CyleDor.Support
 				if (!double.IsNaN(data.FinalCustomerContactPersonIndex))
 				{
 					string sql5 = "select vorname, name, grad from ansprechpartner where inx = :inx";
-					dbConn.AddParameter("inx", GarletixDBType.Double, data.FinalCustomerContactPersonIndex);
+					dbConn.AddParameter("inx", GarletixDBType.Number, data.FinalCustomerContactPersonIndex);
 					DataTable dt = dbConn.FillTable(sql5);
 					if (dt != null && dt.Rows.Count > 0)
 					{
@@ -589,7 +567,7 @@ namespace CyleDor.Support
 						LC.LCFunctions.CRMFunctions.AddTask(dbConn, procInfo, task, "", employeeInfo, systemSettings);
 						#region Create Profiling
 						string sql5 = "select kriterium from zu_kriterien where zuordnung = :zuordnung";
-						dbConn.AddParameter("zuordnung", GarletixDBType.String, data.Assignment);
+						dbConn.AddParameter("zuordnung", GarletixDBType.Varchar, data.Assignment);
 						DataTable dtProfiling = dbConn.FillTable(sql5);
 						if (dtProfiling != null)
 						{
@@ -786,14 +764,14 @@ namespace CyleDor.Support
 					"WHERE v.nummer = k.nummer AND v.vorgang = :vorgang AND " +
 					"(k.csi = :csi OR k.csi IN (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi))) " +
 					"AND v.show_net = :show_net AND v.typ = :typ";
-			dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
-			dbConn.AddParameter("csi", GarletixDBType.String, csiNumber);
+			dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
+			dbConn.AddParameter("csi", GarletixDBType.Varchar, csiNumber);
 			dbConn.AddParameter("show_net", GarletixDBType.Long, 1);
 			dbConn.AddParameter("typ", GarletixDBType.Long, 1);
 			if (contactPersonIndex.HasValue)
 			{
 				sql += " AND v.anspinx = :anspinx";
-				dbConn.AddParameter("anspinx", GarletixDBType.Double, contactPersonIndex.Value);
+				dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonIndex.Value);
 			}
 			ProcessData processData = dbConn.FillDTO<ProcessData>(sql, "VORGANG");
 			if (processData != null)
@@ -801,7 +779,7 @@ namespace CyleDor.Support
 				if (!double.IsNaN(processData.ContactPersonIndex) && string.IsNullOrWhiteSpace(processData.ContactPersonName))
 				{
 					string sql2 = "select vorname, name, grad from ansprechpartner where inx = :inx";
-					dbConn.AddParameter("inx", GarletixDBType.Double, processData.ContactPersonIndex);
+					dbConn.AddParameter("inx", GarletixDBType.Number, processData.ContactPersonIndex);
 					DataTable dtContact = dbConn.FillTable(sql2);
 					if (dtContact != null && dtContact.Rows.Count > 0)
 					{
@@ -822,11 +800,11 @@ namespace CyleDor.Support
 				{
 					string sql3 = "SELECT name1 FROM kunden WHERE nummer = :nummer";
 					dbConn.CreateCommand();
-					dbConn.AddParameter("nummer", GarletixDBType.Double, processData.FinalCustomerNumber);
+					dbConn.AddParameter("nummer", GarletixDBType.Number, processData.FinalCustomerNumber);
 					processData.FinalCustomerName = dbConn.ExecuteScalar(sql3).ParseStringN();
 				}
 				string sql4 = "select p.kriterium, p.wert from vg_profkrit p, vorgang v where p.vg_inx = v.inx and v.vorgang = :vorgang order by kriterium";
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, processData.Number);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, processData.Number);
 				processData.Profiling = dbConn.FillDTOs<ProfilingData>(sql4, "VG_PROFKRIT");
 				processData.Type = ProcessSupportType.Unkown;
 				if (processData.Profiling != null)
@@ -888,7 +866,7 @@ namespace CyleDor.Support
 					else
 					{
 						string sql6 = "SELECT a.inx, a.dateiname, a.pfad FROM vg_anhang a, vorgang v WHERE a.vg_inx = v.inx AND v.vorgang = :vorgang ORDER BY a.inx DESC";
-						dbConn.AddParameter("vorgang", GarletixDBType.Double, processData.Number);
+						dbConn.AddParameter("vorgang", GarletixDBType.Number, processData.Number);
 						DataTable dt = dbConn.FillTable(sql6);
 						if (dt != null)
 						{
@@ -1021,17 +999,17 @@ namespace CyleDor.Support
 			}
 			string sql = "SELECT DISTINCT v.vorgang FROM vorgang v, kunden k WHERE v.nummer = k.nummer AND (k.csi = :csi or k.csi in (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi)))";
 			dbConn.CreateCommand();
-			dbConn.AddParameter("csi", GarletixDBType.String, csiNumber);
+			dbConn.AddParameter("csi", GarletixDBType.Varchar, csiNumber);
 			StringBuilder sqlWhere = new StringBuilder();
 			if (data.Number.HasValue)
 			{
 				sqlWhere.Append(" AND v.vorgang LIKE :vorgang");
-				dbConn.AddParameter("vorgang", GarletixDBType.String, "%" + data.Number.Value.ToString() + "%");
+				dbConn.AddParameter("vorgang", GarletixDBType.Varchar, "%" + data.Number.Value.ToString() + "%");
 			}
 			if (data.FinalCustomerNumber.HasValue)
 			{
 				sqlWhere.Append(" AND (v.endkundennummer = :endkundennummer OR v.nummer = :endkundennummer)");
-				dbConn.AddParameter("endkundennummer", GarletixDBType.Double, data.FinalCustomerNumber.Value);
+				dbConn.AddParameter("endkundennummer", GarletixDBType.Number, data.FinalCustomerNumber.Value);
 			}
 			if (data.FinishedDateFrom.HasValue)
 			{
@@ -1070,14 +1048,14 @@ namespace CyleDor.Support
 					sqlWhere.Append(" AND (v.vorgang LIKE :").Append(parameter);
 					sqlWhere.Append(" OR UPPER(v.betrifft) LIKE UPPER(:").Append(parameter).Append(")");
 					sqlWhere.Append(" OR v.inx in (SELECT p.vg_inx FROM vg_profkrit p WHERE p.vg_inx = v.inx AND UPPER(p.wert) LIKE UPPER(:").Append(parameter).Append(")))");
-					dbConn.AddParameter(parameter, GarletixDBType.String, "%" + term + "%");
+					dbConn.AddParameter(parameter, GarletixDBType.Varchar, "%" + term + "%");
 					i++;
 				}
 			}
 			if (!string.IsNullOrWhiteSpace(data.Subject))
 			{
 				sqlWhere.Append(" AND UPPER(v.betrifft) LIKE UPPER(:betrifft)");
-				dbConn.AddParameter("betrifft", GarletixDBType.String, "%" + data.Subject + "%");
+				dbConn.AddParameter("betrifft", GarletixDBType.Varchar, "%" + data.Subject + "%");
 			}
 			if (data.ToFinishDateFrom.HasValue)
 			{
@@ -1092,7 +1070,7 @@ namespace CyleDor.Support
 			if (contactPersonIndex.HasValue)
 			{
 				sqlWhere.Append(" AND v.anspinx = :anspinx");
-				dbConn.AddParameter("anspinx", GarletixDBType.Double, contactPersonIndex.Value);
+				dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonIndex.Value);
 			}
 			DataTable dt = dbConn.FillTable(sql + sqlWhere.ToString());
 			if (dt.HasValues())
@@ -1127,7 +1105,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT a.inx, a.kundennummer, a.anrede, a.vorname, a.name, a.grad, a.email, a.csi_eigene_aufgaben, a.durchwahl FROM ansprechpartner a, kunden k WHERE a.kundennummer = k.nummer AND k.csi = :csi AND aktiv = :aktiv AND nvl(a.websupport_gesperrt,0) =:gesperrt AND austritt IS NULL ORDER BY a.name, a.vorname";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 				dbConn.AddParameter("aktiv", GarletixDBType.Long, 1);
 				dbConn.AddParameter("gesperrt", GarletixDBType.Long, 0);
 				result = dbConn.FillDTOs<ContactPersonData>(sql, "ANSPRECHPARTNER");
@@ -1159,7 +1137,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT csi FROM kunden WHERE nummer = :nummer";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("nummer", GarletixDBType.Double, customerNumber);
+				dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
 				object csi = dbConn.ExecuteScalar(sql);
 				if (csi != null && !csi.ToString().IsNullOrEmpty())
 				{
@@ -1199,8 +1177,8 @@ namespace CyleDor.Support
 			{
 				dbConn = new DBConnect(connection);
 				string sql = "select nummer, name1, name2, anspinx from kunden where (knr = (select nummer from kunden where csi = :csi) or nummer = (select nummer from kunden where csi = :csi)) and aktiv = :aktiv order by name1";
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
-				dbConn.AddParameter("aktiv", GarletixDBType.Double, 1);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
+				dbConn.AddParameter("aktiv", GarletixDBType.Number, 1);
 				result = dbConn.FillDTOs<FinalCustomerData>(sql, "KUNDEN");
 				if (result != null)
 				{
@@ -1259,7 +1237,7 @@ namespace CyleDor.Support
 				double customerNumber = double.NaN;
 				double processIndex = double.NaN;
 				string sql = "SELECT * FROM vorgang WHERE vorgang = :vorgang";
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 				DataSet ds = dbConn.FillDataSet(sql);
 				if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
 				{
@@ -1334,10 +1312,10 @@ namespace CyleDor.Support
 						{
 							string sql3 = "insert into vg_anhang (dateiname, inx, pfad, vg_inx) " +
 								"values (:dateiname, :inx, :pfad, :vg_inx)";
-							dbConn.AddParameter("dateiname", GarletixDBType.String, filename);
-							dbConn.AddParameter("inx", GarletixDBType.Double, id);
-							dbConn.AddParameter("pfad", GarletixDBType.String, Path.Combine(directory, filename));
-							dbConn.AddParameter("vg_inx", GarletixDBType.Double, processIndex);
+							dbConn.AddParameter("dateiname", GarletixDBType.Varchar, filename);
+							dbConn.AddParameter("inx", GarletixDBType.Number, id);
+							dbConn.AddParameter("pfad", GarletixDBType.Varchar, Path.Combine(directory, filename));
+							dbConn.AddParameter("vg_inx", GarletixDBType.Number, processIndex);
 							dbConn.ExecuteCommand(sql3);
 						}
 					}
@@ -1402,8 +1380,8 @@ namespace CyleDor.Support
 					if (attachmentInx.HasValue)
 					{
 						string sql = "SELECT a.pfad FROM vg_anhang a, vorgang v, kunden k WHERE a.vg_inx = v.inx AND v.nummer = k.nummer AND a.inx = :inx AND (k.csi = :csi OR k.csi in (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi)))";
-						dbConn.AddParameter("inx", GarletixDBType.Double, attachmentInx.Value);
-						dbConn.AddParameter("csi", GarletixDBType.String, id);
+						dbConn.AddParameter("inx", GarletixDBType.Number, attachmentInx.Value);
+						dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 						object fullName = dbConn.ExecuteScalar(sql);
 						if (fullName != null && !string.IsNullOrWhiteSpace(fullName.ToString()))
 						{
@@ -1462,8 +1440,8 @@ namespace CyleDor.Support
 				string sql = "update vorgang set erledigt = :erledigt, erl_datum = :erl_datum, signalcode = :signalcode where vorgang = :vorgang and (select count(k.csi) from vorgang v, kunden k where v.nummer = k.nummer and v.vorgang = :vorgang and (k.csi = :csi or k.csi in (select d.csi from kunden d where d.knr = (select nummer from kunden where csi = :csi)))) > 0";
 				dbConn.AddParameter("erledigt", GarletixDBType.Long, 1);
 				dbConn.AddParameter("erl_datum", GarletixDBType.Date, DateTime.Now);
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 				dbConn.AddParameter("signalcode", GarletixDBType.Long, 7);
 				bool processUpdated = dbConn.ExecuteCommand(sql) > 0;
 				if (processUpdated)
@@ -1471,7 +1449,7 @@ namespace CyleDor.Support
 					string sql2 = "update vg_detail set erledigt = :erledigt, erledigt_am = :erledigt_am where vg_inx = (select inx from vorgang where vorgang = :vorgang) and not nvl(erledigt, 0) = :erledigt";
 					dbConn.AddParameter("erledigt", GarletixDBType.Long, 1);
 					dbConn.AddParameter("erledigt_am", GarletixDBType.Date, DateTime.Now);
-					dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+					dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 					dbConn.ExecuteCommand(sql2);
 					if (systemSettings.FullTextSearch.IsEnabled)
 					{
@@ -1520,7 +1498,7 @@ namespace CyleDor.Support
 				int signalcode = 0;
 				string userName = string.Empty;
 				string sql = "select d.posnr, d.sb_inx, d.sb_name,v.signalcode from vg_detail d, vorgang v where d.vg_inx = v.inx and v.vorgang = :vorgang order by d.posnr desc";
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, data.ProcessNumber);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, data.ProcessNumber);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt != null && dt.Rows.Count > 0)
 				{
@@ -1533,7 +1511,7 @@ namespace CyleDor.Support
 				{
 					string contactPerson = string.Empty;
 					string sql3 = "select vorname, name, grad from ansprechpartner where inx = :inx";
-					dbConn.AddParameter("inx", GarletixDBType.Double, data.ContactPersonIndex);
+					dbConn.AddParameter("inx", GarletixDBType.Number, data.ContactPersonIndex);
 					DataTable ansp = dbConn.FillTable(sql3);
 					if (ansp != null && ansp.Rows.Count > 0)
 					{
@@ -1598,8 +1576,8 @@ namespace CyleDor.Support
 					result.PersonInChargeIndex = user;
 					result.PersonInChargeName = userName;
 					string sql2 = "select signalcode from vorgang where vorgang = :vorgang and erledigt = :erledigt";
-					dbConn.AddParameter("vorgang", GarletixDBType.Double, data.ProcessNumber);
-					dbConn.AddParameter("erledigt", GarletixDBType.Double, 1);
+					dbConn.AddParameter("vorgang", GarletixDBType.Number, data.ProcessNumber);
+					dbConn.AddParameter("erledigt", GarletixDBType.Number, 1);
 					object signalCode = dbConn.ExecuteScalar(sql2);
 					if (signalCode != null)
 					{
@@ -1609,10 +1587,10 @@ namespace CyleDor.Support
 							sc = data.UpdateSignalCodes[sc];
 						}
 						string sql4 = "update vorgang set erledigt = :erledigt, erl_datum = :erl_datum, signalcode = :signalcode where vorgang = :vorgang";
-						dbConn.AddParameter("erledigt", GarletixDBType.Double, 0);
+						dbConn.AddParameter("erledigt", GarletixDBType.Number, 0);
 						dbConn.AddParameter("erl_datum", GarletixDBType.Date, DBNull.Value);
-						dbConn.AddParameter("signalcode", GarletixDBType.Double, sc);
-						dbConn.AddParameter("vorgang", GarletixDBType.String, data.ProcessNumber);
+						dbConn.AddParameter("signalcode", GarletixDBType.Number, sc);
+						dbConn.AddParameter("vorgang", GarletixDBType.Varchar, data.ProcessNumber);
 						dbConn.ExecuteCommand(sql4);
 					}
 				}
@@ -1687,7 +1665,7 @@ namespace CyleDor.Support
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT d.posnr FROM vg_detail d, vorgang v WHERE d.vg_inx = v.inx AND v.vorgang = :vorgang ORDER BY d.posnr";
 				dbConn.CreateCommand();
-				dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+				dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt != null && dt.Rows.Count > 0)
 				{
@@ -1779,7 +1757,7 @@ namespace CyleDor.Support
 			}
 			string sql = "SELECT d.posnr FROM vg_detail d, vorgang v WHERE d.vg_inx = v.inx AND v.vorgang = :vorgang ORDER BY d.posnr";
 			dbConn.CreateCommand();
-			dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+			dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 			DataTable dt = dbConn.FillTable(sql);
 			if (dt.HasValues())
 			{
@@ -1811,20 +1789,20 @@ namespace CyleDor.Support
 			string sqlLatest = "SELECT t.inx FROM vg_detail t JOIN (SELECT max(j.md) AS id FROM (SELECT * FROM vg_detail u WHERE u.beantwortung = 1 AND vg_inx= (SELECT h.inx FROM vorgang h WHERE h.vorgang = :vorgang)) j) m ON t.md = m.id WHERE t.vg_inx = (SELECT h.inx FROM vorgang h WHERE h.vorgang = :vorgang) order by t.inx desc";
 			string sql = "SELECT d.posnr, d.datum, d.md, d.sb_inx, d.sb_name, d.inx, null as latest, d.erledigt, d.erledigt_am, d.prioritaet, d.text, d.erl_text, d.ende_zeit, d.kategorie FROM vg_detail d, vorgang v, kunden k WHERE d.vg_inx = v.inx AND v.nummer = k.nummer AND v.vorgang = :vorgang AND d.posnr = :posnr AND (k.csi = :csi OR k.csi in (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi))) AND v.show_net = :show_net AND v.typ = :typ AND d.beantwortung = :beantwortung";
 			dbConn.CreateCommand();
-			dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
-			dbConn.AddParameter("posnr", GarletixDBType.Double, taskNumber);
-			dbConn.AddParameter("csi", GarletixDBType.String, csiNumber);
+			dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
+			dbConn.AddParameter("posnr", GarletixDBType.Number, taskNumber);
+			dbConn.AddParameter("csi", GarletixDBType.Varchar, csiNumber);
 			dbConn.AddParameter("show_net", GarletixDBType.Long, 1);
 			dbConn.AddParameter("typ", GarletixDBType.Long, 1);
 			dbConn.AddParameter("beantwortung", GarletixDBType.Long, 1);
 			if (contactPersonIndex.HasValue)
 			{
 				sql += " AND v.anspinx = :anspinx";
-				dbConn.AddParameter("anspinx", GarletixDBType.Double, contactPersonIndex.Value);
+				dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonIndex.Value);
 			}
 			result = dbConn.FillDTO<TaskData>(sql, "VG_DETAIL");
 			dbConn.CreateCommand();
-			dbConn.AddParameter("vorgang", GarletixDBType.Double, processNumber);
+			dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
 			List<long> latestTasks = dbConn.FillListLong(sqlLatest);
 			if (result != null && latestTasks != null && latestTasks.Any())
             {
@@ -1886,12 +1864,12 @@ namespace CyleDor.Support
 			}
 			string sql = "SELECT DISTINCT v.vorgang FROM vorgang v, vg_detail d, kunden k WHERE v.nummer = k.nummer AND (k.csi = :csi OR k.csi IN (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi))) AND v.inx = d.vg_inx";
 			dbConn.CreateCommand();
-			dbConn.AddParameter("csi", GarletixDBType.String, csiNumber);
+			dbConn.AddParameter("csi", GarletixDBType.Varchar, csiNumber);
 			StringBuilder sqlWhere = new StringBuilder();
 			if (data.FinalCustomerNumber.HasValue)
 			{
 				sqlWhere.Append(" AND v.endkundennummer = :endkundennummer");
-				dbConn.AddParameter("endkundennummer", GarletixDBType.Double, data.FinalCustomerNumber.Value);
+				dbConn.AddParameter("endkundennummer", GarletixDBType.Number, data.FinalCustomerNumber.Value);
 			}
 			if (data.FinishedDateFrom.HasValue)
 			{
@@ -1930,7 +1908,7 @@ namespace CyleDor.Support
 					sqlWhere.Append(" AND (v.vorgang LIKE :").Append(parameter);
 					sqlWhere.Append(" OR UPPER(v.betrifft) LIKE UPPER(:").Append(parameter).Append(")");
 					sqlWhere.Append(" OR v.inx IN (SELECT p.vg_inx FROM vg_profkrit p WHERE p.vg_inx = v.inx AND UPPER(p.wert) LIKE UPPER(:").Append(parameter).Append(")))");
-					dbConn.AddParameter(parameter, GarletixDBType.String, "%" + term + "%");
+					dbConn.AddParameter(parameter, GarletixDBType.Varchar, "%" + term + "%");
 					i++;
 				}
 			}
@@ -1947,7 +1925,7 @@ namespace CyleDor.Support
 			if (contactPersonIndex.HasValue)
 			{
 				sqlWhere.Append(" AND v.anspinx = :anspinx");
-				dbConn.AddParameter("anspinx", GarletixDBType.Double, contactPersonIndex.Value);
+				dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonIndex.Value);
 			}
 			DataTable dt = dbConn.FillTable(sql + sqlWhere.ToString());
 			if (dt.HasValues())
@@ -2026,8 +2004,8 @@ namespace CyleDor.Support
 			{
 				dbConn = new DBConnect(connection);
 				string sql = "SELECT p.wert, v.betrifft, v.datum FROM vorgang v, vg_profkrit p, kunden k WHERE v.inx = p.vg_inx AND v.nummer = k.nummer AND k.csi = :csi AND v.zuordnung = :zuordnung AND v.erledigt = :erledigt AND p.wert IS NOT NULL ORDER BY v.datum DESC, v.vorgang DESC";
-				dbConn.AddParameter("csi", GarletixDBType.String, id);
-				dbConn.AddParameter("zuordnung", GarletixDBType.String, "UP");
+				dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
+				dbConn.AddParameter("zuordnung", GarletixDBType.Varchar, "UP");
 				dbConn.AddParameter("erledigt", GarletixDBType.Long, 1);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt != null)
@@ -2088,7 +2066,7 @@ namespace CyleDor.Support
 						zuordnung = "WS-RELEASES";
 						break;
 				}
-				dbConn.AddParameter("zuordnung", GarletixDBType.String, zuordnung);
+				dbConn.AddParameter("zuordnung", GarletixDBType.Varchar, zuordnung);
 				dbConn.AddParameter("beantwortung", GarletixDBType.Long, 1);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt != null)
@@ -2162,38 +2140,38 @@ namespace CyleDor.Support
 					DateTime now = DateTime.Now;
 					string sql = "insert into vorgang (ad, au, betrifft, datum, erledigt, inx, md, mu, nummer, prioritaet, show_net, signalcode, suchbez, text, typ, vorgang, zuordnung, zu_erledigen_bis, zu_erl_bis_zeit) select :ad, :au, :betrifft, :datum, :erledigt, :inx, :md, :mu, nummer, :prioritaet, :show_net, :signalcode, suchbezeichnung, :text, :typ, :vorgang, :zuordnung, :zu_erledigen_bis, :zu_erl_bis_zeit from kunden where csi = :csi";
 					dbConn.AddParameter("ad", GarletixDBType.Date, now);
-					dbConn.AddParameter("au", GarletixDBType.String, "SYSADM");
+					dbConn.AddParameter("au", GarletixDBType.Varchar, "SYSADM");
 					dbConn.AddParameter("datum", GarletixDBType.Date, now);
 					dbConn.AddParameter("erledigt", GarletixDBType.Long, 1);
-					dbConn.AddParameter("inx", GarletixDBType.Double, index);
+					dbConn.AddParameter("inx", GarletixDBType.Number, index);
 					dbConn.AddParameter("md", GarletixDBType.Date, now);
-					dbConn.AddParameter("mu", GarletixDBType.String, "SYSADM");
+					dbConn.AddParameter("mu", GarletixDBType.Varchar, "SYSADM");
 					dbConn.AddParameter("prioritaet", GarletixDBType.Long, 1);
 					dbConn.AddParameter("show_net", GarletixDBType.Long, 0);
 					dbConn.AddParameter("signalcode", GarletixDBType.Long, 99);
 					dbConn.AddParameter("typ", GarletixDBType.Long, 1);
-					dbConn.AddParameter("vorgang", GarletixDBType.Double, posNr);
-					dbConn.AddParameter("zuordnung", GarletixDBType.String, "UP");
+					dbConn.AddParameter("vorgang", GarletixDBType.Number, posNr);
+					dbConn.AddParameter("zuordnung", GarletixDBType.Varchar, "UP");
 					dbConn.AddParameter("zu_erledigen_bis", GarletixDBType.Date, now);
 					dbConn.AddParameter("zu_erl_bis_zeit", GarletixDBType.Date, now);
-					dbConn.AddParameter("csi", GarletixDBType.String, id);
+					dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
 					switch (downloadType)
 					{
 						case DownloadType.TaskCenter:
-							dbConn.AddParameter("betrifft", GarletixDBType.String, "TC UP " + version);
-							dbConn.AddParameter("text", GarletixDBType.String, "GARLETIX-LC TaskCenter Update Version " + version + " per Download von www.lc-downloads.example.");
+							dbConn.AddParameter("betrifft", GarletixDBType.Varchar, "TC UP " + version);
+							dbConn.AddParameter("text", GarletixDBType.Varchar, "GARLETIX-LC TaskCenter Update Version " + version + " per Download von www.lc-downloads.example.");
 							break;
 						case DownloadType.WebShop:
-							dbConn.AddParameter("betrifft", GarletixDBType.String, "WS UP " + version);
-							dbConn.AddParameter("text", GarletixDBType.String, "GARLETIX-LC WebShop Update Version " + version + " per Download von www.lc-downloads.example.");
+							dbConn.AddParameter("betrifft", GarletixDBType.Varchar, "WS UP " + version);
+							dbConn.AddParameter("text", GarletixDBType.Varchar, "GARLETIX-LC WebShop Update Version " + version + " per Download von www.lc-downloads.example.");
 							break;
 						case DownloadType.WebShop4:
-							dbConn.AddParameter("betrifft", GarletixDBType.String, "WS4 UP " + version);
-							dbConn.AddParameter("text", GarletixDBType.String, "GARLETIX-LC WebShop 4 Update Version " + version + " per Download von www.lc-downloads.example.");
+							dbConn.AddParameter("betrifft", GarletixDBType.Varchar, "WS4 UP " + version);
+							dbConn.AddParameter("text", GarletixDBType.Varchar, "GARLETIX-LC WebShop 4 Update Version " + version + " per Download von www.lc-downloads.example.");
 							break;
 						case DownloadType.LCClassic:
-							dbConn.AddParameter("betrifft", GarletixDBType.String, "LC UP " + version);
-							dbConn.AddParameter("text", GarletixDBType.String, "GARLETIX-LC Update Version " + version + " per Download von www.lc-downloads.example.");
+							dbConn.AddParameter("betrifft", GarletixDBType.Varchar, "LC UP " + version);
+							dbConn.AddParameter("text", GarletixDBType.Varchar, "GARLETIX-LC Update Version " + version + " per Download von www.lc-downloads.example.");
 							break;
 					}
 					result = dbConn.ExecuteCommand(sql) > 0;
@@ -2251,7 +2229,7 @@ namespace CyleDor.Support
 				double customerNumber = data.CustomerNumber;
 				string contact = "SAMPLE COMPANY - SAMPLETOWN";
 				string sql = "select nummer, suchbezeichnung from kunden where bahnhof = :bahnhof";
-				dbConn.AddParameter("bahnhof", GarletixDBType.String, data.SerialNumber);
+				dbConn.AddParameter("bahnhof", GarletixDBType.Varchar, data.SerialNumber);
 				DataTable dt = dbConn.FillTable(sql);
 				if (dt != null && dt.Rows.Count > 0)
 				{
@@ -2260,14 +2238,14 @@ namespace CyleDor.Support
 						contact = dt.Rows[0]["SUCHBEZEICHNUNG"].ToString();
 						string sql2 = "select anspinx from kunden where nummer=:kundennummer";
 						dbConn.CreateCommand();
-						dbConn.AddParameter("kundennummer", GarletixDBType.Double, customerNumber);
+						dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
 						data.ContactPersonIndex = dbConn.ExecuteScalar(sql2).ParseDouble();
 					}
 				}
 				else
 				{
 					string sql2 = "select nummer, suchbezeichnung from kunden where nummer = :nummer";
-					dbConn.AddParameter("nummer", GarletixDBType.Double, customerNumber);
+					dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
 					DataTable dt2 = dbConn.FillTable(sql2);
 					if (dt2 != null && dt2.Rows.Count > 0)
 					{
@@ -2319,9 +2297,9 @@ namespace CyleDor.Support
 					{
 						text = text.Substring(0, 2000);
 					}
-					dbConn.AddParameter("text", GarletixDBType.String, text);
-					dbConn.AddParameter("vorgang", GarletixDBType.Double, newProcessResult.ProcessNumber);
-					dbConn.AddParameter("posnr", GarletixDBType.Double, 1);
+					dbConn.AddParameter("text", GarletixDBType.Varchar, text);
+					dbConn.AddParameter("vorgang", GarletixDBType.Number, newProcessResult.ProcessNumber);
+					dbConn.AddParameter("posnr", GarletixDBType.Number, 1);
 					dbConn.ExecuteCommand(sql2);
 				}
 				result = newProcessResult.ProcessNumber;

@@ -1,14 +1,10 @@
 #region using Directives
 
-using Support = WELROFEN.LCFunctions.TCMobile.Support;
-using Acc = WELROFEN.LCFunctions.Access;
 
 using System.Runtime.Serialization;
 
-using CyleDor.Commerce;
 using WELROFEN.SmartMethods;
 
-using GuestAccount = TC.Mobile.ConnectionModels.Models.Areas.Commerce.GuestAccount;
 using WELROFEN.SharedObjects;
 using WELROFEN.DBAccess;
 

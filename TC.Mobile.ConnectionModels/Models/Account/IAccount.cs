@@ -7,7 +7,7 @@ namespace TC.Mobile.ConnectionModels.Models.Account
     /// <summary>
     /// Account operations that the app shares with the service's own account contract.
     /// </summary>
-    [ServiceContract]
+    // Not a [ServiceContract] of its own: its operations are exposed through the services' contracts that inherit it.
     public interface IAccount
     {
         [Obsolete]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -7,6 +8,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.Global.Main;
+using WELROFEN.SharedObjects.TC.Print.PrintSource;
 using WELROFEN.SharedObjects.TC.StockManagement.StockLevel;
 using Xunit;
 
@@ -85,6 +87,41 @@ namespace CyleDor.Tests.SharedObjects
             Assert.Equal(new decimal?[] { 1.5m, null }, copy.MinStockLevel);
             Assert.Null(copy.ConsumptionInMonths);
             Assert.Equal(14, copy.BumperTime);
+        }
+
+        /// <summary>
+        /// A print source response carries its DataSet compressed: set, sent through
+        /// DataContractSerializer and read back, it gives the same table, types and rows; an unset
+        /// print source reads as null.
+        /// </summary>
+        [Fact]
+        public void PrintSourceDataSetTravelsCompressed()
+        {
+            var table = new DataTable("positionen");
+            table.Columns.Add("artikelnummer", typeof(string));
+            table.Columns.Add("menge", typeof(decimal));
+            table.Rows.Add("A-1", 2.5m);
+            table.Rows.Add("B-2", 7m);
+            var ds = new DataSet("print");
+            ds.Tables.Add(table);
+
+            var response = new CargoListResponse();
+            Assert.Null(response.GetPrintSource());
+            response.SetPrintSource(ds);
+
+            var serializer = new DataContractSerializer(typeof(CargoListResponse));
+            CargoListResponse copy;
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, response);
+                stream.Position = 0;
+                copy = (CargoListResponse)serializer.ReadObject(stream);
+            }
+
+            DataTable read = copy.GetPrintSource().Tables["positionen"];
+            Assert.Equal(typeof(decimal), read.Columns["menge"].DataType);
+            Assert.Equal(new object[] { "A-1", 2.5m }, read.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "B-2", 7m }, read.Rows[1].ItemArray);
         }
     }
 }

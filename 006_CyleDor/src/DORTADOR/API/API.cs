@@ -1,4 +1,3 @@
-using LCServiceBase.Attributes;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -11,18 +10,15 @@ using LC.LCFunctions;
 using System.Security.Cryptography;
 using WELROFEN.SmartMethods;
 using LC.Globals;
-using LC.Globals.Languages;
+using static LC.Globals.Languages;
 using WELROFEN.DBAccess;
 using System.Collections;
-using CyleDor.LCFunctions.SmartFunctions;
 using LC.LCFunctions.Web.DORTADOR.API;
-using LC.LCFunctions.Web.LCPelvebex;
-using static LC.Globals.StringFunctions.StringFunction;
 
 namespace CyleDor.DORTADOR.API
 {
     #region BaseService
-    public class API : BaseService, IAPI
+    public class API : TC.Mobile.BaseService, IAPI
     {
         #region Core
 

@@ -8,23 +8,21 @@ using CyleDor.Common;
 using CyleDor.TC.Mobile.Print;
 using LC.Globals;
 using LC.Globals.DTO;
-using LC.Globals.Languages;
 using LC.Globals.Print;
 using LC.Globals.StringFunctions;
-using LC.Globals.Table;
-using LC.Globals.Transactions;
 using WELROFEN.DBAccess;
 using LC.LCFunctions;
 using LC.LCFunctions.Common;
 using LC.LCFunctions.DTO;
-using LC.LCFunctions.Setup;
 using LC.PdfFunctions;
 using WELROFEN.SharedObjects;
 using WELROFEN.SmartMethods;
 using LCServiceBase;
-using LC.Globals.Enums;
 using TC.Mobile.ConnectionModels.Models;
 using Message = TC.Mobile.ConnectionModels.Models.Message;
+using ServiceRequest = TC.Mobile.ConnectionModels.Models.ServiceRequest;
+using ServiceResponse = TC.Mobile.ConnectionModels.Models.ServiceResponse;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
 
 namespace CyleDor.TC.Mobile {
     /// <summary>
@@ -608,20 +606,20 @@ namespace CyleDor.TC.Mobile {
                     var translationSys = Cache.GetLanguageDictionary(this, request.Language);
                     if (translationSys != null) {
                         if (message.Replacements.HasValues()) {
-                            webMessage = new Message(message.Code, translationSys.Translate(message.Code.Value, message.DefaultText, message.Replacements.ToArray()), message.MessageType);
+                            webMessage = new Message(message.Code, translationSys.Translate(message.Code.Value, message.DefaultText, message.Replacements.ToArray()), (MessageLevel)message.MessageType);
                         } else {
-                            webMessage = new Message(message.Code, translationSys.Translate(message.Code.Value, message.DefaultText), message.MessageType);
+                            webMessage = new Message(message.Code, translationSys.Translate(message.Code.Value, message.DefaultText), (MessageLevel)message.MessageType);
                         }
                     } else {
-                        webMessage = new Message(message.Code, message.DefaultText, message.MessageType);
+                        webMessage = new Message(message.Code, message.DefaultText, (MessageLevel)message.MessageType);
                     }
                 } else if (!string.IsNullOrWhiteSpace(message.DefaultText)) {
                     // Messages without a code are translated from their text.
                     var translationSys = Cache.GetLanguageDictionary(this, request.Language);
                     if (translationSys != null) {
-                        webMessage = new Message(null, translationSys.ConvertTranslatedText(message.DefaultText), message.MessageType);
+                        webMessage = new Message(null, translationSys.ConvertTranslatedText(message.DefaultText), (MessageLevel)message.MessageType);
                     } else {
-                        webMessage = new Message(null, message.DefaultText, message.MessageType);
+                        webMessage = new Message(null, message.DefaultText, (MessageLevel)message.MessageType);
                     }
                 }
             }

@@ -51,7 +51,7 @@ namespace CyleDor.TC.Mobile
 
             // Runs inside the base service's connection handling, so the query only prepares
             // parameters and reads one value.
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<LocaliseRequest, LocaliseResponse>(request, (dbConn, req, response) =>
             {
                 dbConn.CreateCommand();
                 // Parameters must all be added before ExecuteScalar, since the query references

@@ -15,6 +15,7 @@ using WELROFEN.SmartMethods;
 
 using TC.Mobile.ConnectionModels.Models;
 using TC.Mobile.ConnectionModels.Models.Account;
+using DbConnectionInfo = WELROFEN.SharedObjects.Global.LogInOff.DbConnectionInfo;
 
 namespace CyleDor.TC.Mobile
 {
@@ -237,25 +238,25 @@ namespace CyleDor.TC.Mobile
 
                string username = dbConn.DbUser;
 
-               List<Global.Session> sessions = Global.Session.GetSessionsByAppAndUser(dbConn, application, username);
+               List<LC.LCFunctions.Global.Session> sessions = LC.LCFunctions.Global.Session.GetSessionsByAppAndUser(dbConn, application, username);
 
                if (sessions.HasValues())
                {
                   // Delete all sessions for select application and user.
-                  foreach (Global.Session session in sessions)
+                  foreach (LC.LCFunctions.Global.Session session in sessions)
                   {
-                     Global.Session.DeleteCleanUp(dbConn, session.SessionId.Value);
+                     LC.LCFunctions.Global.Session.DeleteCleanUp(dbConn, session.SessionId.Value);
                   }
                }
             }
             else
             {
                // Use session id in connection to kill off just 1 session.
-               Global.Session session = Global.Session.Get(dbConn, dbConn.SessionId);
+               LC.LCFunctions.Global.Session session = LC.LCFunctions.Global.Session.Get(dbConn, dbConn.SessionId);
                if (session != null)
                {
                   // Delete user from application.
-                  Global.Session.DeleteCleanUp(dbConn, dbConn.SessionId.ParseLong());
+                  LC.LCFunctions.Global.Session.DeleteCleanUp(dbConn, dbConn.SessionId.ParseLong());
                }
             }
 
@@ -335,8 +336,8 @@ namespace CyleDor.TC.Mobile
                   // Add params to SQL.
                   // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
                   dbConn.CreateCommand();
-                  dbConn.AddParameter("vorgesetzter_mnr", GarletixDBType.Int, mnr.Value);
-                  dbConn.AddParameter("vorgesetzter2_mnr", GarletixDBType.Int, mnr.Value);
+                  dbConn.AddParameter("vorgesetzter_mnr", GarletixDBType.Long, mnr.Value);
+                  dbConn.AddParameter("vorgesetzter2_mnr", GarletixDBType.Long, mnr.Value);
 
                   DataTable subordinates = dbConn.FillTable(superiorQuery);
                   dbConn.ClearCommand();
@@ -394,7 +395,7 @@ namespace CyleDor.TC.Mobile
          // Add params to SQL.
          // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
          dbConn.CreateCommand();
-         dbConn.AddParameter("mitarbeiternummer", GarletixDBType.Int, employeeNumber);
+         dbConn.AddParameter("mitarbeiternummer", GarletixDBType.Long, employeeNumber);
 
          DataTable result = dbConn.FillTable(query);
          if (result != null && result.Rows.Count == 1)
@@ -432,7 +433,7 @@ namespace CyleDor.TC.Mobile
             // Add params to SQL.
             // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
             dbConn.CreateCommand();
-            dbConn.AddParameter("sessionid", GarletixDBType.Int, dbConn.SessionId);
+            dbConn.AddParameter("sessionid", GarletixDBType.Number, dbConn.SessionId);
 
             response.IsValid = dbConn.ExecuteScalar(query).ParseBool(true);
             if (response.IsValid)
@@ -445,7 +446,7 @@ namespace CyleDor.TC.Mobile
                // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
                dbConn.CreateCommand();
                dbConn.AddParameter("last_action", GarletixDBType.Date, DateTime.Now);
-               dbConn.AddParameter("sessionid", GarletixDBType.Int, dbConn.SessionId);
+               dbConn.AddParameter("sessionid", GarletixDBType.Number, dbConn.SessionId);
 
                dbConn.ExecuteCommand(updateLastActionTime);
             }
@@ -482,7 +483,7 @@ namespace CyleDor.TC.Mobile
 
             // Clear all records of current session.
             response.IsCleared =
-               Global.Session.DeleteCleanUp(dbConn, dbConn.SessionId.ParseLong());
+               LC.LCFunctions.Global.Session.DeleteCleanUp(dbConn, dbConn.SessionId.ParseLong());
          }
          catch
          {

@@ -1,6 +1,5 @@
 using WELROFEN.DBAccess;
 using LC.Globals.DTO;
-using LC.LCFunctions.Encoding;
 using LC.LCFunctions.SmartCenter.MasterData;
 using LC.LCFunctions.StockManagement;
 using WELROFEN.SmartMethods;
@@ -31,7 +30,7 @@ namespace CyleDor.TC.Mobile.MasterData
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<SearchItemsRequest, SearchItemsResponse>(request, (dbConn, req, response) =>
             {
                 SystemSettings systemSettings = GetSystemSettings(dbConn);
                 // Zero is the default when the request names no preferred unit type.
@@ -205,7 +204,7 @@ namespace CyleDor.TC.Mobile.MasterData
         {
             CheckRequest("request.ScannedItemNumber", request.ScannedItemNumber);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetItemDataRequest, GetItemDataResponse>(request, (dbConn, req, response) =>
             {
                 // Reads request rather than req inside the lambda, which is the same request
                 // object passed to ExecuteMethod.
@@ -229,7 +228,7 @@ namespace CyleDor.TC.Mobile.MasterData
         {
             CheckRequest("request.ScannedItemNumber", request.ScannedItemNumber);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetIsItemNumberValidRequest, GetIsItemNumberValidResponse>(request, (dbConn, req, response) =>
             {
                 response.ItemNumberValid = LC.LCFunctions.MasterData.Items.Items.ExistsItem(dbConn, request.ScannedItemNumber);
             });
@@ -239,7 +238,7 @@ namespace CyleDor.TC.Mobile.MasterData
         {
             CheckRequest("request.ItemNumber", request.ItemNumber);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetPackagingUnitsRequest, GetPackagingUnitsResponse>(request, (dbConn, req, response) =>
             {
                 response.packagingUnits = LC.LCFunctions.MasterData.Items.ItemPackagingUnit.Get(dbConn, request.ItemNumber)
                     .ConvertAll(x => x.ConvertDTO<ItemPackagingUnit>());
@@ -250,7 +249,7 @@ namespace CyleDor.TC.Mobile.MasterData
         {
             CheckRequest("request.ItemNumber", request.ItemNumber);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetIsEndProductRequest, GetIsEndProductResponse>(request, (dbConn, req, response) =>
             {
 
                 response.IsEndProduct = LC.LCFunctions.MasterData.Items.Items.GetIsEndProduct(dbConn, request.ItemNumber);

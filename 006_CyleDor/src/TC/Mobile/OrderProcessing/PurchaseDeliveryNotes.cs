@@ -38,7 +38,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		public GetIsPurchaseDeliveryNoteNumberValidResponse GetIsPurchaseDeliveryNoteNumberValid(
 			GetIsPurchaseDeliveryNoteNumberValidRequest request)
 		{
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<GetIsPurchaseDeliveryNoteNumberValidRequest, GetIsPurchaseDeliveryNoteNumberValidResponse>(request, (dbConn, req, response) =>
 			{
 				// The number is checked against the numbering source given by UseTableFiles.
 				response.PurchaseDeliveryNoteNumberExists =
@@ -54,7 +54,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		public GetIsPurchaseDeliveryNoteLockedResponse GetIsPurchaseDeliveryNoteLocked(
 			GetIsPurchaseDeliveryNoteLockedRequest request)
 		{
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<GetIsPurchaseDeliveryNoteLockedRequest, GetIsPurchaseDeliveryNoteLockedResponse>(request, (dbConn, req, response) =>
 			{
 				// The lock check works on the receipt journal. Its result reaches the caller
 				// through ExecuteMethod.
@@ -70,7 +70,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		public AddOrUpdatePurchaseDeliveryNoteItemResponse AddOrUpdatePurchaseDeliveryNoteItem(
 			AddOrUpdatePurchaseDeliveryNoteItemRequest request)
 		{
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<AddOrUpdatePurchaseDeliveryNoteItemRequest, AddOrUpdatePurchaseDeliveryNoteItemResponse>(request, (dbConn, req, response) =>
 			{
 				// All line updates run in one transaction, so they are committed together.
 				dbConn.BeginTransaction();
@@ -109,7 +109,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		/// <returns>Weitere Informationen.</returns>
 		public FinishPurchaseDeliveryNoteResponse FinishPurchaseDeliveryNote(FinishPurchaseDeliveryNoteRequest request)
 		{
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<FinishPurchaseDeliveryNoteRequest, FinishPurchaseDeliveryNoteResponse>(request, (dbConn, req, response) =>
 			{
 				string sql = null;
 				dbConn.BeginTransaction();

@@ -39,7 +39,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 			GetIsPurchaseOrderNumberValidRequest request)
 		{
 			// The order number is checked against the numbering source given by UseTableFiles.
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<GetIsPurchaseOrderNumberValidRequest, GetIsPurchaseOrderNumberValidResponse>(request, (dbConn, req, response) =>
 			{
 				response.PurchaseOrderNumberExists =
 					PurchaseOrder.Exists(dbConn, req.PurchaseOrderNumber, NumberSourceEnum.UseTableFiles);
@@ -54,7 +54,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		public GetIsPurchaseOrderLockedResponse GetIsPurchaseOrderLocked(
 			GetIsPurchaseOrderLockedRequest request)
 		{
-			return ExecuteMethod(request, (dbConn, req, response) =>
+			return ExecuteMethod<GetIsPurchaseOrderLockedRequest, GetIsPurchaseOrderLockedResponse>(request, (dbConn, req, response) =>
 			{
 				// The lock check works on the purchase order journal. Its result reaches the
 				// caller through ExecuteMethod.

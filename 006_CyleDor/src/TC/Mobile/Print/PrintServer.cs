@@ -8,6 +8,7 @@ using LC.PdfFunctions;
 using WELROFEN.SmartMethods;
 using LC.LCFunctions;
 using LC.Globals.Print;
+using WELROFEN.Globals.Enumerations;
 
 namespace CyleDor.TC.Mobile.Print
 {
@@ -64,7 +65,7 @@ namespace CyleDor.TC.Mobile.Print
 
 			try
 			{
-				using (PrintService svcPrint = new PrintService())
+				using (LC.Globals.PrintService.PrintService svcPrint = new LC.Globals.PrintService.PrintService())
 				{
 					svcPrint.Url = this._printServiceUrl;
 
@@ -97,7 +98,7 @@ namespace CyleDor.TC.Mobile.Print
 			try
 			{
 				// Printservice ansprechen
-				using ( PrintService svcPrint = new PrintService() )
+				using ( LC.Globals.PrintService.PrintService svcPrint = new LC.Globals.PrintService.PrintService() )
 				{
 					svcPrint.Url = this._printServiceUrl;
 					svcPrint.PrintDeliveryNoteWithCopies( this._connString, this._dbType, this._username, deliveryNoteNumber, printLayout, printerName, copies, out outInformation );
@@ -123,7 +124,7 @@ namespace CyleDor.TC.Mobile.Print
 
 			try
 			{
-				using ( PrintService svcPrint = new PrintService() )
+				using ( LC.Globals.PrintService.PrintService svcPrint = new LC.Globals.PrintService.PrintService() )
 				{
 					svcPrint.Url = this._printServiceUrl;
 
@@ -166,7 +167,7 @@ namespace CyleDor.TC.Mobile.Print
 			try
 			{
 				// Printservice ansprechen
-				using ( PrintService svcPrint = new PrintService() )
+				using ( LC.Globals.PrintService.PrintService svcPrint = new LC.Globals.PrintService.PrintService() )
 				{
 					svcPrint.Url = this._printServiceUrl;
 					svcPrint.PrintInvoiceWithCopies( this._connString, this._dbType, this._username, invoiceNumber, printLayout, printerName, copies, out outInformation );
@@ -195,7 +196,7 @@ namespace CyleDor.TC.Mobile.Print
 			try
 			{
 				// Printservice ansprechen
-				using ( PrintService svcPrint = new PrintService() )
+				using ( LC.Globals.PrintService.PrintService svcPrint = new LC.Globals.PrintService.PrintService() )
 				{
 					svcPrint.Url = this._printServiceUrl;
 					// Stock number and label count are passed as doubles because the service
@@ -228,7 +229,7 @@ namespace CyleDor.TC.Mobile.Print
 
 			try
 			{
-				using ( var svcPrint = new PrintService() )
+				using ( var svcPrint = new LC.Globals.PrintService.PrintService() )
 				{
 					// Uses the URL registered for this service version instead of the URL given to
 					// the constructor.

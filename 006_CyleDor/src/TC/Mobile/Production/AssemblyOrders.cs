@@ -33,7 +33,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetGenericDataListRequest, GetGenericDataListResponse>(request, (dbConn, req, response) =>
             {
                 var result = WELROFEN.LCFunctions.Common.SQLFunctions.GetGenericDataList(dbConn, request.Query);
 
@@ -73,7 +73,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderInx), request.AssemblyOrderInx);
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<GetCurrentWorkStepPositionRequest, GetCurrentWorkStepPositionResponse>(request, (dbConn, req, res) =>
             {
                 WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderPosition wsPosition = WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderPosition.GetCurrentWorkStepPosition(dbConn, req.AssemblyOrderInx);
                 res.WorkStepPosition = wsPosition.ConvertDTO<AssemblyOrderPosition>();
@@ -89,7 +89,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderInx), request.AssemblyOrderInx);
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<GetNextWorkStepPositionRequest, GetNextWorkStepPositionResponse>(request, (dbConn, req, res) =>
             {
                 WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderPosition wsPosition = WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderPosition.GetNextWorkStepPosition(dbConn, req.AssemblyOrderInx, req.PreviousAssemblyOrderPositionInx);
 
@@ -106,7 +106,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderPositionInx), request.AssemblyOrderPositionInx);
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<GetWorkStepItemRequest, GetWorkStepItemResponse>(request, (dbConn, req, res) =>
             {
                 WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrderPosition wsItem = WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrderPosition.Get(dbConn, req.AssemblyOrderPositionInx);
 
@@ -123,7 +123,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.Quantity), request.Quantity);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<AssignLotToWorkStepItemAndDoStockPostingRequest, AssignLotToWorkStepItemAndDoStockPostingResponse>(request, (dbConn, req, response) =>
             {
                 dbConn.BeginTransaction();
 
@@ -149,7 +149,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<AssignSerialToWorkStepItemAndDoStockPostingRequest, AssignSerialToWorkStepItemAndDoStockPostingResponse>(request, (dbConn, req, response) =>
             {
                 dbConn.BeginTransaction();
 
@@ -174,7 +174,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderPositionInx), request.AssemblyOrderPositionInx);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<CancelStockPostingRequest, CancelStockPostingResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
@@ -198,7 +198,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<UpdateAssemblyOrderPositionRecordValueRequest, UpdateAssemblyOrderPositionRecordValueResponse>(request, (dbConn, req, response) =>
             {
                 QMPosProfkrit.SetValue(dbConn, req.Inx, req.Value);
             });
@@ -212,7 +212,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<SearchAssemblyOrdersRequest, SearchAssemblyOrdersResponse>(request, (dbConn, req, response) =>
             {
                 List<WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderHeader> assemblyOrderList = null;
 
@@ -253,7 +253,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetCurrentWorkStepRecordsRequest, GetCurrentWorkStepRecordsResponse>(request, (dbConn, req, response) =>
             {
                 response.Records = new List<WorkStepRecord>();
 
@@ -278,7 +278,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetCurrentWorkStepItemsRequest, GetCurrentWorkStepItemsResponse>(request, (dbConn, req, response) =>
             {
                 response.Items = new List<WorkStepItem>();
 
@@ -317,7 +317,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderInx), request.AssemblyOrderInx);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetAssemblyOrderRequest, GetAssemblyOrderResponse>(request, (dbConn, req, response) =>
             {
                 response.AssemblyOrder = WELROFEN.LCFunctions.SmartCenter.Production.AssemblyOrderHeader.Get(dbConn, req.AssemblyOrderInx.Value, req.AssemblyOrderProductionPositionInx)?.ConvertDTO<FoundAssemblyOrder>();
             });
@@ -332,7 +332,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.AssemblyOrderInx), request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetAssemblyOrderProductionLinesRequest, GetAssemblyOrderProductionLinesResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
@@ -352,7 +352,7 @@ namespace CyleDor.TC.Mobile.Production
                 .CheckRequest(nameof(request.AssemblyOrderNumber), request.AssemblyOrderNumber)
                 .CheckRequest(nameof(request.ProducedItem), request.ProducedItem);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<AddProductionRequest, AddProductionResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
@@ -370,7 +370,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request)
                 .CheckRequest(nameof(request.ProducedItem), request.ProducedItem);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<AddProductionConsumptionRequest, AddProductionConsumptionResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
@@ -433,7 +433,7 @@ namespace CyleDor.TC.Mobile.Production
                 .CheckRequest(nameof(request.DeliveryNoteCostCenter), request.DeliveryNoteCostCenter)
                 .CheckRequest(nameof(request.ProducedItems), request.RejectItems);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<RejectItemsRequest, RejectItemsResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
@@ -458,7 +458,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request)
                 .CheckRequest(nameof(request.CostCenterTimeRecording), request.CostCenterTimeRecording);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<StartCostCenterTimeRecordingRequest, StartCostCenterTimeRecordingResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
@@ -479,7 +479,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request)
                 .CheckRequest(nameof(request.CostCenterTimeRecording), request.CostCenterTimeRecording);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<StopCostCenterTimeRecordingRequest, StopCostCenterTimeRecordingResponse>(request, (dbConn, req, response) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
@@ -502,7 +502,7 @@ namespace CyleDor.TC.Mobile.Production
                 .CheckRequest(nameof(request.Faposinx), request.Faposinx)
                 .CheckRequest(nameof(request.OnlyProductionPosting), request.OnlyProductionPosting);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<StockPostingRequest, StockPostingResponse>(request, (dbConn, req, response) =>
             {
                 dbConn.BeginTransaction();
 
@@ -520,7 +520,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.WorkStepInx), request.WorkStepInx);
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<GetMaterialPositionsRequest, GetMaterialPositionsResponse>(request, (dbConn, req, res) =>
             {
                 var items = WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrderPosition.GetMaterialPositions(dbConn, req.WorkStepInx);
                 res.Items = items.ConvertDTOs<AssemblyOrderPosition>();
@@ -534,7 +534,7 @@ namespace CyleDor.TC.Mobile.Production
             CheckRequest(request);
             CheckRequest(nameof(request.WorkStepInx), request.WorkStepInx);
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<GetUnconsumptedMaterialPositionsRequest, GetUnconsumptedMaterialPositionsResponse>(request, (dbConn, req, res) =>
             {
                 var items = WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrderPosition.GetUnconsumptedMaterialPositions(dbConn, req.WorkStepInx);
                 res.Items = items.ConvertDTOs<AssemblyOrderPosition>();
@@ -560,7 +560,7 @@ namespace CyleDor.TC.Mobile.Production
 
             #endregion
 
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<CompleteWorkStepRequest, CompleteWorkStepResponse>(request, (dbConn, req, res) =>
             {
                 dbConn.BeginTransaction();
                 
@@ -593,7 +593,7 @@ namespace CyleDor.TC.Mobile.Production
 
             #endregion
             
-            return ExecuteMethod(request, (dbConn, req, res) =>
+            return ExecuteMethod<CompleteOrderRequest, CompleteOrderResponse>(request, (dbConn, req, res) =>
             {
                 WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 WELROFEN.Globals.LanguageDictionary languageDictionary = GetLanguageDictionary(req);
@@ -670,7 +670,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return this.ExecuteMethod(request, (dbConn, req, res) =>
+            return this.ExecuteMethod<SetAssemblyOrderPositionCommentRequest, SetAssemblyOrderPositionCommentResponse>(request, (dbConn, req, res) =>
             {
                 adp.Production.AssemblyOrder.SetInfoText(dbConn, request.AssemblyOrderPositionInx, request.Text);
                 res.CommentSaved = true;
@@ -684,7 +684,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request);
 
-            return this.ExecuteMethod(request, (dbConn, req, res) =>
+            return this.ExecuteMethod<GetMissingPartsAssemblyOrdersRequest, GetMissingPartsAssemblyOrdersResponse>(request, (dbConn, req, res) =>
                 {
                     res.AssemblyOrderNumbersWithMissingParts = WELROFEN.LCFunctions.SmartCenter.Production.Production.GetMissingPartsAssemblyOrders(dbConn, request.ItemNumber);
                 }

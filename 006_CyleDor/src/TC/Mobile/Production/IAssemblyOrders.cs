@@ -3,27 +3,13 @@ using System.ServiceModel;
 using System.ServiceModel.Web;
 using CyleDor;
 using TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders;
-using CyleDor.LCAppGlobals;
-using System.Web.Http;
-using WELROFEN.SharedObjects.Interfaces;
-using WELROFEN.SharedObjects.Enums;
 using WELROFEN.LCFunctions;
-using WELROFEN.LCFunctions.Enums;
-using WELROFEN.LCFunctions.Exceptions;
 using WELROFEN.DBAccess;
 using WELROFEN.Globals;
-using WELROFEN.Globals.Interfaces;
-using WELROFEN.Globals.Enums;
 using WELROFEN.SharedObjects;
-using WELROFEN.SharedObjects.DelegateEvents;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.Interfaces;
-using WELROFEN.SmartMethods.Models;
-using WELROFEN.SmartMethods.Models.NetStandard;
-using WELROFEN.SmartMethods.Enums;
 using GrapeCity.ActiveReports.Export.Pdf;
 using GrapeCity.ActiveReports;
-using WELROFEN.PdfFunctions;
 
 namespace CyleDor.TC.Mobile.Production
 {

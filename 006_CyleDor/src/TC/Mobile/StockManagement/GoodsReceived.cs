@@ -41,7 +41,7 @@ namespace CyleDor.TC.Mobile.StockManagement
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetGoodsReceivedPurchaseOrderRequest, GetGoodsReceivedPurchaseOrderResponse>(request, (dbConn, req, response) =>
             {
                 // When the purchase order is locked by another document holder, no order data is
                 // loaded and the device receives only the lock flag.

@@ -34,7 +34,7 @@ namespace CyleDor.TC.Mobile.StockManagement
             CheckRequest("request.StockNumber", request.StockNumber);
             CheckRequest("request.InventoryMode", request.InventoryMode);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<AddInventoryItemRequest, AddInventoryItemResponse>(request, (dbConn, req, response) =>
             {
                 var systemSettings = this.GetSystemSettings(dbConn);
                 var localizeData = this.GetLanguageDictionary(req);

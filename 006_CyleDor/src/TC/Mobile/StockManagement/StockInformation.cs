@@ -4,7 +4,6 @@ using WELROFEN.DBAccess;
 using WELROFEN.Globals;
 using WELROFEN.LCFunctions.StockManagement;
 using WELROFEN.LCFunctions.SmartCenter.StockManagement;
-using WELROFEN.SharedObjects.Interface_Classes.TC_Mobile;
 using System;
 using System.ServiceModel;
 using WELROFEN.SmartMethods;

@@ -120,7 +120,7 @@ namespace CyleDor.TC.Mobile.StockManagement
             return ExecuteMethod(request, delegate (DBConnect dbConn, PrintStockLocationLabelRequest req, PrintStockLocationLabelResponse response)
             {
                 string resString = "";
-                using (PrintService ps = new LC.Globals.PrintService.PrintService())
+                using (LC.Globals.PrintService.PrintService ps = new LC.Globals.PrintService.PrintService())
                 {
                     ps.Url = GetWebServiceUrl(LC.Globals.WebServiceUrlIdentifier.CyleDor);
                     // The stock number arrives as a string and is parsed to double for the print

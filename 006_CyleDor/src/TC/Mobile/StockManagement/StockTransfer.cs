@@ -29,7 +29,7 @@ namespace CyleDor.TC.Mobile.StockManagement
         public QuickTransferResponse QuickTransfer(QuickTransferRequest request)
         {
             CheckRequest(request);
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<QuickTransferRequest, QuickTransferResponse>(request, (dbConn, req, response) =>
             {
                 var settings = GetSystemSettings(dbConn);
                 var dict = GetLanguageDictionary(req);
@@ -79,7 +79,7 @@ namespace CyleDor.TC.Mobile.StockManagement
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<GetQuickTransferItemsRequest, GetQuickTransferItemsResponse>(request, (dbConn, req, response) =>
             {
                 // StockTransferNoteNumber is read with .Value, so a request without a note number
                 // throws here.
@@ -103,10 +103,10 @@ namespace CyleDor.TC.Mobile.StockManagement
         {
             CheckRequest(request);
 
-            return ExecuteMethod(request, (dbConn, req, response) =>
+            return ExecuteMethod<ExecuteCompleteStockTransferRequest, ExecuteCompleteStockTransferResponse>(request, (dbConn, req, response) =>
             {
-                var sourceStockLocationNo = WELROFEN.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, req.SourceStockNumber, req.SourceStockLocationName, false);
-                var targetStockLocationNo = WELROFEN.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, req.TargetStockNumber, req.TargetStockLocationName, false);
+                var sourceStockLocationNo = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, req.SourceStockNumber, req.SourceStockLocationName, false);
+                var targetStockLocationNo = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, req.TargetStockNumber, req.TargetStockLocationName, false);
                 var dict = GetLanguageDictionary(req);
 
                 // Stays zero when either storage place cannot be resolved, but it is only copied

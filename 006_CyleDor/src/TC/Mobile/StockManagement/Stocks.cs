@@ -5,7 +5,6 @@ using LC.Globals.DTO;
 using LC.Globals.PrintService;
 using LC.LCFunctions.StockManagement;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.Exceptions;
 using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Stocks;
 
 namespace CyleDor.TC.Mobile.StockManagement
@@ -21,7 +20,7 @@ namespace CyleDor.TC.Mobile.StockManagement
             return ExecuteMethod(request, delegate (DBConnect dbConn, PrintStockSummaryRequest req, PrintStockSummaryResponse response)
             {
                 string resString = "";
-                using (PrintService ps = new LC.Globals.PrintService.PrintService())
+                using (LC.Globals.PrintService.PrintService ps = new LC.Globals.PrintService.PrintService())
                 {
                     ps.Url = GetWebServiceUrl(LC.Globals.WebServiceUrlIdentifier.CyleDor);
                     // NaN fills the second number argument, matching the location label call.

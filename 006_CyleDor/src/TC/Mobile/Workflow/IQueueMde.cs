@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using CyleDor;
 using TC.Mobile.ConnectionModels.Models.Areas.Workflow.QueueMde;
-using CyleDor.LCAppGlobals;
 
 namespace CyleDor.TC.Mobile.Workflow
 {

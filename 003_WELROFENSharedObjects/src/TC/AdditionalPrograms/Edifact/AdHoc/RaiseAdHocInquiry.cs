@@ -33,6 +33,11 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc
         /// </summary>
         [DataMember]
         public long? PurchaseOrderNumber { get; set; }
+        /// <summary>
+        /// The customer the inquiry is made for (shop requests).
+        /// </summary>
+        [DataMember]
+        public long? RequestCustomerNumber { get; set; }
     }
 
     [DataContract]

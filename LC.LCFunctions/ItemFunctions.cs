@@ -1,0 +1,27 @@
+using System;
+
+using WELROFEN.DBAccess;
+using WELROFEN.SmartMethods;
+
+namespace LC.LCFunctions
+{
+    /// <summary>
+    /// Units of items (other files add their members).
+    /// </summary>
+    public static partial class ItemFunctions
+    {
+        /// <summary>
+        /// How many base units one alternative unit of the item holds (table ABWMEH: ARTIKELNUMMER,
+        /// MEH, FAKTOR; no factor counts 1); null when the item has no such unit.
+        /// </summary>
+        public static double? GetAlternativeQuantityFactor(DBConnect dbConn, string itemNumber, string quantityUnit)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+            dbConn.AddParameter("meh", GarletixDBType.Varchar, quantityUnit);
+            System.Data.DataTable table = dbConn.FillTable("SELECT nvl(faktor, 1) AS faktor FROM abwmeh WHERE artikelnummer = :artikelnummer AND meh = :meh");
+            return table != null && table.Rows.Count > 0 ? Converter.ParseDouble(table.Rows[0]["FAKTOR"]) : (double?)null;
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+using WELROFEN.DBAccess;
+using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
+using WELROFEN.SmartMethods;
+
+namespace LC.LCFunctions.MasterData.BonusCampaigns
+{
+    /// <summary>
+    /// Bonus points of customers (table BONUSPUNKTE) in the bonus campaigns (table
+    /// BONUSKAMPAGNEN: period and the value of a point).
+    /// </summary>
+    public static class BonusCampaigns
+    {
+        private const string CurrentCampaign = "SELECT nummer, faktor FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC";
+
+        /// <summary>
+        /// The points the customer holds in the current campaign; 0 without one.
+        /// </summary>
+        public static decimal GetCurrentBonusCampaignPoints(DBConnect dbConn, long customerNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            DataTable campaign = dbConn.FillTable(CurrentCampaign);
+            if (campaign == null || campaign.Rows.Count == 0)
+                return 0m;
+            dbConn.CreateCommand();
+            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
+            dbConn.AddParameter("kampagne", GarletixDBType.Number, campaign.Rows[0]["NUMMER"]);
+            return Converter.ParseDecimalN(dbConn.ExecuteScalar("SELECT sum(punkte) FROM bonuspunkte WHERE kundennummer = :kundennummer AND kampagne = :kampagne")) ?? 0m;
+        }
+
+        /// <summary>
+        /// Turns the customer's points of the current campaign into a gift card (table
+        /// GUTSCHEINKARTEN) worth the points times the campaign's value of a point (plus the VAT
+        /// of the organisational unit's standard rate when asked), under a new random number of
+        /// the length and characters given, and books the points off. False when the customer
+        /// has no points.
+        /// </summary>
+        public static bool RedeemBonusCampaignPoints(DBConnect dbConn, LC.Globals.DTO.SystemSettings systemSettings, long customerNumber, int numberLength, bool useDigits, bool useLowerCase, bool useUpperCase, bool useSpecialCharacters, bool addGiftcardItemVAT, double ouNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            _ = systemSettings ?? throw new ArgumentNullException(nameof(systemSettings));
+            dbConn.CreateCommand();
+            DataTable campaign = dbConn.FillTable(CurrentCampaign);
+            if (campaign == null || campaign.Rows.Count == 0)
+                return false;
+            decimal points = GetCurrentBonusCampaignPoints(dbConn, customerNumber);
+            if (points <= 0m)
+                return false;
+            decimal amount = points * (Converter.ParseDecimalN(campaign.Rows[0]["FAKTOR"]) ?? 0m);
+            if (addGiftcardItemVAT)
+            {
+                dbConn.CreateCommand();
+                dbConn.AddParameter("oe", GarletixDBType.Number, ouNumber);
+                amount += amount * (Converter.ParseDecimalN(dbConn.ExecuteScalar("SELECT ustsatz FROM ustsaetze WHERE oe = :oe AND ustcode = 1")) ?? 0m) / 100m;
+            }
+            string chars = (useDigits ? "0123456789" : string.Empty) + (useLowerCase ? "abcdefghijkmnopqrstuvwxyz" : string.Empty)
+                + (useUpperCase ? "ABCDEFGHJKLMNPQRSTUVWXYZ" : string.Empty) + (useSpecialCharacters ? "#+-*!?$%" : string.Empty);
+            if (chars.Length == 0)
+                chars = "0123456789";
+            string number;
+            do
+            {
+                StringBuilder builder = new StringBuilder();
+                using (System.Security.Cryptography.RandomNumberGenerator random = System.Security.Cryptography.RandomNumberGenerator.Create())
+                {
+                    byte[] bytes = new byte[Math.Max(1, numberLength)];
+                    random.GetBytes(bytes);
+                    foreach (byte b in bytes)
+                        builder.Append(chars[b % chars.Length]);
+                }
+                number = builder.ToString();
+                dbConn.CreateCommand();
+                dbConn.AddParameter("nummer", GarletixDBType.Varchar, number);
+            }
+            while (Converter.ParseLong(dbConn.ExecuteScalar("SELECT count(*) FROM gutscheinkarten WHERE nummer = :nummer")) > 0);
+            DateTime now = DateTime.Now;
+            dbConn.CreateCommand();
+            dbConn.AddParameter("inx", GarletixDBType.Number, dbConn.NeuerIndex("GS_INX", true));
+            dbConn.AddParameter("nummer", GarletixDBType.Varchar, number);
+            dbConn.AddParameter("betrag", GarletixDBType.Number, amount);
+            dbConn.AddParameter("restbetrag", GarletixDBType.Number, amount);
+            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
+            dbConn.AddParameter("oenr", GarletixDBType.Number, ouNumber);
+            dbConn.AddParameter("datum", GarletixDBType.Date, now);
+            dbConn.ExecuteCommand("INSERT INTO gutscheinkarten (inx, nummer, betrag, restbetrag, kundennummer, oenr, datum) VALUES (:inx, :nummer, :betrag, :restbetrag, :kundennummer, :oenr, :datum)");
+            dbConn.CreateCommand();
+            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
+            dbConn.AddParameter("kampagne", GarletixDBType.Number, campaign.Rows[0]["NUMMER"]);
+            dbConn.AddParameter("punkte", GarletixDBType.Number, -points);
+            dbConn.AddParameter("datum", GarletixDBType.Date, now);
+            dbConn.AddParameter("text", GarletixDBType.Varchar, Converter.StringCut("Gutscheinkarte " + number, 80));
+            return dbConn.ExecuteCommand("INSERT INTO bonuspunkte (kundennummer, kampagne, punkte, datum, text) VALUES (:kundennummer, :kampagne, :punkte, :datum, :text)") > 0;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+
+using WELROFEN.DBAccess;
+using WELROFEN.SmartMethods;
+using LC.LCFunctions.DTO;
+
+namespace LC.LCFunctions
+{
+    public static partial class MasterDataFunctions
+    {
+        /// <summary>
+        /// Reading employees (table MITARBEITER).
+        /// </summary>
+        public static class Employees
+        {
+            /// <summary>
+            /// The employee of the number.
+            /// </summary>
+            /// <exception cref="GarletixException">The employee does not exist.</exception>
+            public static EmployeeInfo Select(DBConnect dbConn, long employeeNumber)
+            {
+                _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+                dbConn.CreateCommand();
+                dbConn.AddParameter("nummer", GarletixDBType.Number, employeeNumber);
+                EmployeeInfo result = dbConn.FillDTO<EmployeeInfo>("SELECT inx, nummer, name FROM mitarbeiter WHERE nummer = :nummer", "MITARBEITER");
+                if (result == null)
+                    throw new GarletixException("Der angegebene Mitarbeiter ist nicht vorhanden.");
+                return result;
+            }
+
+            /// <summary>
+            /// The database user (login) of the employee of the number; null when it has none.
+            /// </summary>
+            public static string GetUser(DBConnect dbConn, long employeeNumber)
+            {
+                _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+                dbConn.CreateCommand();
+                dbConn.AddParameter("nummer", GarletixDBType.Number, employeeNumber);
+                return Converter.ParseStringN(dbConn.ExecuteScalar("SELECT benutzer FROM mitarbeiter WHERE nummer = :nummer"));
+            }
+        }
+    }
+}

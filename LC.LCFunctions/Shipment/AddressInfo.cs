@@ -1,0 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+using WELROFEN.DBAccess;
+using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
+using WELROFEN.SmartMethods;
+
+namespace LC.LCFunctions.Shipment
+{
+    /// <summary>
+    /// An address a shipment goes from or to.
+    /// </summary>
+    public class AddressInfo
+    {
+        public string Name1 { get; set; }
+
+        public string Street { get; set; }
+
+        public string PostCode { get; set; }
+
+        public string City { get; set; }
+
+        public string IsoCountryCode { get; set; }
+
+        public string EMail { get; set; }
+    }
+
+    /// <summary>
+    /// What a carrier returns for a label: the label file or the error.
+    /// </summary>
+    public class LabelResult
+    {
+        public byte[] LabelContent { get; set; }
+
+        public string ErrorMessage { get; set; }
+    }
+}

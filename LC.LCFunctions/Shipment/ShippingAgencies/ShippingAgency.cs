@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+using WELROFEN.DBAccess;
+using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
+using WELROFEN.SmartMethods;
+
+namespace LC.LCFunctions.Shipment.ShippingAgencies
+{
+    using LC.LCFunctions.MasterData.ShippingTypes;
+
+    /// <summary>
+    /// A carrier's label service, reached at the address and with the login that the table
+    /// VERSANDDIENSTLEISTER holds for the carrier and organisational unit.
+    /// </summary>
+    public class ShippingAgency
+    {
+        private readonly ShippingTypeCarrier _carrier;
+
+        private ShippingAgency(ShippingTypeCarrier carrier)
+        {
+            _carrier = carrier;
+        }
+
+        /// <summary>
+        /// The agency of the carrier.
+        /// </summary>
+        public static ShippingAgency Create(ShippingTypeCarrier carrier)
+        {
+            return new ShippingAgency(carrier);
+        }
+
+        /// <summary>
+        /// Asks the carrier's service for a return label for a parcel from the address to the
+        /// organisational unit: posts the address (form fields) and returns the label it sends.
+        /// An error message when the carrier has no service configured for the unit or the
+        /// service fails.
+        /// </summary>
+        public LabelResult CreateReturnLabel(DBConnect dbConn, LC.Globals.DTO.SystemSettings systemSettings, AddressInfo sender, int ouNumber, string reference, long? orderNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            _ = sender ?? throw new ArgumentNullException(nameof(sender));
+            LabelResult result = new LabelResult();
+            dbConn.CreateCommand();
+            dbConn.AddParameter("dienstleister", GarletixDBType.Number, (int)_carrier);
+            dbConn.AddParameter("oenr", GarletixDBType.Number, ouNumber);
+            DataTable account = dbConn.FillTable("SELECT url, benutzer, passwort FROM versanddienstleister WHERE dienstleister = :dienstleister AND oenr = :oenr");
+            if (account == null || account.Rows.Count == 0 || string.IsNullOrWhiteSpace(Converter.ParseStringN(account.Rows[0]["URL"])))
+            {
+                result.ErrorMessage = "No return label service of " + _carrier + " is configured for organisational unit " + ouNumber + ".";
+                return result;
+            }
+            DataRow row = account.Rows[0];
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.Credentials = new NetworkCredential(Converter.ParseStringN(row["BENUTZER"]), Converter.ParseStringN(row["PASSWORT"]));
+                    System.Collections.Specialized.NameValueCollection form = new System.Collections.Specialized.NameValueCollection()
+                    {
+                        { "name", sender.Name1 }, { "street", sender.Street }, { "postCode", sender.PostCode }, { "city", sender.City },
+                        { "country", sender.IsoCountryCode }, { "email", sender.EMail }, { "reference", reference ?? orderNumber?.ToString() }
+                    };
+                    result.LabelContent = client.UploadValues(Converter.ParseStringN(row["URL"]), form);
+                }
+            }
+            catch (WebException ex)
+            {
+                result.ErrorMessage = ex.Message;
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,109 @@
+// Stand-in for the outside print server's operations that the mobile services (TC/Mobile) call
+// (see Program.cs; opened at PrintServer.svc): it lays the list out with the report renderer
+// stand-in and "prints" it by writing the PDF into the printer's folder
+// (<PrinterFolder setting, default: Printers beside the program>/<printer name>/).
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.ServiceModel;
+using GrapeCity.ActiveReports;
+using GrapeCity.ActiveReports.Export.Pdf.Section;
+using WELROFEN.DBAccess;
+
+namespace OutsideServers
+{
+	/// <summary>
+	/// The print operations of the print server's contract (PrintServiceSoap) that
+	/// LC.Globals.PrintService.PrintService calls.
+	/// </summary>
+	[ServiceContract(Name = "PrintServiceSoap", Namespace = "http://www.garletix-lc.com/")]
+	[XmlSerializerFormat(SupportFaults = true)]
+	public interface IPrintServerStandIn
+	{
+		/// <summary>Prints the items in stock of a stock (or one stock location of it) with their quantities.</summary>
+		[OperationContract(Action = "http://www.garletix-lc.com/PrintItemListWithStockInfo", ReplyAction = "*")]
+		bool PrintItemListWithStockInfo(string fullConnectionInfo, double stockNumber, double stockLocationNumber, string stockLocationName, string printLayout, string printerName, out string ex);
+	}
+
+	/// <summary>
+	/// Prints lists as PDF files into the printer's folder. A failure gives false and its reason
+	/// in "ex", as the print server does.
+	/// </summary>
+	public class PrintServerStandIn : IPrintServerStandIn
+	{
+		public bool PrintItemListWithStockInfo(string fullConnectionInfo, double stockNumber, double stockLocationNumber, string stockLocationName, string printLayout, string printerName, out string ex)
+		{
+			ex = string.Empty;
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(fullConnectionInfo);
+				dbConn.CreateCommand();
+				dbConn.AddParameter("lager", GarletixDBType.Number, stockNumber);
+				string sql = "SELECT o.lagerortname, b.artnr AS artikelnummer, a.bezeichnung1 AS bezeichnung, b.bestand AS menge FROM lagerbestand b JOIN lagerorte o ON o.lager = b.lager AND o.lagerort = b.lagerort LEFT JOIN artikelstamm a ON a.artikelnummer = b.artnr WHERE b.lager = :lager AND b.bestand <> 0";
+				if (!double.IsNaN(stockLocationNumber))
+				{
+					sql += " AND b.lagerort = :lagerort";
+					dbConn.AddParameter("lagerort", GarletixDBType.Number, stockLocationNumber);
+				}
+				if (!string.IsNullOrWhiteSpace(stockLocationName))
+				{
+					sql += " AND upper(o.lagerortname) = upper(:lagerortname)";
+					dbConn.AddParameter("lagerortname", GarletixDBType.Varchar, stockLocationName);
+				}
+				DataTable rows = dbConn.FillTable(sql + " ORDER BY o.lagerortname, b.artnr");
+				if (rows.Rows.Count == 0)
+				{
+					ex = "Im Lager " + stockNumber + " ist kein Bestand.";
+					return false;
+				}
+
+				string layout = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layouts", string.IsNullOrWhiteSpace(printLayout) ? "StockList.rpx" : printLayout);
+				if (!File.Exists(layout))
+				{
+					ex = "Das Layout " + printLayout + " existiert nicht.";
+					return false;
+				}
+				Print(layout, "Lagerliste", stockNumber, rows, printerName);
+				return true;
+			}
+			catch (Exception e)
+			{
+				ex = e.Message;
+				return false;
+			}
+			finally
+			{
+				dbConn?.CloseConnection();
+			}
+		}
+
+		/// <summary>The folder that stands for the printer of the name.</summary>
+		public static string PrinterFolder(string printerName)
+		{
+			string root = ConfigurationManager.AppSettings["PrinterFolder"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printers");
+			return Path.Combine(root, string.IsNullOrWhiteSpace(printerName) ? "Default" : printerName);
+		}
+
+		/// <summary>Lays the rows out by the layout and writes the PDF into the printer's folder.</summary>
+		private static void Print(string layout, string title, double number, DataTable rows, string printerName)
+		{
+			using (var report = new SectionReport())
+			using (var pdfExport = new PdfExport())
+			{
+				report.LoadLayout(layout);
+				report.DataSource = rows;
+				report.Fields.Add("DOCUMENT_TITLE").Value = title;
+				report.Fields.Add("NUMMER").Value = number;
+				report.Run();
+				string folder = PrinterFolder(printerName);
+				Directory.CreateDirectory(folder);
+				using (var file = File.Create(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd_HHmmssfff") + "_" + Guid.NewGuid().ToString("N") + ".pdf")))
+				{
+					pdfExport.Export(report.Document, file);
+				}
+			}
+		}
+	}
+}

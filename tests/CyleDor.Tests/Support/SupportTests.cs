@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.ServiceModel;
+using System.ServiceModel.Description;
+using System.Text;
+using CyleDor.Support;
+using WELROFEN.DBAccess;
+using Xunit;
+
+namespace CyleDor.Tests.Support
+{
+	/// <summary>
+	/// The Support service (CyleDor.Support.Main) in a ServiceHost, called by a SOAP client, on
+	/// rows of customer 883001 (CSI SUP8830) and its contact person 883001.
+	/// </summary>
+	public class SupportTests : IDisposable
+	{
+		private const string Csi = "SUP8830";
+		private const long CustomerNumber = 883001;
+		private const long ContactPersonIndex = 883001;
+		private const long EmployeeNumber = 883001;
+		private readonly ServiceHost _host;
+		private readonly ChannelFactory<IMain> _factory;
+		private readonly IMain _client;
+		private readonly string _connection;
+
+		public SupportTests()
+		{
+			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
+			_connection = DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
+			Sql("DELETE FROM vg_anhang WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+				"DELETE FROM vg_detail WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+				"DELETE FROM vg_profkrit WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+				"DELETE FROM vorgang WHERE nummer = " + CustomerNumber,
+				"DELETE FROM kunden WHERE nummer = " + CustomerNumber,
+				"DELETE FROM ansprechpartner WHERE kundennummer = " + CustomerNumber,
+				"DELETE FROM mitarbeiter WHERE nummer = " + EmployeeNumber,
+				"INSERT INTO kunden (nummer, csi, csi_passwort, aktiv, name1, suchbezeichnung) VALUES (" + CustomerNumber + ", '" + Csi + "', 'geheim', 1, 'Support Test', 'SUPPORTTEST')",
+				"INSERT INTO ansprechpartner (inx, kundennummer, vorname, name, csi_passwort) VALUES (" + ContactPersonIndex + ", " + CustomerNumber + ", 'Eva', 'Muster', 'eva')",
+				"INSERT INTO mitarbeiter (inx, nummer, name, benutzer) VALUES (" + EmployeeNumber + ", " + EmployeeNumber + ", 'Support Team', 'SUPPORT')");
+			_host = new ServiceHost(typeof(CyleDor.Support.Main), new Uri("http://127.0.0.1:8830/Support/Main.svc"));
+			_host.AddServiceEndpoint(typeof(IMain), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+			_host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
+			// Mono's ServiceHost.Open leaves an ambient transaction on the opening thread, which the
+			// stand-in's connections would enlist in (never committed): open it on a thread of its own.
+			var open = new System.Threading.Thread(() => _host.Open());
+			open.Start();
+			open.Join();
+			_factory = new ChannelFactory<IMain>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:8830/Support/Main.svc");
+			_client = _factory.CreateChannel();
+		}
+
+		public void Dispose()
+		{
+			_factory.Abort();
+			_host.Abort();
+		}
+
+		private void Sql(params string[] statements)
+		{
+			var dbConn = new DBConnect(_connection);
+			try
+			{
+				foreach (string sql in statements)
+				{
+					dbConn.CreateCommand();
+					dbConn.ExecuteCommand(sql);
+				}
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		/// <summary>The client's hash of a password: SHA1 of password and salt in hex, ':' and the salt.</summary>
+		private static string Hash(string password, string salt)
+		{
+			using (var sha1 = SHA1.Create())
+			{
+				byte[] hash = sha1.ComputeHash(Encoding.UTF8.GetBytes(password + salt));
+				return string.Concat(hash.Select(b => b.ToString("X2"))) + ":" + salt;
+			}
+		}
+
+		[Fact]
+		public void ValidatesTheSupportLogin()
+		{
+			bool? isLocked;
+			Assert.True(_client.ValidateUser(_connection, Csi, Hash("geheim", "s4lt"), out isLocked));
+			Assert.False(_client.ValidateUser(_connection, Csi, Hash("falsch", "s4lt"), out isLocked));
+			var fault = Assert.Throws<FaultException<ExceptionDetail>>(() => _client.ValidateUser(_connection, Csi, "nohash", out isLocked));
+			Assert.Contains("Incorrect password hash!", fault.Detail.Message);
+
+			// The contact person's own password; a '*' in the customer's locks the login.
+			var response = _client.Validate(new ValidateRequest { Connection = _connection, CSINumber = Csi, PasswordHash = Hash("eva", "x") });
+			Assert.True(response.IsValid);
+			Assert.Equal(ContactPersonIndex, response.ContactPersonIndex);
+			Assert.NotEqual(true, response.IsLocked);
+			Sql("UPDATE kunden SET csi_passwort = 'geheim*' WHERE nummer = " + CustomerNumber);
+			response = _client.Validate(new ValidateRequest { Connection = _connection, CSINumber = Csi, PasswordHash = Hash("geheim*", "s4lt") });
+			Assert.True(response.IsValid);
+			Assert.True(response.IsLocked);
+		}
+
+		[Fact]
+		public void OpensReadsSearchesAndFinishesAProcessWithTasks()
+		{
+			var created = _client.NewProcess(_connection, new NewProcessData
+			{
+				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
+				FinalCustomerContactPersonIndex = double.NaN, Priority = ProcessPriority.High, Subject = "Drucker streikt",
+				Text = "Der Drucker druckt nicht.", Type = ProcessSupportType.ErrorReport, Assignment = "SUPPORT", SignalCode = 30,
+				CreateUserNumber = EmployeeNumber, Task_Role = "SUPPORT", Task_Text = "Prüfen"
+			});
+			Assert.True(created.ProcessNumber > 0);
+			var task = _client.NewTask(_connection, new NewTaskData
+			{
+				ProcessNumber = created.ProcessNumber, ContactPersonIndex = (int)ContactPersonIndex, Priority = ProcessPriority.Normal,
+				Text = "Noch immer.", NoneDefaultRoleSignalcodes = new System.Collections.Generic.List<int>(), DefaultRole = "SUPPORT",
+				CreateUserNumber = EmployeeNumber
+			});
+			Assert.Equal(2, task.TaskNumber);
+
+			var process = _client.GetProcessData(_connection, Csi, created.ProcessNumber);
+			Assert.Equal("DRUCKER STREIKT", process.Subject);
+			Assert.Equal("Muster Eva", process.ContactPersonName);
+			var tasks = _client.GetTaskData(_connection, Csi, created.ProcessNumber);
+			Assert.Equal(new[] { "Prüfen", "Von: Muster Eva" + Environment.NewLine + "Noch immer." }, tasks.Select(t => t.Text));
+			Assert.Single(_client.SearchProcess(_connection, Csi, new SearchProcessData { SearchTerm = "streikt", IsFinished = false }));
+			Assert.Single(_client.SearchTask(_connection, Csi, new SearchTaskData { SearchTerm = "drucker", IsFinished = false }));
+			Assert.Null(_client.SearchProcess(_connection, "OTHER", new SearchProcessData { SearchTerm = "streikt" }));
+
+			Assert.True(_client.FinishTask(_connection, Csi, created.ProcessNumber, 2));
+			Assert.True(_client.GetTaskData(_connection, Csi, created.ProcessNumber, 2).IsFinished);
+			Assert.False(_client.FinishProcess(_connection, "OTHER", created.ProcessNumber));
+			Assert.True(_client.FinishProcess(_connection, Csi, created.ProcessNumber));
+			Assert.True(_client.GetProcessData(_connection, Csi, created.ProcessNumber).IsFinished);
+			Assert.All(_client.GetTaskData(_connection, Csi, created.ProcessNumber), t => Assert.True(t.IsFinished));
+		}
+
+		[Fact]
+		public void UploadsAFileAndReadsItBack()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), "cyledor-support-8830");
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
+			Sql("UPDATE grundlagen3 SET ok_verzeichnis = '" + folder + "', ordner_kunden = 1");
+			var created = _client.NewProcess(_connection, new NewProcessData
+			{
+				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
+				FinalCustomerContactPersonIndex = double.NaN, Subject = "Datei", Text = "Anbei.", Assignment = "SUPPORT",
+				CreateUserNumber = EmployeeNumber
+			});
+			byte[] bytes = Encoding.UTF8.GetBytes("Protokoll 8830");
+			Assert.True(_client.UploadFile(_connection, created.ProcessNumber, "protokoll.txt", bytes));
+			Assert.Throws<FaultException<ExceptionDetail>>(() => _client.UploadFile(_connection, created.ProcessNumber, "setup.exe", bytes));
+
+			var attachment = Assert.Single(_client.GetProcessData(_connection, Csi, created.ProcessNumber).Attachments);
+			Assert.Equal("protokoll", attachment.Name);
+			var file = _client.GetFileData(_connection, Csi, attachment.ID);
+			Assert.Equal("txt", file.Extension);
+			Assert.Equal(bytes, file.Bytes);
+			Assert.Null(_client.GetFileData(_connection, "OTHER", attachment.ID));
+		}
+	}
+}
