@@ -6,4 +6,5 @@ export MONO_IOMAP=all
 bash stubs/start-db.sh
 dotnet build CyleDor.slnx -nologo -v q
 mono stubs/OutsideServers/bin/Debug/OutsideServers.exe &
+mono stubs/SmsGateway/bin/Debug/SmsGateway.exe &
 exec mono 006_CyleDor/Host/bin/Debug/CyleDor.Host.exe

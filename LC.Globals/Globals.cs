@@ -61,12 +61,14 @@ namespace LC.Globals
                             value = null;
                         else if (property.PropertyType == typeof(bool))
                             value = Converter.ParseBool(value);
+                        else if (property.PropertyType.IsEnum)
+                            value = Enum.Parse(property.PropertyType, Convert.ToString(value, CultureInfo.InvariantCulture), true);
                         else
                             value = Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture);
                         if (value != null || property.PropertyType == typeof(string))
                             property.SetValue(target, value, null);
                     }
-                    catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException)
+                    catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
                     {
                         warningText.AppendLine("System setting " + name + ": value '" + value + "' is not valid (" + ex.Message + ")");
                     }

@@ -40,6 +40,15 @@ namespace LC.Globals
         }
 
         /// <summary>
+        /// Takes the rates of the organisational unit given as a number that may be missing (no
+        /// unit: no rates).
+        /// </summary>
+        public SalesTax(DocumentTypes documentType, double fixedRate, double? ouNumber, SystemSettings systemSettings)
+            : this(documentType, fixedRate, ouNumber.HasValue && !double.IsNaN(ouNumber.Value) ? (int)ouNumber.Value : 0, systemSettings)
+        {
+        }
+
+        /// <summary>
         /// The price without VAT of a price with VAT, by the rate of the VAT code (rounded to
         /// 4 places); an unknown code counts 0 %.
         /// </summary>

@@ -66,5 +66,49 @@ namespace LC.LCFunctions
             dbConn.ExecuteCommand("UPDATE vorgang SET md = :md, mu = :mu, letzte_aktivitaet = :md WHERE inx = :inx");
             return index;
         }
+
+        /// <summary>
+        /// Opens a new CRM process (row of VORGANG: index from counter VORGANG, process number from
+        /// counter VORGANGNR) for the customer (Extern, TYP 1) or supplier (Supplier, TYP 2) of the
+        /// number, created by the user of the connection.
+        /// </summary>
+        /// <param name="contactPersonInx">The contact person of the process (ANSPINX); null for none.</param>
+        public static ProcessInfo AddProcess(DBConnect dbConn, OrderProcessing.Crm.ProcessAssignEnum assignTo, double number, AddProcessInfo processInfo, long? contactPersonInx, LC.Globals.DTO.SystemSettings systemSettings)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            _ = processInfo ?? throw new ArgumentNullException(nameof(processInfo));
+            var process = new ProcessInfo { Inx = dbConn.NeuerIndex("VORGANG"), Vorgang = dbConn.NeuerIndex("VORGANGNR") };
+            DateTime now = DateTime.Now;
+            dbConn.CreateCommand();
+            dbConn.AddParameter("inx", GarletixDBType.Number, process.Inx);
+            dbConn.AddParameter("vorgang", GarletixDBType.Number, process.Vorgang);
+            dbConn.AddParameter("nummer", GarletixDBType.Number, double.IsNaN(number) ? null : (object)number);
+            dbConn.AddParameter("anspinx", GarletixDBType.Number, contactPersonInx);
+            dbConn.AddParameter("betrifft", GarletixDBType.Varchar, processInfo.Subject.StringCut(40));
+            dbConn.AddParameter("typ", GarletixDBType.Number, assignTo == OrderProcessing.Crm.ProcessAssignEnum.Supplier ? 2 : 1);
+            dbConn.AddParameter("zuordnung", GarletixDBType.Varchar, processInfo.CrmAssignment);
+            dbConn.AddParameter("datum", GarletixDBType.Date, now);
+            dbConn.AddParameter("au", GarletixDBType.Varchar, dbConn.DbUser);
+            dbConn.ExecuteCommand("INSERT INTO vorgang (inx, vorgang, nummer, anspinx, betrifft, typ, zuordnung, erledigt, datum, letzte_aktivitaet, ad, au, md, mu) " +
+                "VALUES (:inx, :vorgang, :nummer, :anspinx, :betrifft, :typ, :zuordnung, 0, :datum, :datum, :datum, :au, :datum, :au)");
+            dbConn.ClearCommand();
+            return process;
+        }
+
+        /// <summary>
+        /// The CRM process of the process number (VORGANG.VORGANG); null when there is none, unless throwIfNotFound.
+        /// </summary>
+        public static ProcessInfo SelectProcess(DBConnect dbConn, double processNumber, bool throwIfNotFound)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
+            ProcessInfo process = dbConn.FillDTO<ProcessInfo>("SELECT inx, vorgang FROM vorgang WHERE vorgang = :vorgang", "VORGANG");
+            if (process == null && throwIfNotFound)
+            {
+                throw new GarletixException("Der Vorgang " + processNumber + " existiert nicht.");
+            }
+            return process;
+        }
     }
 }

@@ -12,7 +12,8 @@ namespace LC.LCFunctions
     {
         /// <summary>
         /// How many base units one alternative unit of the item holds (table ABWMEH: ARTIKELNUMMER,
-        /// MEH, FAKTOR; no factor counts 1); null when the item has no such unit.
+        /// MEH, FAKTOR; no factor counts 1); 1 for the item's own stock unit (MENGENEINHEIT) without
+        /// such a row; null when the item has no such unit.
         /// </summary>
         public static double? GetAlternativeQuantityFactor(DBConnect dbConn, string itemNumber, string quantityUnit)
         {
@@ -21,7 +22,12 @@ namespace LC.LCFunctions
             dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
             dbConn.AddParameter("meh", GarletixDBType.Varchar, quantityUnit);
             System.Data.DataTable table = dbConn.FillTable("SELECT nvl(faktor, 1) AS faktor FROM abwmeh WHERE artikelnummer = :artikelnummer AND meh = :meh");
-            return table != null && table.Rows.Count > 0 ? Converter.ParseDouble(table.Rows[0]["FAKTOR"]) : (double?)null;
+            if (table != null && table.Rows.Count > 0)
+                return Converter.ParseDouble(table.Rows[0]["FAKTOR"]);
+            dbConn.CreateCommand();
+            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+            dbConn.AddParameter("meh", GarletixDBType.Varchar, quantityUnit);
+            return dbConn.Exists("SELECT nummer FROM artikelstamm WHERE artikelnummer = :artikelnummer AND mengeneinheit = :meh") ? 1 : (double?)null;
         }
     }
 }

@@ -29,6 +29,21 @@ namespace LC.LCFunctions
             }
 
             /// <summary>
+            /// The employee whose database login (BENUTZER) is the user of the connection; null when
+            /// there is none, unless throwIfNotFound.
+            /// </summary>
+            public static EmployeeInfo Select(DBConnect dbConn, bool throwIfNotFound)
+            {
+                _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+                dbConn.CreateCommand();
+                dbConn.AddParameter("benutzer", GarletixDBType.Varchar, dbConn.DbUser);
+                EmployeeInfo result = dbConn.FillDTO<EmployeeInfo>("SELECT inx, nummer, name FROM mitarbeiter WHERE upper(benutzer) = upper(:benutzer)", "MITARBEITER");
+                if (result == null && throwIfNotFound)
+                    throw new GarletixException("Zum Benutzer " + dbConn.DbUser + " ist kein Mitarbeiter vorhanden.");
+                return result;
+            }
+
+            /// <summary>
             /// The database user (login) of the employee of the number; null when it has none.
             /// </summary>
             public static string GetUser(DBConnect dbConn, long employeeNumber)

@@ -992,7 +992,7 @@ CREATE TABLE bestellpositionen (
   lager number(10)
 );
 -- Purchase delivery notes (goods received) and their positions (BEPOSINX: the purchase order
--- position; TFG 1: time log; GEBUCHT 1: booked into stock).
+-- position; TFG 1: time log; GEBUCHT: the quantity booked into stock so far).
 DROP TABLE IF EXISTS ls_wareneingang;
 CREATE TABLE ls_wareneingang (
   inx number(15) NOT NULL PRIMARY KEY,
@@ -1016,7 +1016,7 @@ CREATE TABLE ls_wepositionen (
   lager number(10),
   lagerortname varchar2(50),
   tfg number(1),
-  gebucht number(1)
+  gebucht number(15,4)
 );
 -- Counters of the purchase delivery notes and their positions (DBConnect.NeuerIndex).
 ALTER TABLE indizes ADD COLUMN IF NOT EXISTS ls_wareneingang number(15);
@@ -1031,4 +1031,279 @@ CREATE TABLE beleg_sperren (
   hostuser varchar2(100),
   zeitpunkt date,
   PRIMARY KEY (journal, nummer)
+);
+
+-- 006 Shop customers/baskets (issue 9): basket lines of the shop's basket service, sets put
+-- together in the basket, default stock locations, further columns of contact persons.
+-- Basket lines (CODE A item, S set, P set part, X not in the item master; STKL_INDEX: the parent
+-- line's INX; FOLGEARTIKEL 1: has follow-up lines; TEMP_SET 1: parts in SET_KOMBINATIONEN).
+ALTER TABLE warenkorb ADD COLUMN IF NOT EXISTS kond_inx number(15), ADD COLUMN IF NOT EXISTS lagerort number(15),
+  ADD COLUMN IF NOT EXISTS vertreternummer number(10), ADD COLUMN IF NOT EXISTS bezeichnung1 varchar2(255),
+  ADD COLUMN IF NOT EXISTS bezeichnung2 varchar2(255), ADD COLUMN IF NOT EXISTS bezeichnung3 varchar2(255),
+  ADD COLUMN IF NOT EXISTS pk varchar2(5), ADD COLUMN IF NOT EXISTS stkl_index number(15), ADD COLUMN IF NOT EXISTS folgeartikel number(1),
+  ADD COLUMN IF NOT EXISTS folgeartikel2 number(1), ADD COLUMN IF NOT EXISTS halten number(1), ADD COLUMN IF NOT EXISTS zwingend number(1),
+  ADD COLUMN IF NOT EXISTS fa_menge number(14,4), ADD COLUMN IF NOT EXISTS zusatzartikel number(1), ADD COLUMN IF NOT EXISTS temp_set number(1),
+  ADD COLUMN IF NOT EXISTS pkz varchar2(10), ADD COLUMN IF NOT EXISTS set_stkl_index varchar2(20), ADD COLUMN IF NOT EXISTS ss_referenz varchar2(80),
+  ADD COLUMN IF NOT EXISTS artikelart varchar2(5), ADD COLUMN IF NOT EXISTS bonusfaehig number(1), ADD COLUMN IF NOT EXISTS rabattfaehig number(1),
+  ADD COLUMN IF NOT EXISTS skontierfaehig number(1), ADD COLUMN IF NOT EXISTS langtext varchar2(4000), ADD COLUMN IF NOT EXISTS user2 varchar2(40);
+-- Parts of sets put together in the basket (INX: the set's header row, STKL_INDEX of a part: that INX).
+DROP TABLE IF EXISTS set_kombinationen;
+CREATE TABLE set_kombinationen (
+  taninx number(15), inx number(15) NOT NULL PRIMARY KEY, stkl_index number(15), code varchar2(2), bezeichnung varchar2(255),
+  artikelnummer varchar2(40), vk number(14,4), ek number(14,4), vk_preis number(14,4), rabatt number(8,4), aufschlag number(10,2),
+  dba number(14,4), dbp number(10,2), pe number(3), ustcode number(3), stueck number(14,4), stk_p number(14,4), zeilennummer number(5),
+  rabattfaehig number(1), vk_inkl number(14,4), vk_preis_inkl number(14,4), gesamtpreis number(14,4), gesamtpreis_inkl number(14,4)
+);
+-- Stock locations: required per warehouse (LO_ZWINGEND 1; DEF_LAGERORT: its default), default per item.
+ALTER TABLE lager ADD COLUMN IF NOT EXISTS def_lagerort number(15), ADD COLUMN IF NOT EXISTS lo_zwingend number(1);
+DROP TABLE IF EXISTS defaultlager;
+CREATE TABLE defaultlager (lager number(10) NOT NULL, artikelnummer varchar2(40) NOT NULL, lagerort number(15), PRIMARY KEY (lager, artikelnummer));
+-- Code of the items' price unit (documents carry it as PE).
+ALTER TABLE artikelstamm ADD COLUMN IF NOT EXISTS pe number(3);
+-- Contact persons (GESCHLECHT as ContactPerson.GenderType: 0 none, 1 male, 2 female, 3 company).
+ALTER TABLE ansprechpartner ADD COLUMN IF NOT EXISTS telefax varchar2(40), ADD COLUMN IF NOT EXISTS handy varchar2(40),
+  ADD COLUMN IF NOT EXISTS geschlecht number(1), ADD COLUMN IF NOT EXISTS mailing_gesperrt number(1), ADD COLUMN IF NOT EXISTS newsletter number(1),
+  ADD COLUMN IF NOT EXISTS suchbezeichnung varchar2(30), ADD COLUMN IF NOT EXISTS geburtsdatum date;
+-- Customers' vehicles as the shop enters them (GERAET_NR: licence plate, GERAET: brand, TYP:
+-- vehicle type) and the vehicle types to choose from (VORGABEWERTE_USER CODE 69: KZ, BEZEICHNUNG).
+DROP TABLE IF EXISTS geraete;
+CREATE TABLE geraete (
+  inx number(15) NOT NULL PRIMARY KEY, geraet_nr varchar2(30), geraet varchar2(30), typ varchar2(5), anspinx number(15),
+  kundennummer number(12), ad date, au varchar2(8), md date, mu varchar2(8)
+);
+DROP TABLE IF EXISTS vorgabewerte_user;
+CREATE TABLE vorgabewerte_user (code number(5) NOT NULL, kz varchar2(20) NOT NULL, bezeichnung varchar2(80), PRIMARY KEY (code, kz));
+
+-- 006 Shop orders, vouchers, gift cards, user exits (issue 9: CyleDor.Shop.Orders/Vouchers/UserExit,
+-- LC.LCFunctions Basket, Print, GiftCards, Vouchers, UserExit).
+-- Customers: a different address (ABW_ADRESSE as Customer.DifferentAddressType, ABW_ADRESSNUMMER,
+-- KOND_ABW_ADRESSE 1: documents take that address's terms), credit limit, PO box, default terms.
+ALTER TABLE kunden ADD COLUMN IF NOT EXISTS abw_adresse number(1), ADD COLUMN IF NOT EXISTS abw_adressnummer number(15),
+  ADD COLUMN IF NOT EXISTS kond_abw_adresse number(1), ADD COLUMN IF NOT EXISTS kreditlimit number(14,2),
+  ADD COLUMN IF NOT EXISTS postfach varchar2(20), ADD COLUMN IF NOT EXISTS lbedingung varchar2(30),
+  ADD COLUMN IF NOT EXISTS zbedingung varchar2(30);
+-- Offers/orders (AUFTRAG 1: order, 0: offer; AP 310: web order; head address NAME1.., delivery
+-- address L_*, invoice address R_*; totals GESAMTVK net, UST, GESAMTVKBTTO gross).
+ALTER TABLE angebote ADD COLUMN IF NOT EXISTS auftrag number(1), ADD COLUMN IF NOT EXISTS web_auftrag number(1),
+  ADD COLUMN IF NOT EXISTS ap number(5), ADD COLUMN IF NOT EXISTS hauptnummer number(12), ADD COLUMN IF NOT EXISTS verband number(12),
+  ADD COLUMN IF NOT EXISTS eea date, ADD COLUMN IF NOT EXISTS mdtnr number(10), ADD COLUMN IF NOT EXISTS taninx number(15),
+  ADD COLUMN IF NOT EXISTS bestellnummer varchar2(240), ADD COLUMN IF NOT EXISTS bestellnummer_kd varchar2(80),
+  ADD COLUMN IF NOT EXISTS dok_ss_referenz varchar2(80), ADD COLUMN IF NOT EXISTS anfragenummer_kd varchar2(80),
+  ADD COLUMN IF NOT EXISTS abrufcode varchar2(40), ADD COLUMN IF NOT EXISTS kategorie varchar2(30), ADD COLUMN IF NOT EXISTS kennwort varchar2(80),
+  ADD COLUMN IF NOT EXISTS versandart varchar2(30), ADD COLUMN IF NOT EXISTS lieferbed varchar2(30), ADD COLUMN IF NOT EXISTS zahlungsbed varchar2(30),
+  ADD COLUMN IF NOT EXISTS zahlungsart_bezahlt varchar2(30), ADD COLUMN IF NOT EXISTS lieferart number(2), ADD COLUMN IF NOT EXISTS lieferdatum date,
+  ADD COLUMN IF NOT EXISTS waehrung varchar2(5), ADD COLUMN IF NOT EXISTS sprache varchar2(10), ADD COLUMN IF NOT EXISTS preisschema number(1),
+  ADD COLUMN IF NOT EXISTS ustpflicht number(1), ADD COLUMN IF NOT EXISTS eu_kunde number(1), ADD COLUMN IF NOT EXISTS vertreter number(15),
+  ADD COLUMN IF NOT EXISTS anspinx number(15), ADD COLUMN IF NOT EXISTS handy varchar2(40), ADD COLUMN IF NOT EXISTS e_rechnung number(1),
+  ADD COLUMN IF NOT EXISTS gesperrt number(1), ADD COLUMN IF NOT EXISTS erledigt number(1), ADD COLUMN IF NOT EXISTS erldatum date,
+  ADD COLUMN IF NOT EXISTS tournr number(10), ADD COLUMN IF NOT EXISTS gel_anzahlung number(14,2), ADD COLUMN IF NOT EXISTS entsorgungscode varchar2(20),
+  ADD COLUMN IF NOT EXISTS kopftextab varchar2(2000), ADD COLUMN IF NOT EXISTS fusstextab varchar2(2000), ADD COLUMN IF NOT EXISTS vereinbarung varchar2(2000),
+  ADD COLUMN IF NOT EXISTS interner_text varchar2(2000), ADD COLUMN IF NOT EXISTS versandinfo varchar2(2000),
+  ADD COLUMN IF NOT EXISTS name1 varchar2(60), ADD COLUMN IF NOT EXISTS name2 varchar2(60), ADD COLUMN IF NOT EXISTS strasse varchar2(60),
+  ADD COLUMN IF NOT EXISTS plz varchar2(10), ADD COLUMN IF NOT EXISTS ort varchar2(30), ADD COLUMN IF NOT EXISTS land varchar2(3),
+  ADD COLUMN IF NOT EXISTS uid_land varchar2(4), ADD COLUMN IF NOT EXISTS uid_code varchar2(20), ADD COLUMN IF NOT EXISTS email varchar2(128),
+  ADD COLUMN IF NOT EXISTS l_adr number(15), ADD COLUMN IF NOT EXISTS l_n1 varchar2(60), ADD COLUMN IF NOT EXISTS l_n2 varchar2(60),
+  ADD COLUMN IF NOT EXISTS l_str varchar2(60), ADD COLUMN IF NOT EXISTS l_pf varchar2(20), ADD COLUMN IF NOT EXISTS l_land varchar2(3),
+  ADD COLUMN IF NOT EXISTS l_plz varchar2(10), ADD COLUMN IF NOT EXISTS l_ort varchar2(30),
+  ADD COLUMN IF NOT EXISTS r_adr number(15), ADD COLUMN IF NOT EXISTS r_n1 varchar2(60), ADD COLUMN IF NOT EXISTS r_n2 varchar2(60),
+  ADD COLUMN IF NOT EXISTS r_str varchar2(60), ADD COLUMN IF NOT EXISTS r_land varchar2(3), ADD COLUMN IF NOT EXISTS r_plz varchar2(10),
+  ADD COLUMN IF NOT EXISTS r_ort varchar2(30),
+  ADD COLUMN IF NOT EXISTS gesamtvk number(14,2), ADD COLUMN IF NOT EXISTS ust number(14,2), ADD COLUMN IF NOT EXISTS gesamtvkbtto number(14,2);
+-- Positions (ANUMMER: item index; VK_STUECK sold quantity, STUECK the same for the delivery
+-- stand-ins; VK_PREIS net unit price per PE; USTCODE/USTSATZ; SS_REFERENZ: the shop's position reference).
+ALTER TABLE angebotspositionen ADD COLUMN IF NOT EXISTS anummer number(12), ADD COLUMN IF NOT EXISTS zeilennummer number(5),
+  ADD COLUMN IF NOT EXISTS code varchar2(2), ADD COLUMN IF NOT EXISTS bg number(1), ADD COLUMN IF NOT EXISTS auftrag number(1),
+  ADD COLUMN IF NOT EXISTS bezeichnung2 varchar2(255), ADD COLUMN IF NOT EXISTS bezeichnung3 varchar2(255), ADD COLUMN IF NOT EXISTS hersteller varchar2(255),
+  ADD COLUMN IF NOT EXISTS vk_stueck number(14,4), ADD COLUMN IF NOT EXISTS vk_meh varchar2(10), ADD COLUMN IF NOT EXISTS pe number(3),
+  ADD COLUMN IF NOT EXISTS preis number(14,4), ADD COLUMN IF NOT EXISTS rabatt number(8,4), ADD COLUMN IF NOT EXISTS preisoriginal number(1),
+  ADD COLUMN IF NOT EXISTS vk_preis number(14,4), ADD COLUMN IF NOT EXISTS vk_preis_inkl number(14,4),
+  ADD COLUMN IF NOT EXISTS gesamtpreis number(14,2), ADD COLUMN IF NOT EXISTS gesamtpreis_inkl number(14,2),
+  ADD COLUMN IF NOT EXISTS ustcode number(3), ADD COLUMN IF NOT EXISTS ustsatz number(7,3), ADD COLUMN IF NOT EXISTS ek number(14,4),
+  ADD COLUMN IF NOT EXISTS lager number(10), ADD COLUMN IF NOT EXISTS lagerort number(15), ADD COLUMN IF NOT EXISTS ss_referenz varchar2(80),
+  ADD COLUMN IF NOT EXISTS geliefert number(14,4), ADD COLUMN IF NOT EXISTS kommissioniert number(14,4), ADD COLUMN IF NOT EXISTS erledigt number(1),
+  ADD COLUMN IF NOT EXISTS pkz varchar2(10), ADD COLUMN IF NOT EXISTS folgeartikel2 number(1), ADD COLUMN IF NOT EXISTS bild varchar2(255),
+  ADD COLUMN IF NOT EXISTS zusatz number(1), ADD COLUMN IF NOT EXISTS rabattfaehig number(1);
+-- Repairs attached to orders (texts and free fields of the repair order).
+ALTER TABLE reparatur ADD COLUMN IF NOT EXISTS erltext varchar2(2000), ADD COLUMN IF NOT EXISTS user1 varchar2(40),
+  ADD COLUMN IF NOT EXISTS user2 varchar2(40), ADD COLUMN IF NOT EXISTS user3 varchar2(40), ADD COLUMN IF NOT EXISTS user4 varchar2(40),
+  ADD COLUMN IF NOT EXISTS user5 varchar2(40), ADD COLUMN IF NOT EXISTS user6 varchar2(40), ADD COLUMN IF NOT EXISTS user7 varchar2(40),
+  ADD COLUMN IF NOT EXISTS user8 varchar2(40), ADD COLUMN IF NOT EXISTS user9 varchar2(40);
+-- Basket lines of gift cards (USTCODE of the card item).
+ALTER TABLE warenkorb ADD COLUMN IF NOT EXISTS ustcode number(3), ADD COLUMN IF NOT EXISTS bezeichnung2 varchar2(255),
+  ADD COLUMN IF NOT EXISTS rabattfaehig number(1);
+-- Counters: order indices and numbers, position indices, consignment notes.
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS anginx number(15), ADD COLUMN IF NOT EXISTS angebotsnummer number(15),
+  ADD COLUMN IF NOT EXISTS aposinx number(15), ADD COLUMN IF NOT EXISTS kommnr number(15);
+-- Organizational units' logos (FIRMENLOGO/FUSSLOGO: files in the company folder's Logos; LOGO/
+-- FUSS_LOGO: the pictures themselves) and their own print layout (DRUCKLAYOUT: prefix of the .rpx).
+ALTER TABLE filialen ADD COLUMN IF NOT EXISTS firmenlogo varchar2(200), ADD COLUMN IF NOT EXISTS fusslogo varchar2(200),
+  ADD COLUMN IF NOT EXISTS logo blob, ADD COLUMN IF NOT EXISTS fuss_logo blob, ADD COLUMN IF NOT EXISTS drucklayout varchar2(40);
+-- The organizational unit a delivery note was written in.
+ALTER TABLE lieferscheine ADD COLUMN IF NOT EXISTS mdtnr number(10);
+-- Shipping methods whose orders are consigned at once (AUTO_KOMM 1), carriage paid delivery terms
+-- (FREI 1), and shipping costs per method, country, post code prefix, unit, currency (each NULL: all)
+-- from an order value on (AB_WERT) up to a weight (BIS_GEWICHT; KOSTEN, NN_KOSTEN: cash on delivery).
+ALTER TABLE versandarten ADD COLUMN IF NOT EXISTS auto_komm number(1);
+ALTER TABLE lbedingungen ADD COLUMN IF NOT EXISTS frei number(1);
+DROP TABLE IF EXISTS versandkosten;
+CREATE TABLE versandkosten (versandart varchar2(30), land varchar2(3), plz varchar2(10), oe number(10), waehrung varchar2(5),
+  ab_wert number(14,2), bis_gewicht number(12,3), kosten number(14,2), nn_kosten number(14,2));
+-- Consignment notes of orders and their positions.
+DROP TABLE IF EXISTS kommissionen;
+CREATE TABLE kommissionen (kommnr number(15) NOT NULL PRIMARY KEY, auftragsnummer number(12), datum date, vollstaendig number(1));
+DROP TABLE IF EXISTS kommpositionen;
+CREATE TABLE kommpositionen (kommnr number(15), aposinx number(15), artikelnummer varchar2(40), menge number(14,4), lager number(10));
+-- Criteria of orders (e.g. #02TRANSACTION_NUMBER, WEBSHOP_EMAIL).
+DROP TABLE IF EXISTS auf_profkrit;
+CREATE TABLE auf_profkrit (inx number(15) NOT NULL PRIMARY KEY, auftragsnummer number(12), kriterium varchar2(60), wert varchar2(2000));
+-- Locks of documents by module (MODUL 9: order in the deposit dialogue).
+DROP TABLE IF EXISTS sperren;
+CREATE TABLE sperren (modul number(3), dokument number(15), username varchar2(30));
+-- Parcels of delivery notes with the carrier's tracking link (NVE: serial shipping container code).
+DROP TABLE IF EXISTS bex_nve;
+CREATE TABLE bex_nve (inx number(15) NOT NULL PRIMARY KEY, lsindex number(12), gewicht number(10,3), status varchar2(40), trackinglink varchar2(500), nve varchar2(40));
+-- Files of documents (TYP 6: of a delivery note, DOK_INX its INX).
+ALTER TABLE dok_anhang ADD COLUMN IF NOT EXISTS dateiname varchar2(255), ADD COLUMN IF NOT EXISTS dok_inx number(15), ADD COLUMN IF NOT EXISTS typ number(3);
+-- Print profiles (TYP 2: contract confirmation; LAYOUT: prefix of the .rpx).
+DROP TABLE IF EXISTS druckprofil;
+CREATE TABLE druckprofil (typ number(3), profil varchar2(40), layout varchar2(40));
+-- Price codes (PKZ_CODE 4: the price code of web prices).
+DROP TABLE IF EXISTS pkz;
+CREATE TABLE pkz (pkz varchar2(10) NOT NULL PRIMARY KEY, pkz_code number(3));
+-- Gift cards and redeemed vouchers (see LC.LCFunctions.MasterData.GiftCards.GiftCards: a card with
+-- BETRAG above 0, each redemption with a negative BETRAG; RESERVIERT 1: held for an order to come).
+DROP TABLE IF EXISTS gutscheine;
+CREATE TABLE gutscheine (
+  inx number(15) NOT NULL PRIMARY KEY, gutscheinnummer varchar2(40), artikelnummer varchar2(40), betrag number(14,2), datum date,
+  kundennummer number(12), angebotsnummer number(12), aposinx number(15), storno number(1), reserviert number(1), ss_referenz varchar2(80)
+);
+-- Promotion vouchers (TYP 1: promotion of PROZENT and/or BETRAG; OENR NULL: all units; MEHRFACH 1:
+-- a customer may redeem it more than once).
+DROP TABLE IF EXISTS aktionsgutscheine;
+CREATE TABLE aktionsgutscheine (
+  inx number(15) NOT NULL PRIMARY KEY, gutscheinnummer varchar2(40), artikelnummer varchar2(40), typ number(2), mindestbetrag number(14,2),
+  betrag number(14,2), prozent number(7,3), oenr number(10), beginn date, ende date, mehrfach number(1)
+);
+-- Labels of printed documents per language (SPRACHE NULL: default; TABELLE DOK_TITEL or DOK_TITEL2,
+-- FELD: the column the reports read, e.g. AB the title of an order confirmation).
+DROP TABLE IF EXISTS dok_titel;
+CREATE TABLE dok_titel (sprache varchar2(10), tabelle varchar2(20), feld varchar2(30), text varchar2(200));
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'AB', 'Auftragsbestätigung');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'NUMMER', 'Nummer');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'DATUM', 'Datum');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'KUNDENNUMMER', 'Kundennummer');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'MENGE', 'Menge');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'EINZELPREIS', 'Einzelpreis');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'GESAMTPREIS', 'Gesamtpreis');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'NETTOSUMME', 'Nettosumme');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'UST', 'USt.');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'GESAMTSUMME', 'Gesamtsumme');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'LADR', 'Lieferadresse');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'RADR', 'Rechnungsadresse');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'LIEFERSCHEINNUMMER', 'Lieferscheinnummer');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL', 'KOPIE', 'Kopie');
+INSERT INTO dok_titel (tabelle, feld, text) VALUES ('DOK_TITEL2', 'ORIGINAL', 'Original');
+-- The company's base data that every printed document shows.
+DROP TABLE IF EXISTS grundlagen;
+CREATE TABLE grundlagen (firma1 varchar2(60), firma2 varchar2(60), strasse varchar2(60), plz varchar2(10), ort varchar2(60), land varchar2(3), uid_land varchar2(4), uid_code varchar2(20));
+-- Bonus points per unit of currency of an order in a bonus campaign.
+ALTER TABLE bonuskampagnen ADD COLUMN IF NOT EXISTS punkte_je_einheit number(10,4);
+-- User exits: items a customer may not buy, the customers' profiling values as the item restriction
+-- check reads them, the rims of the wheel configurator (CalvaRen), promotion prices (Fiat).
+DROP TABLE IF EXISTS my$kunden_verkaufssperre;
+CREATE TABLE my$kunden_verkaufssperre (artikelnummer varchar2(40), kundennummer number(12));
+DROP VIEW IF EXISTS kun_profkrit;
+CREATE VIEW kun_profkrit AS SELECT kundennummer, kriterium, wert FROM kd_profkrit;
+DROP TABLE IF EXISTS my$felgen;
+CREATE TABLE my$felgen (artikelinx number(12), hersteller varchar2(60), modell varchar2(60), typ varchar2(60), zoll varchar2(10), preis number(14,4), bezeichnung varchar2(255), bemerkung varchar2(2000), pdf varchar2(255), reifendimensionen varchar2(2000));
+DROP TABLE IF EXISTS my$aktionspreise;
+CREATE TABLE my$aktionspreise (artikelinx number(12), kundennummer number(12), von date, bis date, preis number(14,4), rabatt number(7,3));
+-- Stocks that are booked only with a stock location; pallets are stock locations (PALETTE 1) named by their number.
+ALTER TABLE lager ADD COLUMN IF NOT EXISTS lagerortpflicht number(1);
+ALTER TABLE lagerorte ADD COLUMN IF NOT EXISTS palette number(1);
+-- Stock counting: count lists (INVM: list NUMMER, item ANR, counted STK), inventories (INVENTUR,
+-- ABGESCHLOSSEN 1: finished) and their counted items (INVPOSITIONEN: IST counted, SOLL the stock then).
+DROP TABLE IF EXISTS invm;
+CREATE TABLE invm (
+  nummer number(15) NOT NULL,
+  anr varchar2(40) NOT NULL,
+  lager number(10),
+  lagerortname varchar2(50),
+  seriechargennr varchar2(50),
+  stk number(15,4),
+  au varchar2(30),
+  ad date
+);
+DROP TABLE IF EXISTS inventur;
+CREATE TABLE inventur (
+  inx number(15) NOT NULL PRIMARY KEY,
+  nummer number(15) NOT NULL,
+  lager number(10),
+  datum date,
+  abgeschlossen number(1)
+);
+DROP TABLE IF EXISTS invpositionen;
+CREATE TABLE invpositionen (
+  invindex number(15) NOT NULL,
+  artikelnummer varchar2(40) NOT NULL,
+  lager number(10),
+  lagerortname varchar2(50),
+  seriechargennr varchar2(50),
+  ist number(15,4),
+  soll number(15,4),
+  au varchar2(30),
+  ad date
+);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS invm number(15);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS inventur number(15);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS inventurnr number(15);
+-- Default settings of the mobile app (TCM_EINSTELLUNGEN; WERTTYP 1 text, 2 whole number, 3 decimal,
+-- 4 date) and their values, one table per type.
+DROP TABLE IF EXISTS tcm_einstellungen;
+CREATE TABLE tcm_einstellungen (
+  id number(15) NOT NULL PRIMARY KEY,
+  bereich varchar2(100),
+  schluessel varchar2(100),
+  werttyp number(2)
+);
+DROP TABLE IF EXISTS tcm_einstellungen_text;
+CREATE TABLE tcm_einstellungen_text (einstellung_id number(15) NOT NULL PRIMARY KEY, wert varchar2(4000));
+DROP TABLE IF EXISTS tcm_einstellungen_ganzzahl;
+CREATE TABLE tcm_einstellungen_ganzzahl (einstellung_id number(15) NOT NULL PRIMARY KEY, wert number(5));
+DROP TABLE IF EXISTS tcm_einstellungen_dezimal;
+CREATE TABLE tcm_einstellungen_dezimal (einstellung_id number(15) NOT NULL PRIMARY KEY, wert number(20,6));
+DROP TABLE IF EXISTS tcm_einstellungen_datum;
+CREATE TABLE tcm_einstellungen_datum (einstellung_id number(15) NOT NULL PRIMARY KEY, wert date);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS tcm_einstellungen number(15);
+-- Queues of tasks for the mobile devices (STATUS 0 open, 1 taken, 2 done).
+DROP TABLE IF EXISTS queue_mde;
+CREATE TABLE queue_mde (
+  inx number(15) NOT NULL PRIMARY KEY,
+  queue varchar2(50) NOT NULL,
+  daten varchar2(4000),
+  status number(1),
+  username varchar2(30),
+  hostuser varchar2(100),
+  angelegt date,
+  genommen date,
+  erledigt date
+);
+-- Pre-defined select lists of the ERP system (TYP: the list) and localised label texts by DLL_NR,
+-- with the language, area, theme and view each fits (empty: every one).
+DROP TABLE IF EXISTS auswahllisten;
+CREATE TABLE auswahllisten (
+  typ varchar2(50) NOT NULL,
+  wert varchar2(100),
+  text varchar2(255),
+  sortierung number(5)
+);
+DROP TABLE IF EXISTS lokalisierung;
+CREATE TABLE lokalisierung (
+  dll_nr number(10) NOT NULL,
+  text varchar2(4000),
+  language varchar2(20),
+  sublanguage varchar2(20),
+  area varchar2(50),
+  theme varchar2(50),
+  viewname varchar2(100)
 );

@@ -4,9 +4,15 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build CyleDor.slnx -nologo -v q
-runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472" -name xunit.console.exe)"
+# The console runner, with its config telling Mono to keep running when one of its WCF listener
+# threads throws while a test's hosts are aborted.
+runner=tests/CyleDor.Tests/bin/runner
+mkdir -p $runner
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/*.dll "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe $runner/
+sed 's#<runtime>#<runtime><legacyUnhandledExceptionPolicy enabled="1" />#' "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe.config > $runner/xunit.console.exe.config
+rm -f tests/CyleDor.Tests/bin/results.xml
 set +e
-mono "$runner" tests/CyleDor.Tests/bin/Debug/CyleDor.Tests.dll -noshadow -xml tests/CyleDor.Tests/bin/results.xml "$@"
+mono $runner/xunit.console.exe tests/CyleDor.Tests/bin/Debug/CyleDor.Tests.dll -noshadow -xml tests/CyleDor.Tests/bin/results.xml "$@"
 rc=$?
 set -e
 python3 - <<'PY'

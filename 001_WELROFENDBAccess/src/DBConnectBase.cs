@@ -154,6 +154,14 @@ namespace WELROFEN.DBAccess
 		}
 
 		/// <summary>
+		/// True when the database is an Oracle database (rownum paging, sequences, dual).
+		/// </summary>
+		public bool isOracle
+		{
+			get { return _dal is OracleDAL; }
+		}
+
+		/// <summary>
 		/// The database user; as given, else as read from the connection string.
 		/// </summary>
 		public string DbUser
@@ -325,10 +333,13 @@ namespace WELROFEN.DBAccess
 		}
 
 		/// <summary>
-		/// Adds a parameter (written :name in the statement) of the type.
+		/// Adds a parameter (written :name in the statement) of the type. A double NaN, the
+		/// code's "no number", is written as NULL (as NaN read back is NULL).
 		/// </summary>
 		public void AddParameter(string parameterName, GarletixDBType dbType, object value)
 		{
+			if (value is double number && double.IsNaN(number))
+				value = DBNull.Value;
 			_dal.AddParameter(parameterName, dbType, value);
 		}
 

@@ -24,6 +24,23 @@ namespace WELROFEN.SmartMethods
         }
 
         /// <summary>
+        /// True when the date can be stored in the database's date columns (years 1753 to 9999,
+        /// the narrowest range of the supported databases).
+        /// </summary>
+        public static bool IsSQLValid(DateTime value)
+        {
+            return value >= new DateTime(1753, 1, 1) && value <= new DateTime(9999, 12, 31, 23, 59, 59);
+        }
+
+        /// <summary>
+        /// True when the object is set (not null).
+        /// </summary>
+        public static bool IsNotNull(this object value)
+        {
+            return value != null;
+        }
+
+        /// <summary>
         /// Reads a number from a numeric value or from text in the current culture, else in ci.
         /// </summary>
         private static bool TryDecimal(object value, out decimal result)

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Threading;
@@ -48,7 +49,7 @@ namespace CyleDor.Host
 				{
 					if (isWeb)
 					{
-						var endpoint = host.AddServiceEndpoint(contract, new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+						var endpoint = host.AddServiceEndpoint(contract, WsdlExportableEncoding.Wrap(new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue }), "");
 						endpoint.EndpointBehaviors.Add(new WebHttpBehavior { DefaultOutgoingResponseFormat = WebMessageFormat.Json, DefaultBodyStyle = WebMessageBodyStyle.Bare, AutomaticFormatSelectionEnabled = true });
 					}
 					else
@@ -86,5 +87,52 @@ namespace CyleDor.Host
 			return ConfigurationManager.AppSettings["svc:" + service.FullName]
 				?? service.FullName.Substring("CyleDor.".Length).Replace('.', '/') + ".svc";
 		}
+	}
+
+	/// <summary>
+	/// The JSON endpoints' encoder without its WSDL export: Mono's WebMessageEncodingBindingElement
+	/// throws when ?wsdl is exported, so the metadata of a JSON service leaves the encoder out and
+	/// every call still goes through the same encoder.
+	/// </summary>
+	public class WsdlExportableEncoding : MessageEncodingBindingElement
+	{
+		private readonly WebMessageEncodingBindingElement _inner;
+
+		private WsdlExportableEncoding(WebMessageEncodingBindingElement inner)
+		{
+			_inner = inner;
+		}
+
+		/// <summary>
+		/// The binding with its web encoder wrapped.
+		/// </summary>
+		public static Binding Wrap(WebHttpBinding binding)
+		{
+			var elements = binding.CreateBindingElements();
+			var encoder = elements.Find<WebMessageEncodingBindingElement>();
+			elements.Insert(elements.IndexOf(encoder), new WsdlExportableEncoding(encoder));
+			elements.Remove(encoder);
+			return new CustomBinding(elements);
+		}
+
+		public override MessageVersion MessageVersion
+		{
+			get { return _inner.MessageVersion; }
+			set { _inner.MessageVersion = value; }
+		}
+
+		public override MessageEncoderFactory CreateMessageEncoderFactory() => _inner.CreateMessageEncoderFactory();
+
+		public override BindingElement Clone() => new WsdlExportableEncoding((WebMessageEncodingBindingElement)_inner.Clone());
+
+		public override T GetProperty<T>(BindingContext context) => _inner.GetProperty<T>(context);
+
+		public override IChannelListener<TChannel> BuildChannelListener<TChannel>(BindingContext context)
+		{
+			context.BindingParameters.Add(this);
+			return context.BuildInnerChannelListener<TChannel>();
+		}
+
+		public override bool CanBuildChannelListener<TChannel>(BindingContext context) => context.CanBuildInnerChannelListener<TChannel>();
 	}
 }

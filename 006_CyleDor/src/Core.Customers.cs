@@ -107,6 +107,7 @@ namespace CyleDor
             string sql = isNew
                 ? "INSERT INTO kunden_adressen (nummer, kundennummer, anrede, name1, name2, zhd, strasse, postfach, plz, ort, land, telefon, email, uid_land, uid_code, lieferadresse, rechnungsadresse, auslandsadresse, md) VALUES (:nummer, :kundennummer, :anrede, :name1, :name2, :zhd, :strasse, :postfach, :plz, :ort, :land, :telefon, :email, :uid_land, :uid_code, :lieferadresse, :rechnungsadresse, :auslandsadresse, :md)"
                 : "UPDATE kunden_adressen SET anrede = :anrede, name1 = :name1, name2 = :name2, zhd = :zhd, strasse = :strasse, postfach = :postfach, plz = :plz, ort = :ort, land = :land, telefon = :telefon, email = :email, uid_land = :uid_land, uid_code = :uid_code, lieferadresse = :lieferadresse, rechnungsadresse = :rechnungsadresse, auslandsadresse = :auslandsadresse, md = :md WHERE nummer = :nummer AND kundennummer = :kundennummer";
+            string country = GetCountryCode(dbConn, address.Country);
             dbConn.CreateCommand();
             dbConn.AddParameter("nummer", GarletixDBType.Number, addressNumber);
             dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
@@ -118,7 +119,7 @@ namespace CyleDor
             dbConn.AddParameter("postfach", GarletixDBType.Varchar, Converter.StringCut(address.POBox, 20));
             dbConn.AddParameter("plz", GarletixDBType.Varchar, Converter.StringCut(address.PostCode, 10));
             dbConn.AddParameter("ort", GarletixDBType.Varchar, Converter.StringCut(address.City, 30));
-            dbConn.AddParameter("land", GarletixDBType.Varchar, Converter.StringCut(GetCountryCode(dbConn, address.Country), 3));
+            dbConn.AddParameter("land", GarletixDBType.Varchar, Converter.StringCut(country, 3));
             dbConn.AddParameter("telefon", GarletixDBType.Varchar, Converter.StringCut(address.Phonenumber, 40));
             dbConn.AddParameter("email", GarletixDBType.Varchar, Converter.StringCut(address.Email, 80));
             dbConn.AddParameter("uid_land", GarletixDBType.Varchar, Converter.StringCut(address.VATCountry, 4));

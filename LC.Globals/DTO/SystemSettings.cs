@@ -63,6 +63,10 @@ namespace LC.Globals.DTO
         public class InstalledProgramModulesSettings
         {
             public bool DokumentenManagementSystem { get; set; }
+            /// <summary>Whether the customer relationship module (CRM processes and tasks) is installed.</summary>
+            public bool Crm { get; set; }
+            /// <summary>The licensee, where its installation behaves in its own way.</summary>
+            public StaticLicenseNumbers LizenznummerEnum { get; set; }
         }
 
         public class CrmSettings
@@ -106,6 +110,8 @@ namespace LC.Globals.DTO
         {
             public bool StockNumberFromItemMasterData { get; set; }
             public bool UseLogoPerOrganizationalUnit { get; set; }
+            /// <summary>Whether documents are priced without VAT (Netto) or with VAT (Brutto) by default.</summary>
+            public LC.Globals.Enumerations.PriceSchemaEnum DefaultPriceSchema { get; set; }
         }
 
         public class PrintingSettings

@@ -49,5 +49,20 @@ namespace LC.LCFunctions.StockManagement
                 StockLocationNumber = dt.Rows[0]["LAGERORT"].ParseLongN()
             };
         }
+
+        /// <summary>
+        /// The supplier's serial number of the item's serial number (SERIENNUMMERN.LIEFERANTEN_SNR);
+        /// null when it has none.
+        /// </summary>
+        public static string GetSupplierSerialNumber(DBConnect dbConn, string serialNumber, string itemNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+            dbConn.AddParameter("seriennummer", GarletixDBType.Varchar, serialNumber);
+            string result = dbConn.ExecuteScalar("select lieferanten_snr from seriennummern where artikelnummer = :artikelnummer and seriennummer = :seriennummer").ParseStringN();
+            dbConn.ClearCommand();
+            return result;
+        }
     }
 }

@@ -10,8 +10,44 @@ namespace LC.LCFunctions.StockManagement
     /// Stock locations (table LAGERORTE: stock, number, name, whether it holds one item only and
     /// its default item).
     /// </summary>
-    public static class StockLocation
+    public class StockLocation
     {
+        /// <summary>The stock (LAGERORTE.LAGER).</summary>
+        public long StockNumber { get; set; }
+
+        /// <summary>The number of the stock location in its stock (LAGERORT).</summary>
+        public long StockLocationNumber { get; set; }
+
+        /// <summary>The name (LAGERORTNAME).</summary>
+        public string Name { get; set; }
+
+        /// <summary>Whether it is a pallet (PALETTE 1); its name is the pallet number.</summary>
+        public bool IsPallet { get; set; }
+
+        /// <summary>
+        /// The stock location of the number in the stock; null when there is none.
+        /// </summary>
+        public static StockLocation Get(DBConnect dbConn, long stockNumber, long stockLocationNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
+            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
+            DataTable dt = dbConn.FillTable("select lager, lagerort, lagerortname, nvl(palette, 0) as palette from lagerorte where lager = :lager and lagerort = :lagerort");
+            dbConn.ClearCommand();
+            if (dt.Rows.Count == 0)
+            {
+                return null;
+            }
+            return new StockLocation
+            {
+                StockNumber = dt.Rows[0]["LAGER"].ParseLong(),
+                StockLocationNumber = dt.Rows[0]["LAGERORT"].ParseLong(),
+                Name = dt.Rows[0]["LAGERORTNAME"].ToString(),
+                IsPallet = dt.Rows[0]["PALETTE"].ParseBool()
+            };
+        }
+
         /// <summary>
         /// The number of the stock location of that name in the stock (names compare without
         /// case); null when there is none, or a GarletixException (7787) when throwIfNotFound.

@@ -1,4 +1,5 @@
 // Stand-in for the outside print server's operations that the mobile services (TC/Mobile) call
+// (stock lists, item labels)
 // (see Program.cs; opened at PrintServer.svc): it lays the list out with the report renderer
 // stand-in and "prints" it by writing the PDF into the printer's folder
 // (<PrinterFolder setting, default: Printers beside the program>/<printer name>/).
@@ -6,6 +7,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
@@ -24,6 +26,10 @@ namespace OutsideServers
 		/// <summary>Prints the items in stock of a stock (or one stock location of it) with their quantities.</summary>
 		[OperationContract(Action = "http://www.garletix-lc.com/PrintItemListWithStockInfo", ReplyAction = "*")]
 		bool PrintItemListWithStockInfo(string fullConnectionInfo, double stockNumber, double stockLocationNumber, string stockLocationName, string printLayout, string printerName, out string ex);
+
+		/// <summary>Prints labels of an item (quantity: how many), with its stock location and serial/lot number when given.</summary>
+		[OperationContract(Action = "http://www.garletix-lc.com/PrintItemLabelFromStockLoc", ReplyAction = "*")]
+		bool PrintItemLabelFromStockLoc(string CONN_STRING, string DB_TYPE, string USER, string itemNr, double stockNumber, string stockLocationName, string serialNo, string lotNo, double quantity, string printLayout, string printerName, out string ex);
 	}
 
 	/// <summary>
@@ -66,6 +72,47 @@ namespace OutsideServers
 					return false;
 				}
 				Print(layout, "Lagerliste", stockNumber, rows, printerName);
+				return true;
+			}
+			catch (Exception e)
+			{
+				ex = e.Message;
+				return false;
+			}
+			finally
+			{
+				dbConn?.CloseConnection();
+			}
+		}
+
+		public bool PrintItemLabelFromStockLoc(string CONN_STRING, string DB_TYPE, string USER, string itemNr, double stockNumber, string stockLocationName, string serialNo, string lotNo, double quantity, string printLayout, string printerName, out string ex)
+		{
+			ex = string.Empty;
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(CONN_STRING, DB_TYPE, USER);
+				dbConn.CreateCommand();
+				dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNr);
+				DataTable item = dbConn.FillTable("SELECT artikelnummer, bezeichnung1 AS bezeichnung, CAST(NULL AS VARCHAR2(200)) AS lagerortname, 1 AS menge FROM artikelstamm WHERE artikelnummer = :artikelnummer");
+				if (item.Rows.Count == 0)
+				{
+					ex = "Der Artikel " + itemNr + " existiert nicht.";
+					return false;
+				}
+				DataTable labels = item.Clone();
+				for (int i = 0; i < Math.Max(1, double.IsNaN(quantity) ? 1 : (int)quantity); i++)
+				{
+					DataRow label = labels.Rows.Add(item.Rows[0].ItemArray);
+					label["LAGERORTNAME"] = string.Join(" ", new[] { stockLocationName, serialNo, lotNo }.Where(x => !string.IsNullOrWhiteSpace(x)));
+				}
+				string layout = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Layouts", string.IsNullOrWhiteSpace(printLayout) ? "StockList.rpx" : printLayout);
+				if (!File.Exists(layout))
+				{
+					ex = "Das Layout " + printLayout + " existiert nicht.";
+					return false;
+				}
+				Print(layout, "Etikett", double.IsNaN(stockNumber) ? 0 : stockNumber, labels, printerName);
 				return true;
 			}
 			catch (Exception e)

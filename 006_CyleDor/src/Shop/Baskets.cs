@@ -3,9 +3,7 @@ using LC.Globals;
 using LC.Globals.DTO;
 using LC.LCFunctions.MasterData.Customers;
 using LC.LCFunctions.MasterData.SalesRepresentatives;
-using LC.LCFunctions.MasterData.StockNumbers;
 using WELROFEN.SmartMethods;
-using WELROFEN.SmartMethods.Basket;
 using System;
 using CyleDor.Shop.Functions;
 
@@ -44,7 +42,7 @@ namespace CyleDor.Shop
                 SystemSettings systemSettings = Core.GetSystemSettings(db);
 
                 // CUSTOMERDATA
-                Customer customer = Customers.GetCustomer(db, request.CustomerNumber);
+                Customer customer = LC.LCFunctions.MasterData.Customers.Customers.GetCustomer(db, request.CustomerNumber);
                 if (customer != null)
                 {
 
@@ -57,8 +55,8 @@ namespace CyleDor.Shop
                     // get taninx on basis of leading part guid (ignore itemguid)
                     string query = "SELECT taninx FROM warenkorb WHERE web = :web AND web_id like :web_id";
                     db.CreateCommand();
-                    db.AddParameter("web", GarletixDBType.Integer, 1);
-                    db.AddParameter("web_id", GarletixDBType.String, $"{request.BasketID};%");
+                    db.AddParameter("web", GarletixDBType.Number, 1);
+                    db.AddParameter("web_id", GarletixDBType.Varchar, $"{request.BasketID};%");
                     taninx = Converter.ParseDouble(db.ExecuteScalar(query));
 
                     if (Double.IsNaN(taninx))
@@ -69,8 +67,8 @@ namespace CyleDor.Shop
                     // remove existing one
                     string removeQuery = "DELETE FROM warenkorb WHERE web = :web AND web_id = :web_id";
                     db.CreateCommand();
-                    db.AddParameter("web", GarletixDBType.Integer, 1);
-                    db.AddParameter("web_id", GarletixDBType.String, webid);
+                    db.AddParameter("web", GarletixDBType.Number, 1);
+                    db.AddParameter("web_id", GarletixDBType.Varchar, webid);
                     Converter.ParseDouble(db.ExecuteCommand(removeQuery));
 
                     // GET SALESREP FROM CUSTOMER - IF SET 
@@ -79,20 +77,19 @@ namespace CyleDor.Shop
                         salesrepnumber = Converter.ParseDouble(SalesRepresentatives.GetSalesRepNumberFromCustomer(db, request.CustomerNumber));
                     }
 
-                    bool result = Basket.InsertOrderItemIntoBasket(db: db,
-                                                webBasketSQLInsertCodes: null,
+                    bool result = Basket.InsertOrderItemIntoBasket(dbConn: db,
+                                                dbConnPrice: null,
                                                 systemSettings: systemSettings,
-                                                orderItem: request.BasketItem,
+                                                basketItemBase: request.BasketItem,
                                                 customer: customer,
-                                                timestamp: timestamp,
+                                                dateTime: timestamp,
                                                 taninx: taninx,
                                                 useMasterDataStockNumber: request.UseMasterDataStockNumber,
                                                 useBaseStockNumberForSubItems: request.UseBaseStockNumberForSubItems,
-                                                salesrepnumber: salesrepnumber,
-                                                plannedquantity: 0,
-                                                webid: webid,
-                                                writeFollowUpItemInformation: request.WriteFollowUpItemInformation,
-                                                isLocalOrder: true);
+                                                salesRepNumber: salesrepnumber,
+                                                ouNumber: 0, currency: null,
+                                                webID: webid,
+                                                writeFollowUpItemInformation: request.WriteFollowUpItemInformation);
 
 
                     if (result)
@@ -146,8 +143,8 @@ namespace CyleDor.Shop
 
                 string removeQuery = "DELETE FROM warenkorb WHERE web = :web AND web_id = :web_id";
                 db.CreateCommand();
-                db.AddParameter("web", GarletixDBType.Integer, 1);
-                db.AddParameter("web_id", GarletixDBType.String, webid);
+                db.AddParameter("web", GarletixDBType.Number, 1);
+                db.AddParameter("web_id", GarletixDBType.Varchar, webid);
 
                 bool removeResult = db.ExecuteCommand(removeQuery) > 0;
 
@@ -196,8 +193,8 @@ namespace CyleDor.Shop
 
                 string removeQuery = "DELETE FROM warenkorb WHERE web = :web AND web_id LIKE :web_id";
                 db.CreateCommand();
-                db.AddParameter("web", GarletixDBType.Integer, 1);
-                db.AddParameter("web_id", GarletixDBType.String, webid);
+                db.AddParameter("web", GarletixDBType.Number, 1);
+                db.AddParameter("web_id", GarletixDBType.Varchar, webid);
 
                 bool removeResult = db.ExecuteCommand(removeQuery) > 0;
 

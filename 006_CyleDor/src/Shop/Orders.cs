@@ -8,22 +8,15 @@ using System.Web;
 using System.Web.Hosting;
 using WELROFEN.DBAccess;
 using LC.Globals;
-using LC.Globals.ASP;
 using LC.Globals.DTO;
 using LC.Globals.Enumerations;
-using LC.Globals.Web;
-using LC.LCFunctions.BEx;
-using LC.LCFunctions.Company;
 using LC.LCFunctions.MasterData.Banks;
 using LC.LCFunctions.MasterData.BonusCampaigns;
 using LC.LCFunctions.MasterData.Customers;
-using LC.LCFunctions.MasterData.CustomMessages;
 using LC.LCFunctions.MasterData.Items;
 using LC.LCFunctions.MasterData.OrganisationUnits;
 using LC.LCFunctions.MasterData.SalesRepresentatives;
-using LC.LCFunctions.PDF.CashJournal;
 using LC.LCFunctions.Print;
-using LC.LCFunctions.Properties;
 using LC.LCFunctions.UserExit;
 using LC.LCFunctions.UserExit.Types.Fiat;
 using WELROFEN.SmartMethods;
@@ -34,9 +27,10 @@ using LC.LCFunctions;
 using LC.LCFunctions.Basket;
 using LC.LCFunctions.OrderProcessing;
 using WELROFEN.SharedObjects.TC.OrderProcessing;
-using LC.LCFunctions.MasterData.PaymentTerms;
-using LC.LCFunctions.MasterData.DeliveryModes;
 using WELROFEN.SharedObjects.TC.OrderProcessing.Orders;
+using Constants = WELROFEN.Globals.Constants;
+using Converter = WELROFEN.SmartMethods.Converter;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
 
 namespace CyleDor.Shop
 {
@@ -96,7 +90,7 @@ namespace CyleDor.Shop
 					ponr += "_t";
 				}
 
-				MainDBConn.AddParameter("bestellnummer", GarletixDBType.Text, ponr);
+				MainDBConn.AddParameter("bestellnummer", GarletixDBType.Varchar, ponr);
 				object returnValue = MainDBConn.ExecuteScalar(alreadyExistsSql);
 
 				long alreadyExistsOrderNumber;
@@ -114,7 +108,7 @@ namespace CyleDor.Shop
 				}
 
 				// 3 customer exists?
-				Customer customer = Customers.GetCustomer(MainDBConn, request.Order.CustomerNumber);
+				Customer customer = LC.LCFunctions.MasterData.Customers.Customers.GetCustomer(MainDBConn, request.Order.CustomerNumber);
 				if (customer == null)
 				{
 					response.SetStatus(ResponseStatusType.CustomerNotExist, request.Order.CustomerNumber.ToString());
@@ -130,7 +124,7 @@ namespace CyleDor.Shop
 				double? orgUnit = null;
 				if (request.UseCustomerOrganizationalUnit)
 				{
-					long? customerOrgUnit = Customers.GetCustomerOU(MainDBConn, request.Order.CustomerNumber);
+					long? customerOrgUnit = LC.LCFunctions.MasterData.Customers.Customers.GetCustomerOU(MainDBConn, request.Order.CustomerNumber);
 					orgUnit = customerOrgUnit == null ? (double?)null : (double)customerOrgUnit;
 				}
 				else if (request.Order.OUNumber > 0)
@@ -171,8 +165,7 @@ namespace CyleDor.Shop
 						null,
 						request.WriteFollowUpItemInformation,
 						null,
-						request.Order.CustomerMainNumber,
-						assignSalesPriceCurrencyFromBasket: false);
+						request.Order.CustomerMainNumber);
 				}
 				if (request.Order.DeliveryPriceExclusive is decimal && request.Order.DeliveryPriceInclusive is decimal && (decimal)request.Order.DeliveryPriceExclusive != decimal.Zero && (decimal)request.Order.DeliveryPriceInclusive != decimal.Zero)
 				{
@@ -187,9 +180,9 @@ namespace CyleDor.Shop
 							MainDBConn.AddParameter("taninx", GarletixDBType.Number, tanInx);
 							MainDBConn.AddParameter("datum", GarletixDBType.Date, serverDate);
 							MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-							MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, carriageItemNumber);
-							MainDBConn.AddParameter("code", GarletixDBType.Text, "A");
-							MainDBConn.AddParameter("ok", GarletixDBType.Logical, 1);
+							MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, carriageItemNumber);
+							MainDBConn.AddParameter("code", GarletixDBType.Varchar, "A");
+							MainDBConn.AddParameter("ok", GarletixDBType.Bool, 1);
 							MainDBConn.AddParameter("bruttopreis", GarletixDBType.Number, (decimal)request.Order.DeliveryPriceExclusive);
 							MainDBConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, (decimal)request.Order.DeliveryPriceInclusive);
 							MainDBConn.AddParameter("rabatt", GarletixDBType.Number, 0);
@@ -200,7 +193,7 @@ namespace CyleDor.Shop
 							MainDBConn.AddParameter("lief_menge", GarletixDBType.Number, 1);
 							MainDBConn.AddParameter("faktor", GarletixDBType.Number, 1);
 							MainDBConn.AddParameter("lm_faktor", GarletixDBType.Number, 1);
-							MainDBConn.AddParameter("zusatz", GarletixDBType.Logical, 1);
+							MainDBConn.AddParameter("zusatz", GarletixDBType.Bool, 1);
 							MainDBConn.AddParameter("ek", GarletixDBType.Number, (decimal)request.Order.DeliveryPurchasePriceExclusive);
 							MainDBConn.ExecuteCommand(insertCommand);
 						}
@@ -217,9 +210,9 @@ namespace CyleDor.Shop
 						MainDBConn.AddParameter("taninx", GarletixDBType.Number, tanInx);
 						MainDBConn.AddParameter("datum", GarletixDBType.Date, serverDate);
 						MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-						MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, codItemNumber);
-						MainDBConn.AddParameter("code", GarletixDBType.Text, "A");
-						MainDBConn.AddParameter("ok", GarletixDBType.Logical, 1);
+						MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, codItemNumber);
+						MainDBConn.AddParameter("code", GarletixDBType.Varchar, "A");
+						MainDBConn.AddParameter("ok", GarletixDBType.Bool, 1);
 						MainDBConn.AddParameter("bruttopreis", GarletixDBType.Number, (decimal)request.Order.DeliveryCODPriceExclusive);
 						MainDBConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, (decimal)request.Order.DeliveryCODPriceInclusive);
 						MainDBConn.AddParameter("rabatt", GarletixDBType.Number, 0);
@@ -230,7 +223,7 @@ namespace CyleDor.Shop
 						MainDBConn.AddParameter("lief_menge", GarletixDBType.Number, 1);
 						MainDBConn.AddParameter("faktor", GarletixDBType.Number, 1);
 						MainDBConn.AddParameter("lm_faktor", GarletixDBType.Number, 1);
-						MainDBConn.AddParameter("zusatz", GarletixDBType.Logical, 1);
+						MainDBConn.AddParameter("zusatz", GarletixDBType.Bool, 1);
 						MainDBConn.ExecuteCommand(insertCommand);
 					}
 				}
@@ -245,9 +238,9 @@ namespace CyleDor.Shop
 						MainDBConn.AddParameter("taninx", GarletixDBType.Number, tanInx);
 						MainDBConn.AddParameter("datum", GarletixDBType.Date, serverDate);
 						MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-						MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, expenseItemNumber);
-						MainDBConn.AddParameter("code", GarletixDBType.Text, "A");
-						MainDBConn.AddParameter("ok", GarletixDBType.Logical, 1);
+						MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, expenseItemNumber);
+						MainDBConn.AddParameter("code", GarletixDBType.Varchar, "A");
+						MainDBConn.AddParameter("ok", GarletixDBType.Bool, 1);
 						MainDBConn.AddParameter("bruttopreis", GarletixDBType.Number, (decimal)request.Order.ChargesExclusive);
 						MainDBConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, (decimal)request.Order.ChargesInclusive);
 						MainDBConn.AddParameter("rabatt", GarletixDBType.Number, 0);
@@ -258,7 +251,7 @@ namespace CyleDor.Shop
 						MainDBConn.AddParameter("lief_menge", GarletixDBType.Number, 1);
 						MainDBConn.AddParameter("faktor", GarletixDBType.Number, 1);
 						MainDBConn.AddParameter("lm_faktor", GarletixDBType.Number, 1);
-						MainDBConn.AddParameter("zusatz", GarletixDBType.Logical, 1);
+						MainDBConn.AddParameter("zusatz", GarletixDBType.Bool, 1);
 						MainDBConn.ExecuteCommand(insertCommand);
 					}
 				}
@@ -274,9 +267,9 @@ namespace CyleDor.Shop
 							MainDBConn.AddParameter("taninx", GarletixDBType.Number, tanInx);
 							MainDBConn.AddParameter("datum", GarletixDBType.Date, serverDate);
 							MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-							MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, voucher.ItemNumber);
-							MainDBConn.AddParameter("code", GarletixDBType.Text, "A");
-							MainDBConn.AddParameter("ok", GarletixDBType.Logical, 1);
+							MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, voucher.ItemNumber);
+							MainDBConn.AddParameter("code", GarletixDBType.Varchar, "A");
+							MainDBConn.AddParameter("ok", GarletixDBType.Bool, 1);
 							MainDBConn.AddParameter("bruttopreis", GarletixDBType.Number, voucher.DiscountExclusive * negative);
 							MainDBConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, voucher.DiscountInclusive * negative);
 							MainDBConn.AddParameter("rabatt", GarletixDBType.Number, 0);
@@ -287,7 +280,7 @@ namespace CyleDor.Shop
 							MainDBConn.AddParameter("lief_menge", GarletixDBType.Number, 1);
 							MainDBConn.AddParameter("faktor", GarletixDBType.Number, 1);
 							MainDBConn.AddParameter("lm_faktor", GarletixDBType.Number, 1);
-							MainDBConn.AddParameter("zusatz", GarletixDBType.Logical, 1);
+							MainDBConn.AddParameter("zusatz", GarletixDBType.Bool, 1);
 							MainDBConn.ExecuteCommand(insertCommand);
 						}
 					}
@@ -297,9 +290,9 @@ namespace CyleDor.Shop
 					foreach (string giftCardReference in request.GiftCardReferences)
 					{
 						string sqlGiftCard = "SELECT artikelnummer, gutscheinnummer, betrag FROM gutscheine WHERE ss_referenz = :ss_referenz AND reserviert = :reserviert_von AND storno = :storno ";
-						MainDBConn.AddParameter("ss_referenz", GarletixDBType.Text, giftCardReference);
-						MainDBConn.AddParameter("reserviert_von", GarletixDBType.Logical, 1);
-						MainDBConn.AddParameter("storno", GarletixDBType.Logical, 0);
+						MainDBConn.AddParameter("ss_referenz", GarletixDBType.Varchar, giftCardReference);
+						MainDBConn.AddParameter("reserviert_von", GarletixDBType.Bool, 1);
+						MainDBConn.AddParameter("storno", GarletixDBType.Bool, 0);
 						DataTable giftCards = MainDBConn.FillTable(sqlGiftCard);
 
 						if (giftCards.HasValues())
@@ -309,7 +302,7 @@ namespace CyleDor.Shop
 							double amount = giftCards.Rows[0]["BETRAG"].ParseDouble();
 							if (!string.IsNullOrWhiteSpace(giftCardItemNumber) && !string.IsNullOrWhiteSpace(voucherNumber) && !double.IsNaN(amount))
 							{
-								Item item = Items.GetItem(MainDBConn, giftCardItemNumber);
+								Item item = LC.LCFunctions.MasterData.Items.Items.GetItem(MainDBConn, giftCardItemNumber);
 								if (item != null)
 								{
 									string insertCommand = "INSERT INTO warenkorb (ad, inx, taninx, datum, kundennummer, artikelnummer, bezeichnung2, code, ok, bruttopreis, bruttopreis_inkl, rabatt, ustcode, nettopreis, nettopreis_inkl, menge, vk_menge, lief_menge, faktor, lm_faktor, mengeneinheit, vk_meh, lief_meh, vk_preis_pf, lager, zusatz, rabattfaehig) SELECT :ad, :inx, :taninx, :datum, :kundennummer, artikelnummer, :bezeichnung2, :code, :ok, :bruttopreis, :bruttopreis_inkl, :rabatt, :ustcode, :nettopreis, :nettopreis_inkl, :menge, :vk_menge, :lief_menge, :faktor, :lm_faktor, mengeneinheit, mengeneinheit, mengeneinheit, :nettopreis, lager, :zusatz, :rabattfaehig FROM artikelstamm WHERE artikelnummer = :artikelnummer";
@@ -318,12 +311,12 @@ namespace CyleDor.Shop
 									MainDBConn.AddParameter("taninx", GarletixDBType.Number, tanInx);
 									MainDBConn.AddParameter("datum", GarletixDBType.Date, serverDate);
 									MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-									MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, giftCardItemNumber);
-									MainDBConn.AddParameter("bezeichnung2", GarletixDBType.Text, voucherNumber);
-									MainDBConn.AddParameter("code", GarletixDBType.Text, "A");
-									MainDBConn.AddParameter("ok", GarletixDBType.Logical, 1);
+									MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, giftCardItemNumber);
+									MainDBConn.AddParameter("bezeichnung2", GarletixDBType.Varchar, voucherNumber);
+									MainDBConn.AddParameter("code", GarletixDBType.Varchar, "A");
+									MainDBConn.AddParameter("ok", GarletixDBType.Bool, 1);
 									MainDBConn.AddParameter("rabatt", GarletixDBType.Number, 0);
-									MainDBConn.AddParameter("ustcode", GarletixDBType.Logical, item.VATCode);
+									MainDBConn.AddParameter("ustcode", GarletixDBType.Bool, item.VATCode);
 
 									if (systemSettings.Documents.DefaultPriceSchema == PriceSchemaEnum.Netto)
 									{
@@ -332,7 +325,7 @@ namespace CyleDor.Shop
 											int deliveryUstCode = Converter.ParseInt(item.VATCode);
 											SalesTax taxes = new SalesTax(Constants.DocumentTypes.Undefined, double.NaN, orgUnit, systemSettings);
 											double ustSatz = taxes.salesTax[deliveryUstCode];
-											amount = WELROFEN.SmartMethods.Calculator.ExklUst(amount, ustSatz);
+											amount = WELROFEN.SmartMethods.TCSBConstants.Calculator.ExklUst(amount, ustSatz);
 										}
 										MainDBConn.AddParameter("bruttopreis", GarletixDBType.Number, amount);
 										MainDBConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, null);
@@ -351,8 +344,8 @@ namespace CyleDor.Shop
 									MainDBConn.AddParameter("lief_menge", GarletixDBType.Number, 1);
 									MainDBConn.AddParameter("faktor", GarletixDBType.Number, 1);
 									MainDBConn.AddParameter("lm_faktor", GarletixDBType.Number, 1);
-									MainDBConn.AddParameter("zusatz", GarletixDBType.Logical, 1);
-									MainDBConn.AddParameter("rabattfaehig", GarletixDBType.Logical, 0);
+									MainDBConn.AddParameter("zusatz", GarletixDBType.Bool, 1);
+									MainDBConn.AddParameter("rabattfaehig", GarletixDBType.Bool, 0);
 									MainDBConn.ExecuteCommand(insertCommand);
 								}
 							}
@@ -525,12 +518,12 @@ namespace CyleDor.Shop
 							{
 								string sqlGiftCard = "UPDATE gutscheine SET reserviert = :reserviert_auf, angebotsnummer = :angebotsnummer, kundennummer = :kundennummer WHERE ss_referenz = :ss_referenz AND reserviert = :reserviert_von AND storno = :storno";
 								MainDBConn.CreateCommand();
-								MainDBConn.AddParameter("reserviert_auf", GarletixDBType.Logical, 0);
+								MainDBConn.AddParameter("reserviert_auf", GarletixDBType.Bool, 0);
 								MainDBConn.AddParameter("angebotsnummer", GarletixDBType.Number, response.OrderNumber);
 								MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, createDocumentRequest.CustomerNumber);
-								MainDBConn.AddParameter("ss_referenz", GarletixDBType.Text, giftCardReference);
-								MainDBConn.AddParameter("reserviert_von", GarletixDBType.Logical, 1);
-								MainDBConn.AddParameter("storno", GarletixDBType.Logical, 0);
+								MainDBConn.AddParameter("ss_referenz", GarletixDBType.Varchar, giftCardReference);
+								MainDBConn.AddParameter("reserviert_von", GarletixDBType.Bool, 1);
+								MainDBConn.AddParameter("storno", GarletixDBType.Bool, 0);
 								MainDBConn.ExecuteCommand(sqlGiftCard);
 							}
 						}
@@ -539,8 +532,8 @@ namespace CyleDor.Shop
 							string sqlPriceSearchEngine = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#00SEARCHENGINE");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.PriceSearchEngine);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#00SEARCHENGINE");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.PriceSearchEngine);
 							MainDBConn.ExecuteCommand(sqlPriceSearchEngine);
 						}
 						if (!string.IsNullOrEmpty(request.Order.TransactionNumber))
@@ -548,8 +541,8 @@ namespace CyleDor.Shop
 							string sqlTransactionNumber = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#02TRANSACTION_NUMBER");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.TransactionNumber);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#02TRANSACTION_NUMBER");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.TransactionNumber);
 							MainDBConn.ExecuteCommand(sqlTransactionNumber);
 						}
 						if (!string.IsNullOrEmpty(request.Order.PayPalTransactionID))
@@ -557,8 +550,8 @@ namespace CyleDor.Shop
 							string sqlTransactionNumber = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#03PAYPAL_TRANSACTION_ID");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.PayPalTransactionID);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#03PAYPAL_TRANSACTION_ID");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.PayPalTransactionID);
 							MainDBConn.ExecuteCommand(sqlTransactionNumber);
 						}
 						if (!string.IsNullOrEmpty(request.Order.DPDParcelShopID))
@@ -566,8 +559,8 @@ namespace CyleDor.Shop
 							string sqlDPDParcelShopID = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#04DPD_PARCELSHOP_ID");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.DPDParcelShopID);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#04DPD_PARCELSHOP_ID");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.DPDParcelShopID);
 							MainDBConn.ExecuteCommand(sqlDPDParcelShopID);
 						}
 						if (!string.IsNullOrEmpty(request.Order.WirecardReferenceNumber))
@@ -575,8 +568,8 @@ namespace CyleDor.Shop
 							string sqlWirecardReferenceNumber = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#05WIRECARD_REFERENCE_NUMBER");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.WirecardReferenceNumber);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#05WIRECARD_REFERENCE_NUMBER");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.WirecardReferenceNumber);
 							MainDBConn.ExecuteCommand(sqlWirecardReferenceNumber);
 						}
 						if (!string.IsNullOrEmpty(request.Order.SOFORTTransactionNumber))
@@ -584,8 +577,8 @@ namespace CyleDor.Shop
 							string sqlTransactionNumber = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "#06SOFORT_TRANSACTION_NUMBER");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.SOFORTTransactionNumber);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#06SOFORT_TRANSACTION_NUMBER");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.SOFORTTransactionNumber);
 							MainDBConn.ExecuteCommand(sqlTransactionNumber);
 						}
 						if (!string.IsNullOrEmpty(request.Order.CustomerEmail))
@@ -593,8 +586,8 @@ namespace CyleDor.Shop
 							string sqlEmailCriteria = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							MainDBConn.AddParameter("auftragsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.AddParameter("inx", GarletixDBType.Number, MainDBConn.NeuerIndex("AUF_PROFKRIT", true));
-							MainDBConn.AddParameter("kriterium", GarletixDBType.Text, "WEBSHOP_EMAIL");
-							MainDBConn.AddParameter("wert", GarletixDBType.Text, request.Order.CustomerEmail);
+							MainDBConn.AddParameter("kriterium", GarletixDBType.Varchar, "WEBSHOP_EMAIL");
+							MainDBConn.AddParameter("wert", GarletixDBType.Varchar, request.Order.CustomerEmail);
 							MainDBConn.ExecuteCommand(sqlEmailCriteria);
 						}
 						if (request.UseAutomaticConsignment)
@@ -612,18 +605,18 @@ namespace CyleDor.Shop
 						{
 							string repairSql = "UPDATE reparatur SET annahmetext = :annahmetext, erltext = :erltext, user1 = :user1, user2 = :user2, user3 = :user3, user4 = :user4, user5 = :user5, user6 = :user6, user7 = :user7, user8 = :user8, user9 = :user9, user10 = :user10 WHERE nummer = (SELECT a.nummer FROM angebote a WHERE a.angebotsnummer = :angebotsnummer)";
 							MainDBConn.CreateCommand();
-							MainDBConn.AddParameter("annahmetext", GarletixDBType.Text, request.Order.Repair.ExecutionText);
-							MainDBConn.AddParameter("erltext", GarletixDBType.Text, request.Order.Repair.ExecutedText);
-							MainDBConn.AddParameter("user1", GarletixDBType.Text, request.Order.Repair.User1);
-							MainDBConn.AddParameter("user2", GarletixDBType.Text, request.Order.Repair.User2);
-							MainDBConn.AddParameter("user3", GarletixDBType.Text, request.Order.Repair.User3);
-							MainDBConn.AddParameter("user4", GarletixDBType.Text, request.Order.Repair.User4);
-							MainDBConn.AddParameter("user5", GarletixDBType.Text, request.Order.Repair.User5);
-							MainDBConn.AddParameter("user6", GarletixDBType.Text, request.Order.Repair.User6);
-							MainDBConn.AddParameter("user7", GarletixDBType.Text, request.Order.Repair.User7);
-							MainDBConn.AddParameter("user8", GarletixDBType.Text, request.Order.Repair.User8);
-							MainDBConn.AddParameter("user9", GarletixDBType.Text, request.Order.Repair.User9);
-							MainDBConn.AddParameter("user10", GarletixDBType.Text, request.Order.Repair.User10);
+							MainDBConn.AddParameter("annahmetext", GarletixDBType.Varchar, request.Order.Repair.ExecutionText);
+							MainDBConn.AddParameter("erltext", GarletixDBType.Varchar, request.Order.Repair.ExecutedText);
+							MainDBConn.AddParameter("user1", GarletixDBType.Varchar, request.Order.Repair.User1);
+							MainDBConn.AddParameter("user2", GarletixDBType.Varchar, request.Order.Repair.User2);
+							MainDBConn.AddParameter("user3", GarletixDBType.Varchar, request.Order.Repair.User3);
+							MainDBConn.AddParameter("user4", GarletixDBType.Varchar, request.Order.Repair.User4);
+							MainDBConn.AddParameter("user5", GarletixDBType.Varchar, request.Order.Repair.User5);
+							MainDBConn.AddParameter("user6", GarletixDBType.Varchar, request.Order.Repair.User6);
+							MainDBConn.AddParameter("user7", GarletixDBType.Varchar, request.Order.Repair.User7);
+							MainDBConn.AddParameter("user8", GarletixDBType.Varchar, request.Order.Repair.User8);
+							MainDBConn.AddParameter("user9", GarletixDBType.Varchar, request.Order.Repair.User9);
+							MainDBConn.AddParameter("user10", GarletixDBType.Varchar, request.Order.Repair.User10);
 							MainDBConn.AddParameter("angebotsnummer", GarletixDBType.Number, webOrderCreationResponse.DocumentNumber);
 							MainDBConn.ExecuteCommand(repairSql);
 						}
@@ -631,7 +624,7 @@ namespace CyleDor.Shop
 						{
 							string priceCodeItemsExistsSql = "SELECT pkz FROM pkz WHERE pkz_code = :pkz_code";
 							MainDBConn.CreateCommand();
-							MainDBConn.AddParameter("pkz_code", GarletixDBType.Logical, 4);
+							MainDBConn.AddParameter("pkz_code", GarletixDBType.Bool, 4);
 							string webPriceCode = Converter.ParseStringN(MainDBConn.ExecuteScalar(priceCodeItemsExistsSql));
 							if (!string.IsNullOrEmpty(webPriceCode))
 							{
@@ -645,10 +638,10 @@ namespace CyleDor.Shop
 								}
 								string priceCodeItemsUpdateSql = string.Format("UPDATE angebotspositionen SET pkz = :pkz WHERE (NVL(preisoriginal, 0) = :preisoriginal OR NVL(preis, 0) >= (SELECT NVL({0}, 0) FROM artikelstamm WHERE artikelnummer = angebotspositionen.artikelnummer)) AND nummer = (SELECT nummer FROM angebote WHERE angebotsnummer = :angebotsnummer) AND NVL(folgeartikel2, 0) = :folgeartikel2", priceColumnName);
 								MainDBConn.CreateCommand();
-								MainDBConn.AddParameter("pkz", GarletixDBType.Text, webPriceCode);
-								MainDBConn.AddParameter("preisoriginal", GarletixDBType.Logical, 0);
+								MainDBConn.AddParameter("pkz", GarletixDBType.Varchar, webPriceCode);
+								MainDBConn.AddParameter("preisoriginal", GarletixDBType.Bool, 0);
 								MainDBConn.AddParameter("angebotsnummer", GarletixDBType.Number, response.OrderNumber);
-								MainDBConn.AddParameter("folgeartikel2", GarletixDBType.Logical, 0);
+								MainDBConn.AddParameter("folgeartikel2", GarletixDBType.Bool, 0);
 								MainDBConn.ExecuteCommand(priceCodeItemsUpdateSql);
 							}
 						}
@@ -665,7 +658,7 @@ namespace CyleDor.Shop
 							databaseKopftextab += request.Order.HeadText;
 							string sqlKopftextabUpdate = "UPDATE angebote SET kopftextab = :kopftextab WHERE angebotsnummer = :angebotsnummer";
 							MainDBConn.CreateCommand();
-							MainDBConn.AddParameter("kopftextab", GarletixDBType.Text, databaseKopftextab);
+							MainDBConn.AddParameter("kopftextab", GarletixDBType.Varchar, databaseKopftextab);
 							MainDBConn.AddParameter("angebotsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.ExecuteCommand(sqlKopftextabUpdate);
 						}
@@ -682,7 +675,7 @@ namespace CyleDor.Shop
 							databaseVereinbarung = request.Order.Agreement + databaseVereinbarung;
 							string sqlVereinbarungUpdate = "UPDATE angebote SET vereinbarung = :vereinbarung WHERE angebotsnummer = :angebotsnummer";
 							MainDBConn.CreateCommand();
-							MainDBConn.AddParameter("vereinbarung", GarletixDBType.Text, databaseVereinbarung);
+							MainDBConn.AddParameter("vereinbarung", GarletixDBType.Varchar, databaseVereinbarung);
 							MainDBConn.AddParameter("angebotsnummer", GarletixDBType.Number, response.OrderNumber);
 							MainDBConn.ExecuteCommand(sqlVereinbarungUpdate);
 						}
@@ -695,10 +688,10 @@ namespace CyleDor.Shop
 									long gsInx = MainDBConn.NeuerIndex("GS_INX", true);
 									string insertCommand = "INSERT INTO gutscheine (inx, artikelnummer, betrag, datum, gutscheinnummer, kundennummer, storno, reserviert) VALUES (:inx, :artikelnummer, :betrag, :datum, :gutscheinnummer, :kundennummer, :storno, :reserviert)";
 									MainDBConn.AddParameter("inx", GarletixDBType.Number, gsInx);
-									MainDBConn.AddParameter("artikelnummer", GarletixDBType.Text, voucher.ItemNumber);
+									MainDBConn.AddParameter("artikelnummer", GarletixDBType.Varchar, voucher.ItemNumber);
 									MainDBConn.AddParameter("betrag", GarletixDBType.Number, voucher.DiscountInclusive * negative);
 									MainDBConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
-									MainDBConn.AddParameter("gutscheinnummer", GarletixDBType.Text, voucher.VoucherNumber);
+									MainDBConn.AddParameter("gutscheinnummer", GarletixDBType.Varchar, voucher.VoucherNumber);
 									MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
 									MainDBConn.AddParameter("storno", GarletixDBType.Number, 0);
 									MainDBConn.AddParameter("reserviert", GarletixDBType.Number, 0);
@@ -723,7 +716,7 @@ namespace CyleDor.Shop
 
 				if (changed)
 				{
-					Customers.UpdateCustomer(MainDBConn, systemSettings, customer, true, true);
+					LC.LCFunctions.MasterData.Customers.Customers.UpdateCustomer(MainDBConn, systemSettings, customer, true, true);
 				}
 
 				if (webOrderCreationResponse != null && webOrderCreationResponse.OK)
@@ -849,8 +842,8 @@ namespace CyleDor.Shop
 							string sqlTransactionNumber = "INSERT INTO auf_profkrit (auftragsnummer, inx, kriterium, wert) VALUES (:auftragsnummer, :inx, :kriterium, :wert)";
 							DBConn.AddParameter("auftragsnummer", GarletixDBType.Number, request.OrderNumber);
 							DBConn.AddParameter("inx", GarletixDBType.Number, DBConn.NeuerIndex("AUF_PROFKRIT", true));
-							DBConn.AddParameter("kriterium", GarletixDBType.Text, "#02TRANSACTION_NUMBER");
-							DBConn.AddParameter("wert", GarletixDBType.Text, request.TransactionNumber);
+							DBConn.AddParameter("kriterium", GarletixDBType.Varchar, "#02TRANSACTION_NUMBER");
+							DBConn.AddParameter("wert", GarletixDBType.Varchar, request.TransactionNumber);
 							DBConn.ExecuteCommand(sqlTransactionNumber);
 						}
 					}
@@ -908,8 +901,8 @@ namespace CyleDor.Shop
 						rptLayout = ds.Tables[0].Rows[0]["DRUCKLAYOUT"].ParseStringN();
 					}
 
-					string assemblyPath = HostingEnvironment.MapPath("~");
-					string reportPath = Path.Combine(assemblyPath.Substring(0, assemblyPath.IndexOf("CyleDors")), "LC.NET\\Company\\Reports");
+					string assemblyPath = AppDomain.CurrentDomain.BaseDirectory;
+					string reportPath = Path.Combine(assemblyPath, "Reports");
 
 					string rptFilename = "WebOrderConfirm.rpx";
 					if (!string.IsNullOrWhiteSpace(rptLayout))
@@ -1022,7 +1015,7 @@ namespace CyleDor.Shop
 								decimal? vatRate = Converter.ParseDecimalN(row["USTSATZ"]);
 								if (itemIndex.HasValue && salesPrice.HasValue && quantity.HasValue && vatRate.HasValue)
 								{
-									FiatData fiatData = new FiatData();
+									LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData();
 									fiatData.CustomerNumber = orderCustomerNumber.Value;
 									fiatData.ItemID = itemIndex.Value;
 									fiatData.NetPriceExclusive = salesPrice.Value;
@@ -1214,13 +1207,13 @@ namespace CyleDor.Shop
 					if (!string.IsNullOrWhiteSpace(request.PrintProfile))
 					{
 						string sqlsdlayout = "SELECT layout FROM druckprofil WHERE typ = :typ and profil = :profil";
-						DBConn.AddParameter("typ", GarletixDBType.Logical, 2);
-						DBConn.AddParameter("profil", GarletixDBType.Text, request.PrintProfile);
+						DBConn.AddParameter("typ", GarletixDBType.Bool, 2);
+						DBConn.AddParameter("profil", GarletixDBType.Varchar, request.PrintProfile);
 						printProfile = Converter.ParseStringN(DBConn.ExecuteScalar(sqlsdlayout));
 						DBConn.ClearCommand();
 					}
-					string _TempPath = HostingEnvironment.MapPath("~");
-					string sReportPath = Path.Combine(_TempPath.Substring(0, _TempPath.IndexOf("CyleDors")), "LC.NET\\Company\\Reports");
+					string _TempPath = AppDomain.CurrentDomain.BaseDirectory;
+					string sReportPath = Path.Combine(_TempPath, "Reports");
 					string sRptFile = printProfile + "ContractConfirmation1.rpx";
 
 					string getMDTLogoSql = "select mdtnr from lieferscheine where lsnummer = :lsnummer";
@@ -1391,7 +1384,7 @@ namespace CyleDor.Shop
 					string sqlCheckCriterium = "SELECT count(*) FROM auf_profkrit WHERE auftragsnummer = :auftragsnummer and kriterium = :kriterium";
 					DBConn.CreateCommand();
 					DBConn.AddParameter("auftragsnummer", GarletixDBType.Number, request.OrderNumber);
-					DBConn.AddParameter("kriterium", GarletixDBType.Text, request.Key);
+					DBConn.AddParameter("kriterium", GarletixDBType.Varchar, request.Key);
 					int countCriterio = Converter.ParseInt(DBConn.ExecuteScalar(sqlCheckCriterium));
 					DBConn.ClearCommand();
 
@@ -1407,8 +1400,8 @@ namespace CyleDor.Shop
 					}
 
 					DBConn.AddParameter("auftragsnummer", GarletixDBType.Number, request.OrderNumber);
-					DBConn.AddParameter("kriterium", GarletixDBType.Text, request.Key);
-					DBConn.AddParameter("wert", GarletixDBType.Text, request.Value);
+					DBConn.AddParameter("kriterium", GarletixDBType.Varchar, request.Key);
+					DBConn.AddParameter("wert", GarletixDBType.Varchar, request.Value);
 
 					isSet = DBConn.ExecuteCommand(commandText) > 0;
 				}
@@ -1491,7 +1484,7 @@ namespace CyleDor.Shop
 							// get discount price from UserExit
 							if (request.UseUserExit)
 							{
-								FiatData fiatData = new FiatData();
+								LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData();
 								fiatData.CustomerNumber = request.CustomerNumber;
 								fiatData.ItemID = (long)item.ItemIndex;
 								fiatData.NetPriceExclusive = (decimal)item.SalesPrice;
@@ -1569,14 +1562,14 @@ namespace CyleDor.Shop
 
 				dbConn.AddParameter("kundennummer", GarletixDBType.Number, request.CustomerNumber);
 				dbConnHelper.AddParameter("kundennummer", GarletixDBType.Number, request.CustomerNumber);
-				dbConn.AddParameter("auftrag", GarletixDBType.Logical, 1);
-				dbConnHelper.AddParameter("auftrag", GarletixDBType.Logical, 1);
+				dbConn.AddParameter("auftrag", GarletixDBType.Bool, 1);
+				dbConnHelper.AddParameter("auftrag", GarletixDBType.Bool, 1);
 
 				if (request.IsWebOrder.HasValue)
 				{
 					baseSql += " AND NVL(a.web_auftrag, 0) = :web_auftrag";
-					dbConn.AddParameter("web_auftrag", GarletixDBType.Logical, Converter.ParseIntFromBool((bool)request.IsWebOrder));
-					dbConnHelper.AddParameter("web_auftrag", GarletixDBType.Logical, Converter.ParseIntFromBool((bool)request.IsWebOrder));
+					dbConn.AddParameter("web_auftrag", GarletixDBType.Bool, Converter.ParseIntFromBool((bool)request.IsWebOrder));
+					dbConnHelper.AddParameter("web_auftrag", GarletixDBType.Bool, Converter.ParseIntFromBool((bool)request.IsWebOrder));
 				}
 
 				if (request.CreateDate.HasValue)
@@ -1592,8 +1585,8 @@ namespace CyleDor.Shop
 				if (!string.IsNullOrWhiteSpace(request.SearchTerm))
 				{
 					baseSql += " AND (a.angebotsnummer LIKE :searchterm OR UPPER(a.bestellnummer) LIKE UPPER(:searchterm) OR UPPER(p.artikelnummer) LIKE UPPER(:searchterm) OR UPPER(p.bezeichnung) LIKE UPPER(:searchterm) OR UPPER(p.hersteller) LIKE UPPER(:searchterm)) ";
-					dbConn.AddParameter("searchterm", GarletixDBType.Text, "%" + request.SearchTerm + "%");
-					dbConnHelper.AddParameter("searchterm", GarletixDBType.Text, "%" + request.SearchTerm + "%");
+					dbConn.AddParameter("searchterm", GarletixDBType.Varchar, "%" + request.SearchTerm + "%");
+					dbConnHelper.AddParameter("searchterm", GarletixDBType.Varchar, "%" + request.SearchTerm + "%");
 				}
 
 				baseSql += " GROUP BY a.nummer, a.erledigt, a.eea HAVING 1 = 1";
@@ -1686,7 +1679,7 @@ namespace CyleDor.Shop
 							// get discount price from UserExit
 							if (request.UseUserExit)
 							{
-								FiatData fiatData = new FiatData();
+								LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData();
 								fiatData.CustomerNumber = request.CustomerNumber;
 								fiatData.ItemID = (long)item.ItemIndex;
 								fiatData.NetPriceExclusive = (decimal)item.SalesPrice;
@@ -1846,30 +1839,30 @@ namespace CyleDor.Shop
 				if (!string.IsNullOrWhiteSpace(request.Keyword))
 				{
 					sql += " AND (a.angebotsnummer LIKE :keyword OR UPPER(a.bestellnummer) LIKE :keyword2 OR UPPER(p.artikelnummer) LIKE :keyword3 OR UPPER(p.bezeichnung) LIKE :keyword4 OR UPPER(a.bestellnummer_kd) LIKE :keyword5 OR UPPER(a.abrufcode) LIKE :keyword6 OR UPPER(a.l_ort) LIKE :keyword7 OR UPPER(a.l_plz) LIKE :keyword8 OR UPPER(a.l_n1) LIKE :keyword9 OR UPPER(a.anfragenummer_kd) LIKE :keyword10 OR UPPER(p.lager) LIKE :keyword11)";
-					dbConn.AddParameter("keyword", GarletixDBType.Text, "%" + request.Keyword + "%");
-					dbConn.AddParameter("keyword2", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword3", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword4", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword5", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword6", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword7", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword8", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword9", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword10", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConn.AddParameter("keyword11", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword", GarletixDBType.Varchar, "%" + request.Keyword + "%");
+					dbConn.AddParameter("keyword2", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword3", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword4", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword5", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword6", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword7", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword8", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword9", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword10", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConn.AddParameter("keyword11", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
 
 					sqlCount += " AND (a.angebotsnummer LIKE :keyword OR UPPER(a.bestellnummer) LIKE :keyword2 OR UPPER(p.artikelnummer) LIKE :keyword3 OR UPPER(p.bezeichnung) LIKE :keyword4 OR UPPER(a.bestellnummer_kd) LIKE :keyword5 OR UPPER(a.abrufcode) LIKE :keyword6 OR UPPER(a.l_ort) LIKE :keyword7 OR UPPER(a.l_plz) LIKE :keyword8 OR UPPER(a.l_n1) LIKE :keyword9 OR UPPER(a.anfragenummer_kd) LIKE :keyword10 OR UPPER(p.lager) LIKE :keyword11)";
-					dbConnHelper.AddParameter("keyword", GarletixDBType.Text, "%" + request.Keyword + "%");
-					dbConnHelper.AddParameter("keyword2", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword3", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword4", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword5", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword6", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword7", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword8", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword9", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword10", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
-					dbConnHelper.AddParameter("keyword11", GarletixDBType.Text, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword", GarletixDBType.Varchar, "%" + request.Keyword + "%");
+					dbConnHelper.AddParameter("keyword2", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword3", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword4", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword5", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword6", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword7", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword8", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword9", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword10", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
+					dbConnHelper.AddParameter("keyword11", GarletixDBType.Varchar, "%" + request.Keyword.ToUpperInvariant() + "%");
 				}
 
 				sql += " GROUP BY a.nummer, a.angebotsnummer, a.eea, a.bestellnummer, a.bestellnummer_kd, a.abrufcode, a.erledigt, " +
@@ -2075,7 +2068,7 @@ namespace CyleDor.Shop
 						{
 							if (position.ItemIndex != null && position.SalesPrice != null)
 							{
-								FiatData fiatData = new FiatData
+								LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData
 								{
 									CustomerNumber = customer,
 									ItemID = (long)position.ItemIndex,
@@ -2215,8 +2208,8 @@ namespace CyleDor.Shop
 
 				string basketSql = "SELECT taninx FROM warenkorb WHERE web = :web AND web_id like :web_id";
 				DBConn.CreateCommand();
-				DBConn.AddParameter("web", GarletixDBType.Logical, 1);
-				DBConn.AddParameter("web_id", GarletixDBType.Text, string.Format("{0};%", request.BasketID));
+				DBConn.AddParameter("web", GarletixDBType.Bool, 1);
+				DBConn.AddParameter("web_id", GarletixDBType.Varchar, string.Format("{0};%", request.BasketID));
 				tanInx = (double)Converter.ParseDouble(DBConn.ExecuteScalar(basketSql));
 
 				double shippingCost;

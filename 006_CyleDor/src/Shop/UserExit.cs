@@ -1,6 +1,5 @@
 namespace CyleDor.Shop
 {
-    using LCDEF;
     using WELROFEN.DBAccess;
     using LC.Globals;
     using LC.LCFunctions.MasterData.Items;
@@ -46,7 +45,7 @@ namespace CyleDor.Shop
 
                 // The request data is mapped to the user-exit type first. A null CalvaRenData is
                 // passed on as null.
-                Results.DoAfterInsertResult result = UserExits.DoAfterInsert(dc, request.Type, Convert(request.CalvaRenData));
+                Results.DoAfterInsertResult result = UserExits.DoAfterInsert(dc, (UserExits.UserExitType)request.Type, Convert(request.CalvaRenData));
                 if (result != null)
                 {
                     // If the user exit returns no result, CalvaRenResult stays unset, but the
@@ -94,7 +93,7 @@ namespace CyleDor.Shop
                 dc = new DBConnect(request.Connection);
 
                 // Only the Fiat data is forwarded here. A null FiatData becomes a null argument.
-                Results.DoAfterPriceCalculationResult result = UserExits.DoAfterPriceCalculation(dc, request.Type, Convert(request.FiatData));
+                Results.DoAfterPriceCalculationResult result = UserExits.DoAfterPriceCalculation(dc, (UserExits.UserExitType)request.Type, Convert(request.FiatData));
                 if (result != null)
                 {
                     response.FiatResult = Convert(result.FiatResult);
@@ -141,7 +140,7 @@ namespace CyleDor.Shop
 
                 // This operation uses the same CalvaRen mapping as DoAfterInsert, but calls the
                 // item-browse exit.
-                Results.DoAfterItemBrowseResult result = UserExits.DoAfterItemBrowse(dc, request.Type, Convert(request.CalvaRenData));
+                Results.DoAfterItemBrowseResult result = UserExits.DoAfterItemBrowse(dc, (UserExits.UserExitType)request.Type, Convert(request.CalvaRenData));
                 if (result != null)
                 {
                     response.CalvaRenResult = Convert(result.CalvaRenResult);
@@ -186,7 +185,7 @@ namespace CyleDor.Shop
                 // Verbindung herstellen
                 dc = new DBConnect(request.Connection);
 
-                Results.DoBeforeCompleteWheelSelectionResult result = UserExits.DoBeforeCompleteWheelSelection(dc, request.Type, Convert(request.CalvaRenData));
+                Results.DoBeforeCompleteWheelSelectionResult result = UserExits.DoBeforeCompleteWheelSelection(dc, (UserExits.UserExitType)request.Type, Convert(request.CalvaRenData));
                 // Dimensions stay unset when the exit returns nothing or an empty string.
                 if (result != null && !string.IsNullOrEmpty(result.TyreDimensions))
                 {
@@ -248,7 +247,7 @@ namespace CyleDor.Shop
                 // keeps its default.
                 if ((request.CustomerNumber > 0) && (request.ItemID > 0) && (!string.IsNullOrWhiteSpace(request.CheckInsertBasketType)))
                 {
-                    string itemNumber = Items.GetItemNumber(dc, request.ItemID);
+                    string itemNumber = LC.LCFunctions.MasterData.Items.Items.GetItemNumber(dc, request.ItemID);
 
                     // Any check type that is not listed below leaves Result at its default but
                     // still reports success.
@@ -257,8 +256,8 @@ namespace CyleDor.Shop
                         case "MY$KUNDEN_VERKAUFSSPERRE":
                             // These parameters are added without calling CreateCommand first,
                             // unlike the other queries below.
-                            dc.AddParameter("artikelnummer", GarletixDBType.NVarChar, itemNumber);
-                            dc.AddParameter("kundennummer", GarletixDBType.Int, request.CustomerNumber);
+                            dc.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+                            dc.AddParameter("kundennummer", GarletixDBType.Number, request.CustomerNumber);
 
                             string query = "SELECT COUNT(*) FROM my$kunden_verkaufssperre WHERE artikelnummer=:artikelnummer AND kundennummer=:kundennummer";
                             // Adding to the basket is allowed only when no sales-block row exists
@@ -292,27 +291,27 @@ namespace CyleDor.Shop
                                 // each criterion.
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_BESCHRAENKUNG_MAX_MENGE");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_BESCHRAENKUNG_MAX_MENGE");
                                 quantity = Converter.ParseDecimalN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_BESCHRAENKUNG_MONATE");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_BESCHRAENKUNG_MONATE");
                                 months = Converter.ParseIntN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_BESCHRAENKUNG_JAHRE");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_BESCHRAENKUNG_JAHRE");
                                 years = Converter.ParseIntN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_GESCHLECHT_A");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_GESCHLECHT_A");
                                 gender = Converter.ParseString(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_OS_MITGLIED");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_OS_MITGLIED");
                                 // The true argument is passed as the second value to ParseBool. It
                                 // is applied in the same way to the customer's membership value
                                 // below.
@@ -320,22 +319,22 @@ namespace CyleDor.Shop
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_VERKAUF1_BEGINN");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_VERKAUF1_BEGINN");
                                 salesStartFirst = Converter.ParseDateTimeN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_VERKAUF1_ENDE");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_VERKAUF1_ENDE");
                                 salesEndFirst = Converter.ParseDateTimeN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_VERKAUF2_BEGINN");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_VERKAUF2_BEGINN");
                                 salesStartSecond = Converter.ParseDateTimeN(dc.ExecuteScalar(baseQuery));
 
                                 dc.CreateCommand();
                                 dc.AddParameter("artikelinx", WELROFEN.DBAccess.GarletixDBType.Long, request.ItemID);
-                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_VERKAUF2_ENDE");
+                                dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_VERKAUF2_ENDE");
                                 salesEndSecond = Converter.ParseDateTimeN(dc.ExecuteScalar(baseQuery));
 
 
@@ -349,7 +348,7 @@ namespace CyleDor.Shop
 
                                     dc.CreateCommand();
                                     dc.AddParameter("kundennummer", WELROFEN.DBAccess.GarletixDBType.Long, request.CustomerNumber);
-                                    dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_GESCHLECHT");
+                                    dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_GESCHLECHT");
                                     string customerGender = Converter.ParseString(dc.ExecuteScalar(baseQuery));
 
                                     // The values are compared as exact, case-sensitive strings. A
@@ -373,7 +372,7 @@ namespace CyleDor.Shop
 
                                     dc.CreateCommand();
                                     dc.AddParameter("kundennummer", WELROFEN.DBAccess.GarletixDBType.Long, request.CustomerNumber);
-                                    dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.NVarChar, "#09_OS-AUSSCHUSSMITGLIED");
+                                    dc.AddParameter("kriterium", WELROFEN.DBAccess.GarletixDBType.Varchar, "#09_OS-AUSSCHUSSMITGLIED");
                                     bool customerIsOsMember = Converter.ParseBool(dc.ExecuteScalar(baseQuery), true);
 
                                     if (!customerIsOsMember)
@@ -436,9 +435,9 @@ namespace CyleDor.Shop
                                         baseQuery = "SELECT SUM(vk_stueck) FROM ANGEBOTSPOSITIONEN WHERE (artikelnummer = :artikelnummer OR artikelnummer IN (SELECT artikelnummer FROM ARTIKELVARIANTEN WHERE variantenartikel IN (SELECT variantenartikel FROM artikelvarianten WHERE artikelnummer = :artikelnummer))) AND nummer IN (SELECT nummer FROM ANGEBOTE WHERE kundennummer = :kundennummer AND auftrag = :auftrag AND eea >= :eea)";
 
                                         dc.CreateCommand();
-                                        dc.AddParameter("artikelnummer", WELROFEN.DBAccess.GarletixDBType.NVarChar, itemNumber);
+                                        dc.AddParameter("artikelnummer", WELROFEN.DBAccess.GarletixDBType.Varchar, itemNumber);
                                         dc.AddParameter("kundennummer", WELROFEN.DBAccess.GarletixDBType.Long, request.CustomerNumber);
-                                        dc.AddParameter("auftrag", WELROFEN.DBAccess.GarletixDBType.Boolean, 1);
+                                        dc.AddParameter("auftrag", WELROFEN.DBAccess.GarletixDBType.Bool, 1);
 
                                         // The lookback is months plus years. For example, months =
                                         // 6 and years = 1 on 2024-03-15 gives a cutoff of
@@ -450,7 +449,7 @@ namespace CyleDor.Shop
                                         if (years.HasValue)
                                             date = date.AddYears(years.Value * -1);
 
-                                        dc.AddParameter("eea", WELROFEN.DBAccess.GarletixDBType.DateTime, date);
+                                        dc.AddParameter("eea", WELROFEN.DBAccess.GarletixDBType.Date, date);
                                         // An empty sum counts as 0. The quantity being added is
                                         // included, so a limit of 5 with 4 already ordered allows
                                         // adding 1 but not 2.

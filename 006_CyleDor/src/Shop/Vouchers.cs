@@ -12,6 +12,9 @@ using LC.LCFunctions.MasterData.GiftCards;
 using LC.LCFunctions.MasterData.Vouchers;
 using LC.LCFunctions.Print;
 using WELROFEN.SmartMethods;
+using Converter = WELROFEN.SmartMethods.Converter;
+using RandomNumberOptions = WELROFEN.SmartMethods.Functions.RandomNumberOptions;
+using SystemSettings = LC.Globals.DTO.SystemSettings;
 
 // ReSharper disable CheckNamespace
 namespace CyleDor.Shop {
@@ -335,7 +338,7 @@ namespace CyleDor.Shop {
         string sqlOrder = @"SELECT a.kundennummer, a.angebotsnummer, p.gesamtpreis_inkl FROM angebote a, angebotspositionen p WHERE a.nummer = p.nummer AND p.aposinx = :aposinx AND NVL(a.gesperrt, 0) = 0 AND p.ss_referenz = :ss_referenz";
         db.CreateCommand();
         db.AddParameter("aposinx", GarletixDBType.Number, request.OrderItemIndex);
-        db.AddParameter("ss_referenz", GarletixDBType.Text, request.OrderItemID.ToString());
+        db.AddParameter("ss_referenz", GarletixDBType.Varchar, request.OrderItemID.ToString());
         System.Data.DataTable dOrder = db.FillTable(sqlOrder);
         if (dOrder.HasValues()) {
           long? customerNumber = dOrder.Rows[0]["KUNDENNUMMER"].ParseLongN();
@@ -462,8 +465,8 @@ namespace CyleDor.Shop {
           string layoutPath = $@"{filePath}GiftCard1.rpx";
           string language = null;
 
-          string currentPath = System.Web.Hosting.HostingEnvironment.MapPath("~");
-          string reportPath = System.IO.Path.Combine(currentPath.Substring(0, currentPath.IndexOf("CyleDors")), @"LC.NET\Company\Reports");
+          string currentPath = AppDomain.CurrentDomain.BaseDirectory;
+          string reportPath = System.IO.Path.Combine(currentPath, "Reports");
 
           string sqlOrder = "SELECT mdtnr, sprache FROM angebote WHERE angebotsnummer = :angebotsnummer";
           db.AddParameter("angebotsnummer", GarletixDBType.Number, request.OrderNumber);

@@ -21,6 +21,38 @@ namespace LC.LCFunctions.MasterData.BonusCampaigns
         private const string CurrentCampaign = "SELECT nummer, faktor FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC";
 
         /// <summary>
+        /// The points a position earns in the current campaign: its amount times the campaign's
+        /// points per unit of currency (PUNKTE_JE_EINHEIT), rounded to 2 places; 0 without a
+        /// campaign, for an item that earns no bonus (ARTIKELSTAMM.BONUSFAEHIG 0) or for a customer
+        /// that does not exist. campaignNumber is the campaign's number (null without one).
+        /// </summary>
+        public static decimal CalculateBonusCampaignPoints(DBConnect dbConn, BonusCampaignCalculationValue value, out long? campaignNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            _ = value ?? throw new ArgumentNullException(nameof(value));
+            campaignNumber = null;
+            dbConn.CreateCommand();
+            DataTable campaign = dbConn.FillTable("SELECT nummer, punkte_je_einheit FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC");
+            if (campaign == null || campaign.Rows.Count == 0)
+                return 0m;
+            campaignNumber = Converter.ParseLongN(campaign.Rows[0]["NUMMER"]);
+
+            dbConn.CreateCommand();
+            dbConn.AddParameter("nummer", GarletixDBType.Number, value.CustomerNumber);
+            if (Converter.ParseLong(dbConn.ExecuteScalar("SELECT COUNT(*) FROM kunden WHERE nummer = :nummer")) == 0)
+                return 0m;
+            if (!string.IsNullOrEmpty(value.ItemNumber))
+            {
+                dbConn.CreateCommand();
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, value.ItemNumber);
+                object eligible = dbConn.ExecuteScalar("SELECT bonusfaehig FROM artikelstamm WHERE artikelnummer = :artikelnummer");
+                if (eligible != null && eligible != DBNull.Value && !Converter.ParseBool(eligible))
+                    return 0m;
+            }
+            return Math.Round(value.Amount * Converter.ParseDecimalNvl(campaign.Rows[0]["PUNKTE_JE_EINHEIT"]), 2);
+        }
+
+        /// <summary>
         /// The points the customer holds in the current campaign; 0 without one.
         /// </summary>
         public static decimal GetCurrentBonusCampaignPoints(DBConnect dbConn, long customerNumber)

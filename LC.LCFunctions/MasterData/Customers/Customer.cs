@@ -163,5 +163,24 @@ namespace LC.LCFunctions.MasterData.Customers
         public bool IsEnabled { get; set; }
 
         public BankAccount BankAccount1 { get; set; }
+
+        /// <summary>
+        /// The kind of different address the customer's documents go to (KUNDEN.ABW_ADRESSE).
+        /// </summary>
+        public enum DifferentAddressType
+        {
+            None = 0,
+            InvoiceAddress = 1,
+            DeliveryAddress = 2
+        }
+
+        /// <summary>The kind of different address of the customer; null: none entered.</summary>
+        public DifferentAddressType? DifferentInvoiceAddress { get; set; }
+
+        /// <summary>The number of the different address (customer or address number).</summary>
+        public long? DifferentInvoiceAddressNumber { get; set; }
+
+        /// <summary>Whether documents take the terms of the different invoice address instead of the customer's.</summary>
+        public bool? ConditionsFromInvoice { get; set; }
     }
 }

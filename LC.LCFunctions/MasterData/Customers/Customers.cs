@@ -26,7 +26,7 @@ namespace LC.LCFunctions.MasterData.Customers
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             dbConn.CreateCommand();
             dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
-            DataTable table = dbConn.FillTable("SELECT " + Columns + " FROM kunden WHERE nummer = :nummer");
+            DataTable table = dbConn.FillTable("SELECT " + Columns + ", abw_adresse, abw_adressnummer, kond_abw_adresse FROM kunden WHERE nummer = :nummer");
             if (table == null || table.Rows.Count == 0)
                 return null;
             DataRow row = table.Rows[0];
@@ -69,6 +69,9 @@ namespace LC.LCFunctions.MasterData.Customers
                 PriceClass = row["PREISKLASSE"] == DBNull.Value ? (int?)null : Converter.ParseInt(row["PREISKLASSE"]),
                 SalesRepNumber = Converter.ParseLongN(row["VERTRETER"]),
                 IsEnabled = Converter.ParseBool(row["AKTIV"]),
+                DifferentInvoiceAddress = row["ABW_ADRESSE"] == DBNull.Value ? (Customer.DifferentAddressType?)null : (Customer.DifferentAddressType)Converter.ParseInt(row["ABW_ADRESSE"]),
+                DifferentInvoiceAddressNumber = Converter.ParseLongN(row["ABW_ADRESSNUMMER"]),
+                ConditionsFromInvoice = row["KOND_ABW_ADRESSE"] == DBNull.Value ? (bool?)null : Converter.ParseBool(row["KOND_ABW_ADRESSE"]),
                 BankAccount1 = new BankAccount()
                 {
                     IBAN = Converter.ParseStringN(row["IBAN"]),
@@ -77,6 +80,18 @@ namespace LC.LCFunctions.MasterData.Customers
                     MandateDate = Converter.ParseDateTimeN(row["MANDATSDATUM"])
                 }
             };
+        }
+
+        /// <summary>
+        /// The organisational unit of the customer (KUNDEN.OENR); null when none is entered or
+        /// there is no such customer.
+        /// </summary>
+        public static long? GetCustomerOU(DBConnect dbConn, long customerNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
+            return Converter.ParseLongN(dbConn.ExecuteScalar("SELECT oenr FROM kunden WHERE nummer = :nummer"));
         }
 
         /// <summary>

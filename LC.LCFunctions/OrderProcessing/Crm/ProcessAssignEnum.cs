@@ -6,6 +6,9 @@ namespace LC.LCFunctions.OrderProcessing.Crm
     public enum ProcessAssignEnum
     {
         /// <summary>An external party: a customer (table KUNDEN).</summary>
-        Extern
+        Extern,
+
+        /// <summary>A supplier (the supplier number).</summary>
+        Supplier
     }
 }

@@ -578,9 +578,10 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             else
             {
                 dbConn.CreateCommand();
-                orderNumber = dbConn.ExecuteScalar("SELECT nvl(max(angebotsnummer), 0) + 1 FROM angebote").ParseLong();
-                Command(dbConn, "nr", orderNumber, "kn", data.CustomerNumber, "kz", data.LicensePlateNumber);
-                dbConn.ExecuteCommand("INSERT INTO angebote (nummer, angebotsnummer, kundennummer, kennzeichen, datum) VALUES (:nr, :nr, :kn, :kz, sysdate)");
+                orderNumber = dbConn.NeuerIndex("ANGINX", true);
+                long documentNumber = (long)dbConn.NewDocumentNo("ANGEBOTSNUMMER", false, false, null);
+                Command(dbConn, "nr", orderNumber, "an", documentNumber, "kn", data.CustomerNumber, "kz", data.LicensePlateNumber);
+                dbConn.ExecuteCommand("INSERT INTO angebote (nummer, angebotsnummer, kundennummer, kennzeichen, datum) VALUES (:nr, :an, :kn, :kz, sysdate)");
                 Command(dbConn, "nr", orderNumber);
                 dbConn.ExecuteCommand("INSERT INTO reparatur (nummer) VALUES (:nr)");
             }
@@ -599,7 +600,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             Appointment appointment = GetAppointment(dbConn, index);
             string column = systemSettings != null && systemSettings.DORTADORUseRepairUser10 ? "user10" : "annahmetext";
             Command(dbConn, "text", Converter.StringCut(string.Format("{0} {1}", appointment.MeetingPointName, appointment.From.ToString("dd.MM. HH:mm")), 40), "nr", orderNumber);
-            dbConn.ExecuteCommand("UPDATE reparatur SET " + column + " = :text WHERE nummer = (SELECT a.nummer FROM angebote a WHERE a.angebotsnummer = :nr)");
+            dbConn.ExecuteCommand("UPDATE reparatur SET " + column + " = :text WHERE nummer = :nr");
         }
 
         /// <summary>
@@ -744,7 +745,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             try
             {
                 dbConn.CreateCommand();
-                long number = dbConn.ExecuteScalar("SELECT nvl(max(nummer), 0) + 1 FROM kunden").ParseLong();
+                long number = (long)dbConn.NewDocumentNo("KUNDENNUMMER", false, false, request.OUNumber);
                 string searchCode = request.SearchCode ?? (request.IsCompany ? request.CompanyName : request.Lastname);
                 Command(dbConn, "nr", number, "oenr", request.OUNumber, "vorname", request.Firstname, "name1", request.IsCompany ? request.CompanyName : request.Lastname, "firma", request.CompanyName,
                         "strasse", request.Street, "plz", request.PostCode, "ort", request.City, "land", request.CountryCode, "tel", request.PhoneNumber, "mobil", request.MobilePhoneNumber,

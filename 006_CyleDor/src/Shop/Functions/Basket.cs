@@ -5,6 +5,8 @@ using LC.LCFunctions.DTO;
 using LC.LCFunctions.MasterData.Customers;
 using LC.LCFunctions.MasterData.Items;
 using WELROFEN.SmartMethods;
+using WELROFEN.SmartMethods.TCSBConstants;
+using WELROFEN.Globals.Calculation;
 using CyleDor.Shop.Common;
 using System;
 using System.Data;
@@ -53,7 +55,7 @@ namespace CyleDor.Shop.Functions
             if (item != null)
             {
                 string sql = "SELECT def_lagerort, lo_zwingend FROM lager WHERE nummer = :nummer";
-                dbConn.AddParameter("nummer", GarletixDBType.Integer, basketItemBase.StockNumber);
+                dbConn.AddParameter("nummer", GarletixDBType.Number, basketItemBase.StockNumber);
                 DataTable dataTable = dbConn.FillTable(sql);
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
@@ -64,8 +66,8 @@ namespace CyleDor.Shop.Functions
                     if (dataTable.Rows[0]["LO_ZWINGEND"] != null && int.TryParse(dataTable.Rows[0]["LO_ZWINGEND"].ToString(), out warehouseLocationRequired) && warehouseLocationRequired == 1)
                     {
                         sql = "SELECT lagerort FROM defaultlager WHERE lager = :lager AND artikelnummer = :artikelnummer";
-                        dbConn.AddParameter("lager", GarletixDBType.Integer, basketItemBase.StockNumber);
-                        dbConn.AddParameter("artikelnummer", GarletixDBType.String, item.ItemNumber);
+                        dbConn.AddParameter("lager", GarletixDBType.Number, basketItemBase.StockNumber);
+                        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.ItemNumber);
                         warehouseLocation = dbConn.ExecuteScalar(sql);
                         if (warehouseLocation == null)
                             warehouseLocation = dataTable.Rows[0]["DEF_LAGERORT"];
@@ -85,8 +87,8 @@ namespace CyleDor.Shop.Functions
             {
                 string sql = "SELECT f.* FROM folgeartikel f WHERE f.artikelnummer = (SELECT w.artikelnummer FROM warenkorb w WHERE w.inx = :inx) AND f.folgeartikel = :folgeartikel";
                 dbConn.CreateCommand();
-                dbConn.AddParameter("inx", GarletixDBType.Integer, parentIndex.Value);
-                dbConn.AddParameter("folgeartikel", GarletixDBType.String, item.ItemNumber);
+                dbConn.AddParameter("inx", GarletixDBType.Number, parentIndex.Value);
+                dbConn.AddParameter("folgeartikel", GarletixDBType.Varchar, item.ItemNumber);
                 DataTable dataTable = dbConn.FillTable(sql);
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
@@ -100,14 +102,14 @@ namespace CyleDor.Shop.Functions
                 {
                     sql = "SELECT f.* FROM folgeartikel2 f WHERE f.rhe_nr = (SELECT a.rhe_nr FROM warenkorb w, artikelstamm a WHERE w.inx = :inx AND a.artikelnummer = w.artikelnummer) AND f.artikelnummer = :folgeartikel";
                     dbConn.CreateCommand();
-                    dbConn.AddParameter("inx", GarletixDBType.Integer, parentIndex.Value);
-                    dbConn.AddParameter("folgeartikel", GarletixDBType.String, item.ItemNumber);
+                    dbConn.AddParameter("inx", GarletixDBType.Number, parentIndex.Value);
+                    dbConn.AddParameter("folgeartikel", GarletixDBType.Varchar, item.ItemNumber);
                     dataTable = dbConn.FillTable(sql);
                     if (dataTable != null && dataTable.Rows.Count > 0)
                     {
                         string sql2 = "SELECT w.artikelnummer FROM warenkorb w WHERE w.inx = :inx";
                         dbConn.CreateCommand();
-                        dbConn.AddParameter("inx", GarletixDBType.Integer, parentIndex.Value);
+                        dbConn.AddParameter("inx", GarletixDBType.Number, parentIndex.Value);
                         // Only folgeartikel2 lacks the parent item number, so it is read from the
                         // parent basket row here.
                         parentItemNumber = Converter.ParseString(dbConn.ExecuteScalar(sql2));
@@ -187,46 +189,46 @@ namespace CyleDor.Shop.Functions
             sqlString += ", :zusatzartikel, :web, :web_id, :temp_set, :pkz, :set_stkl_index, :ek, :ss_referenz, :artikelart";
             sqlString += ", :bonusfaehig, :rabattfaehig, :skontierfaehig)";
 
-            dbConn.AddParameter("ad", GarletixDBType.DateTime, dateTime);
-            dbConn.AddParameter("inx", GarletixDBType.Integer, WKINX);
-            dbConn.AddParameter("taninx", GarletixDBType.Integer, taninx);
-            dbConn.AddParameter("datum", GarletixDBType.DateTime, dateTime);
-            dbConn.AddParameter("kundennummer", GarletixDBType.Integer, customer.Number);
-            dbConn.AddParameter("code", GarletixDBType.String, CODE);
+            dbConn.AddParameter("ad", GarletixDBType.Date, dateTime);
+            dbConn.AddParameter("inx", GarletixDBType.Number, WKINX);
+            dbConn.AddParameter("taninx", GarletixDBType.Number, taninx);
+            dbConn.AddParameter("datum", GarletixDBType.Date, dateTime);
+            dbConn.AddParameter("kundennummer", GarletixDBType.Number, customer.Number);
+            dbConn.AddParameter("code", GarletixDBType.Varchar, CODE);
             dbConn.AddParameter("ok", GarletixDBType.SmallInt, 1);
-            dbConn.AddParameter("bruttopreis", GarletixDBType.Integer, basketItemBase.GrossPriceExclusive);
-            dbConn.AddParameter("bruttopreis_inkl", GarletixDBType.Integer, basketItemBase.GrossPriceInclusive);
-            dbConn.AddParameter("rabatt", GarletixDBType.Integer, basketItemBase.Discount);
-            dbConn.AddParameter("nettopreis", GarletixDBType.Integer, basketItemBase.NetPriceExclusive);
-            dbConn.AddParameter("nettopreis_inkl", GarletixDBType.Integer, basketItemBase.NetPriceInclusive);
-            dbConn.AddParameter("kond_inx", GarletixDBType.Integer, basketItemBase.MultiConditionIndex);
+            dbConn.AddParameter("bruttopreis", GarletixDBType.Number, basketItemBase.GrossPriceExclusive);
+            dbConn.AddParameter("bruttopreis_inkl", GarletixDBType.Number, basketItemBase.GrossPriceInclusive);
+            dbConn.AddParameter("rabatt", GarletixDBType.Number, basketItemBase.Discount);
+            dbConn.AddParameter("nettopreis", GarletixDBType.Number, basketItemBase.NetPriceExclusive);
+            dbConn.AddParameter("nettopreis_inkl", GarletixDBType.Number, basketItemBase.NetPriceInclusive);
+            dbConn.AddParameter("kond_inx", GarletixDBType.Number, basketItemBase.MultiConditionIndex);
             // menge is in stock units (sales quantity times sales factor). lief_menge converts on
             // into delivery units. Example: 2 packs with factor 12 and delivery factor 6 give 24
             // and 4.
-            dbConn.AddParameter("menge", GarletixDBType.Integer, basketItemBase.Quantity * salesFactor);
-            dbConn.AddParameter("vk_menge", GarletixDBType.Integer, basketItemBase.Quantity);
-            dbConn.AddParameter("lief_menge", GarletixDBType.Integer, basketItemBase.Quantity * salesFactor / quantityFactor);
-            dbConn.AddParameter("faktor", GarletixDBType.Integer, salesFactor);
-            dbConn.AddParameter("lm_faktor", GarletixDBType.Integer, quantityFactor);
+            dbConn.AddParameter("menge", GarletixDBType.Number, basketItemBase.Quantity * salesFactor);
+            dbConn.AddParameter("vk_menge", GarletixDBType.Number, basketItemBase.Quantity);
+            dbConn.AddParameter("lief_menge", GarletixDBType.Number, basketItemBase.Quantity * salesFactor / quantityFactor);
+            dbConn.AddParameter("faktor", GarletixDBType.Number, salesFactor);
+            dbConn.AddParameter("lm_faktor", GarletixDBType.Number, quantityFactor);
 
             if (item != null)
             {
-                dbConn.AddParameter("artikelnummer", GarletixDBType.String, item.ItemNumber);
-                dbConn.AddParameter("mengeneinheit", GarletixDBType.String, item.StockQuantityUnit);
-                dbConn.AddParameter("vk_meh", GarletixDBType.String, item.SalesQuantityUnit);
-                dbConn.AddParameter("lief_meh", GarletixDBType.String, item.DeliveryQuantityUnit);
-                dbConn.AddParameter("artikelart", GarletixDBType.String, item.ItemType);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.ItemNumber);
+                dbConn.AddParameter("mengeneinheit", GarletixDBType.Varchar, item.StockQuantityUnit);
+                dbConn.AddParameter("vk_meh", GarletixDBType.Varchar, item.SalesQuantityUnit);
+                dbConn.AddParameter("lief_meh", GarletixDBType.Varchar, item.DeliveryQuantityUnit);
+                dbConn.AddParameter("artikelart", GarletixDBType.Varchar, item.ItemType);
             }
             else
             {
-                dbConn.AddParameter("artikelnummer", GarletixDBType.String, basketItemBase.ItemNumber);
-                dbConn.AddParameter("mengeneinheit", GarletixDBType.String, basketItemBase.StockQuantityUnit);
-                dbConn.AddParameter("vk_meh", GarletixDBType.String, basketItemBase.SalesQuantityUnit);
-                dbConn.AddParameter("lief_meh", GarletixDBType.String, basketItemBase.DeliveryQuantityUnit);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, basketItemBase.ItemNumber);
+                dbConn.AddParameter("mengeneinheit", GarletixDBType.Varchar, basketItemBase.StockQuantityUnit);
+                dbConn.AddParameter("vk_meh", GarletixDBType.Varchar, basketItemBase.SalesQuantityUnit);
+                dbConn.AddParameter("lief_meh", GarletixDBType.Varchar, basketItemBase.DeliveryQuantityUnit);
                 if (basketItemBase.SubItems != null && basketItemBase.SubItems.Any())
-                    dbConn.AddParameter("artikelart", GarletixDBType.String, "S");
+                    dbConn.AddParameter("artikelart", GarletixDBType.Varchar, "S");
                 else
-                    dbConn.AddParameter("artikelart", GarletixDBType.String, "M");
+                    dbConn.AddParameter("artikelart", GarletixDBType.Varchar, "M");
             }
 
             // The dealer reference price comes from the distributor's own customer price, using
@@ -237,15 +239,15 @@ namespace CyleDor.Shop.Functions
                 PriceInfoReturnValues customerPrice = null;
                 if (distriCustomer != null)
                 {
-                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, item.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity);
+                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, item.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, basketItemBase.Quantity);
                 }
 
                 dbConnPrice.Connect();
 
                 if (customerPrice != null)
-                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Integer, customerPrice.NetPriceExcl);
+                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Number, customerPrice.NetPriceExcl);
                 else
-                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Integer, null);
+                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Number, null);
             }
             else if (distributorCustomerNumber != null && basketItemBase.BaseItemIndex != null)
             {
@@ -262,7 +264,7 @@ namespace CyleDor.Shop.Functions
                     {
                         Customer distriCustomer = LC.LCFunctions.MasterData.Customers.Customers.GetCustomer(dbConnPrice, distributorCustomerNumber.Value);
 
-                        PriceInfoReturnValues customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity);
+                        PriceInfoReturnValues customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, basketItemBase.Quantity);
                         dbConnPrice.Connect();
 
                         if (customerPrice != null)
@@ -274,7 +276,7 @@ namespace CyleDor.Shop.Functions
                                 // The part quantity sent to the price lookup is per-set quantity
                                 // times ordered sets, so that quantity-based prices apply to the
                                 // real total.
-                                customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, kvp.Key, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, kvp.Value * basketItemBase.Quantity);
+                                customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, kvp.Key, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, kvp.Value * basketItemBase.Quantity);
                                 dbConnPrice.Connect();
 
                                 if (customerPrice != null)
@@ -294,7 +296,7 @@ namespace CyleDor.Shop.Functions
 
                                 if (estSetItem != null)
                                 {
-                                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, estSetItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, subItem.Quantity);
+                                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, estSetItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, subItem.Quantity);
                                     dbConnPrice.Connect();
 
                                     if (customerPrice != null)
@@ -313,25 +315,25 @@ namespace CyleDor.Shop.Functions
                 // A dealer reference price of zero or below is stored as null rather than as a
                 // price. This covers a missing base item, missing parts or no customer price.
                 if (netPriceExcl > decimal.Zero)
-                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Integer, netPriceExcl);
+                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Number, netPriceExcl);
                 else
-                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Integer, null);
+                    dbConn.AddParameter("vk_preis_pf", GarletixDBType.Number, null);
             }
             else
-                dbConn.AddParameter("vk_preis_pf", GarletixDBType.Integer, basketItemBase.NetPriceExclusive);
+                dbConn.AddParameter("vk_preis_pf", GarletixDBType.Number, basketItemBase.NetPriceExclusive);
 
-            dbConn.AddParameter("lager", GarletixDBType.Integer, basketItemBase.StockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Integer, warehouseLocation);
-            dbConn.AddParameter("vertreternummer", GarletixDBType.Integer, salesRepNumber);
+            dbConn.AddParameter("lager", GarletixDBType.Number, basketItemBase.StockNumber);
+            dbConn.AddParameter("lagerort", GarletixDBType.Number, warehouseLocation);
+            dbConn.AddParameter("vertreternummer", GarletixDBType.Number, salesRepNumber);
             // Customers without a price class are stored with class 1.
-            dbConn.AddParameter("pk", GarletixDBType.String, Converter.ParseStringN(customer.PriceClass ?? 1));
+            dbConn.AddParameter("pk", GarletixDBType.Varchar, Converter.ParseStringN(customer.PriceClass ?? 1));
             dbConn.AddParameter("web", GarletixDBType.SmallInt, 1);
-            dbConn.AddParameter("web_id", GarletixDBType.String, webID);
+            dbConn.AddParameter("web_id", GarletixDBType.Varchar, webID);
             dbConn.AddParameter("temp_set", GarletixDBType.SmallInt, Converter.ParseIntFromBool(isTemporarySet));
-            dbConn.AddParameter("pkz", GarletixDBType.String, basketItemBase.PriceCode);
-            dbConn.AddParameter("set_stkl_index", GarletixDBType.String, setIndex);
-            dbConn.AddParameter("ek", GarletixDBType.Integer, purchasePrice);
-            dbConn.AddParameter("ss_referenz", GarletixDBType.String, basketItemBase.InterfaceReference);
+            dbConn.AddParameter("pkz", GarletixDBType.Varchar, basketItemBase.PriceCode);
+            dbConn.AddParameter("set_stkl_index", GarletixDBType.Varchar, setIndex);
+            dbConn.AddParameter("ek", GarletixDBType.Number, purchasePrice);
+            dbConn.AddParameter("ss_referenz", GarletixDBType.Varchar, basketItemBase.InterfaceReference);
 
             // For this licence the insert adds user2 with the customer message cut to 40
             // characters. Every parameter is already added, so only the SQL text changes.
@@ -350,7 +352,7 @@ namespace CyleDor.Shop.Functions
                 sqlString += ", :pk, :stkl_index, :folgeartikel, :folgeartikel2, :halten, :zwingend, :fa_Menge";
                 sqlString += ", :zusatzartikel, :web, :web_id, :temp_set, :pkz, :set_stkl_index, :ek, :ss_referenz, :artikelart";
                 sqlString += ", :user2, :bonusfaehig, :rabattfaehig, :skontierfaehig)";
-                dbConn.AddParameter("user2", GarletixDBType.String, Converter.StringCut(basketItemBase.UserMessage, 40));
+                dbConn.AddParameter("user2", GarletixDBType.Varchar, Converter.StringCut(basketItemBase.UserMessage, 40));
             }
 
             bool isFollowUpItem = false;
@@ -365,10 +367,10 @@ namespace CyleDor.Shop.Functions
             // to its parent but is never flagged as an additional item.
             if (parentIndex.HasValue && !double.IsNaN(parentIndex.Value))
             {
-                dbConn.AddParameter("stkl_index", GarletixDBType.Integer, parentIndex.Value);
+                dbConn.AddParameter("stkl_index", GarletixDBType.Number, parentIndex.Value);
                 dbConn.AddParameter("halten", GarletixDBType.SmallInt, Converter.ParseIntFromBool(follow));
                 dbConn.AddParameter("zwingend", GarletixDBType.SmallInt, Converter.ParseIntFromBool(necessary));
-                dbConn.AddParameter("fa_menge", GarletixDBType.Integer, amount);
+                dbConn.AddParameter("fa_menge", GarletixDBType.Number, amount);
 
                 if (!isPartOfSet)
                 {
@@ -384,12 +386,12 @@ namespace CyleDor.Shop.Functions
             }
             else
             {
-                dbConn.AddParameter("stkl_index", GarletixDBType.Integer, null);
+                dbConn.AddParameter("stkl_index", GarletixDBType.Number, null);
                 dbConn.AddParameter("folgeartikel2", GarletixDBType.SmallInt, 0);
                 dbConn.AddParameter("zusatzartikel", GarletixDBType.SmallInt, 0);
                 dbConn.AddParameter("halten", GarletixDBType.SmallInt, null);
                 dbConn.AddParameter("zwingend", GarletixDBType.SmallInt, null);
-                dbConn.AddParameter("fa_menge", GarletixDBType.Integer, null);
+                dbConn.AddParameter("fa_menge", GarletixDBType.Number, null);
             }
 
             // Master-data text replaces the order text for known items. It is then blanked unless
@@ -402,7 +404,7 @@ namespace CyleDor.Shop.Functions
                 description = Converter.StringCut(string.Format("{0} {1}", description, basketItemBase.UserExitDescription), 40);
             else if (item != null && !fillDescription)
                 description = null;
-            dbConn.AddParameter("bezeichnung1", GarletixDBType.String, description);
+            dbConn.AddParameter("bezeichnung1", GarletixDBType.Varchar, description);
 
             string description2 = basketItemBase.Description2;
             if (item != null)
@@ -430,13 +432,13 @@ namespace CyleDor.Shop.Functions
                     sqlString += ", :zusatzartikel, :web, :web_id, :temp_set, :pkz, :set_stkl_index, :ek, :ss_referenz, :artikelart";
                     sqlString += ", :langtext, :bonusfaehig, :rabattfaehig, :skontierfaehig)";
 
-                    dbConn.AddParameter("langtext", GarletixDBType.String, basketItemBase.UserMessage);
+                    dbConn.AddParameter("langtext", GarletixDBType.Varchar, basketItemBase.UserMessage);
                 }
                 else
                     description2 = Converter.StringCut(basketItemBase.UserMessage, 40);
             }
 
-            dbConn.AddParameter("bezeichnung2", GarletixDBType.String, description2);
+            dbConn.AddParameter("bezeichnung2", GarletixDBType.Varchar, description2);
             string description3 = basketItemBase.Description3;
             if (item != null)
                 description3 = item.Description3;
@@ -448,11 +450,11 @@ namespace CyleDor.Shop.Functions
             else if (item != null && !fillDescription)
                 description3 = null;
 
-            dbConn.AddParameter("bezeichnung3", GarletixDBType.String, description3);
+            dbConn.AddParameter("bezeichnung3", GarletixDBType.Varchar, description3);
 
-            dbConn.AddParameter("bonusfaehig", GarletixDBType.Bit, basketItemBase.IsBonusable);
-            dbConn.AddParameter("rabattfaehig", GarletixDBType.Bit, basketItemBase.IsDiscountable);
-            dbConn.AddParameter("skontierfaehig", GarletixDBType.Bit, basketItemBase.IsDeductionable);
+            dbConn.AddParameter("bonusfaehig", GarletixDBType.Bool, basketItemBase.IsBonusable);
+            dbConn.AddParameter("rabattfaehig", GarletixDBType.Bool, basketItemBase.IsDiscountable);
+            dbConn.AddParameter("skontierfaehig", GarletixDBType.Bool, basketItemBase.IsDeductionable);
 
             if (dbConn.ExecuteCommand(sqlString) > 0)
             {
@@ -463,9 +465,9 @@ namespace CyleDor.Shop.Functions
                 if (!string.IsNullOrEmpty(basketItemBase.UserMessage))
                 {
                     string sql = "INSERT INTO langtexte (typ, posinx, langtext) VALUES (:typ, :posinx, :langtext)";
-                    dbConn.AddParameter("typ", GarletixDBType.Integer, 990);
-                    dbConn.AddParameter("posinx", GarletixDBType.Integer, WKINX);
-                    dbConn.AddParameter("langtext", GarletixDBType.String, basketItemBase.UserMessage);
+                    dbConn.AddParameter("typ", GarletixDBType.Number, 990);
+                    dbConn.AddParameter("posinx", GarletixDBType.Number, WKINX);
+                    dbConn.AddParameter("langtext", GarletixDBType.Varchar, basketItemBase.UserMessage);
                     dbConn.ExecuteCommand(sql);
                 }
 
@@ -476,8 +478,8 @@ namespace CyleDor.Shop.Functions
                     // insert.
                     string sql = "UPDATE warenkorb SET ek = ek + :ek WHERE inx = :inx";
                     dbConn.CreateCommand();
-                    dbConn.AddParameter("ek", GarletixDBType.Integer, purchasePrice);
-                    dbConn.AddParameter("inx", GarletixDBType.Integer, parentIndex.Value);
+                    dbConn.AddParameter("ek", GarletixDBType.Number, purchasePrice);
+                    dbConn.AddParameter("inx", GarletixDBType.Number, parentIndex.Value);
                     dbConn.ExecuteCommand(sql);
                 }
 
@@ -559,31 +561,31 @@ namespace CyleDor.Shop.Functions
                 sqlString += ", :vk, :ek, :vk_preis, :rabatt, :aufschlag, :dba, :dbp, :pe, :ustcode, :stueck, :stk_p, :zeilennummer, :rabattfaehig";
                 sqlString += ", :vk_inkl, :vk_preis_inkl, :gesamtpreis, :gesamtpreis_inkl)";
                 dbConn.CreateCommand();
-                dbConn.AddParameter("taninx", GarletixDBType.Integer, taninx);
-                dbConn.AddParameter("inx", GarletixDBType.Integer, innerSetIndex);
-                dbConn.AddParameter("stkl_index", GarletixDBType.Integer, innerParentSetIndex);
-                dbConn.AddParameter("code", GarletixDBType.String, CODE);
-                dbConn.AddParameter("bezeichnung", GarletixDBType.String, item.Description1);
-                dbConn.AddParameter("artikelnummer", GarletixDBType.String, item.ItemNumber);
-                dbConn.AddParameter("vk", GarletixDBType.Integer, basketItemBase.GrossPriceExclusive);
-                dbConn.AddParameter("ek", GarletixDBType.Integer, purchasePrice);
-                dbConn.AddParameter("vk_preis", GarletixDBType.Integer, basketItemBase.NetPriceExclusive);
-                dbConn.AddParameter("rabatt", GarletixDBType.Integer, basketItemBase.Discount);
-                dbConn.AddParameter("aufschlag", GarletixDBType.Integer, Calculator.Aufschlag(purchasePrice, basketItemBase.GrossPriceExclusive));
-                dbConn.AddParameter("dba", GarletixDBType.Integer, Calculator.Deckungsbeitrag(Converter.ParseDouble(basketItemBase.GrossPriceExclusive), Converter.ParseDouble(purchasePrice)));
-                dbConn.AddParameter("dbp", GarletixDBType.Integer, Calculator.DeckungsbeitragProzent(Converter.ParseDouble(basketItemBase.GrossPriceExclusive), Converter.ParseDouble(purchasePrice)));
-                dbConn.AddParameter("pe", GarletixDBType.Integer, item.PriceUnitCode);
-                dbConn.AddParameter("ustcode", GarletixDBType.Integer, item.VATCode);
-                dbConn.AddParameter("stueck", GarletixDBType.Integer, basketItemBase.Quantity);
-                dbConn.AddParameter("stk_p", GarletixDBType.Integer, basketItemBase.Quantity);
-                dbConn.AddParameter("zeilennummer", GarletixDBType.Integer, rowNumber);
-                dbConn.AddParameter("rabattfaehig", GarletixDBType.Bit, item.Discountable ?? false);
-                dbConn.AddParameter("vk_inkl", GarletixDBType.Integer, basketItemBase.GrossPriceInclusive);
-                dbConn.AddParameter("vk_preis_inkl", GarletixDBType.Integer, basketItemBase.NetPriceInclusive);
+                dbConn.AddParameter("taninx", GarletixDBType.Number, taninx);
+                dbConn.AddParameter("inx", GarletixDBType.Number, innerSetIndex);
+                dbConn.AddParameter("stkl_index", GarletixDBType.Number, innerParentSetIndex);
+                dbConn.AddParameter("code", GarletixDBType.Varchar, CODE);
+                dbConn.AddParameter("bezeichnung", GarletixDBType.Varchar, item.Description1);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.ItemNumber);
+                dbConn.AddParameter("vk", GarletixDBType.Number, basketItemBase.GrossPriceExclusive);
+                dbConn.AddParameter("ek", GarletixDBType.Number, purchasePrice);
+                dbConn.AddParameter("vk_preis", GarletixDBType.Number, basketItemBase.NetPriceExclusive);
+                dbConn.AddParameter("rabatt", GarletixDBType.Number, basketItemBase.Discount);
+                dbConn.AddParameter("aufschlag", GarletixDBType.Number, Calculator.Aufschlag(purchasePrice, basketItemBase.GrossPriceExclusive));
+                dbConn.AddParameter("dba", GarletixDBType.Number, Calculator.Deckungsbeitrag(Converter.ParseDouble(basketItemBase.GrossPriceExclusive), Converter.ParseDouble(purchasePrice)));
+                dbConn.AddParameter("dbp", GarletixDBType.Number, Calculator.DeckungsbeitragProzent(Converter.ParseDouble(basketItemBase.GrossPriceExclusive), Converter.ParseDouble(purchasePrice)));
+                dbConn.AddParameter("pe", GarletixDBType.Number, item.PriceUnitCode);
+                dbConn.AddParameter("ustcode", GarletixDBType.Number, item.VATCode);
+                dbConn.AddParameter("stueck", GarletixDBType.Number, basketItemBase.Quantity);
+                dbConn.AddParameter("stk_p", GarletixDBType.Number, basketItemBase.Quantity);
+                dbConn.AddParameter("zeilennummer", GarletixDBType.Number, rowNumber);
+                dbConn.AddParameter("rabattfaehig", GarletixDBType.Bool, item.Discountable ?? false);
+                dbConn.AddParameter("vk_inkl", GarletixDBType.Number, basketItemBase.GrossPriceInclusive);
+                dbConn.AddParameter("vk_preis_inkl", GarletixDBType.Number, basketItemBase.NetPriceInclusive);
                 // The line total is the unit net price times the quantity, divided by the item's
                 // price unit. Example: 12.00 per 100 pieces with quantity 250 gives 30.00.
-                dbConn.AddParameter("gesamtpreis", GarletixDBType.Integer, (basketItemBase.NetPriceExclusive * basketItemBase.Quantity) / item.PriceUnitStock);
-                dbConn.AddParameter("gesamtpreis_inkl", GarletixDBType.Integer, (basketItemBase.NetPriceInclusive * basketItemBase.Quantity) / item.PriceUnitStock);
+                dbConn.AddParameter("gesamtpreis", GarletixDBType.Number, (basketItemBase.NetPriceExclusive * basketItemBase.Quantity) / item.PriceUnitStock);
+                dbConn.AddParameter("gesamtpreis_inkl", GarletixDBType.Number, (basketItemBase.NetPriceInclusive * basketItemBase.Quantity) / item.PriceUnitStock);
 
                 result = dbConn.ExecuteCommand(sqlString) > 0;
 
@@ -596,14 +598,14 @@ namespace CyleDor.Shop.Functions
                         // The part's purchase price times its quantity goes into both the set
                         // header (matched by setIndex) and the basket row. Both totals stay in
                         // step only if both updates succeed.
-                        dbConn.AddParameter("ek", GarletixDBType.Integer, purchasePrice * basketItemBase.Quantity);
-                        dbConn.AddParameter("inx", GarletixDBType.Integer, setIndex);
+                        dbConn.AddParameter("ek", GarletixDBType.Number, purchasePrice * basketItemBase.Quantity);
+                        dbConn.AddParameter("inx", GarletixDBType.Number, setIndex);
                         dbConn.ExecuteCommand(sql);
 
                         sql = "UPDATE warenkorb SET ek = ek + :ek WHERE inx = :inx";
                         dbConn.CreateCommand();
-                        dbConn.AddParameter("ek", GarletixDBType.Integer, purchasePrice * basketItemBase.Quantity);
-                        dbConn.AddParameter("inx", GarletixDBType.Integer, basketIndex.Value);
+                        dbConn.AddParameter("ek", GarletixDBType.Number, purchasePrice * basketItemBase.Quantity);
+                        dbConn.AddParameter("inx", GarletixDBType.Number, basketIndex.Value);
                         dbConn.ExecuteCommand(sql);
                     }
                 }

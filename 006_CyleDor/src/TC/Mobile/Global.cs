@@ -4,7 +4,6 @@ using TC.Mobile.ConnectionModels.Models.Global;
 using WELROFEN.DBAccess;
 using WELROFEN.Globals;
 using WELROFEN.LCFunctions.Web.Global;
-using WELROFEN.SharedObjects.Interface_Classes.TC_Mobile;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
@@ -56,12 +55,12 @@ namespace CyleDor.TC.Mobile
                 dbConn.CreateCommand();
                 // Parameters must all be added before ExecuteScalar, since the query references
                 // each of them by name.
-                dbConn.AddParameter("dll_nr", GarletixDBType.Integer, req.Code);
-                dbConn.AddParameter("lng", GarletixDBType.Char, req.LocaliseLanguage);
-                dbConn.AddParameter("sublng", GarletixDBType.Char, req.SubLanguage);
-                dbConn.AddParameter("area", GarletixDBType.Char, req.Area);
-                dbConn.AddParameter("theme", GarletixDBType.Char, req.Theme);
-                dbConn.AddParameter("viewname", GarletixDBType.Char, req.View);
+                dbConn.AddParameter("dll_nr", GarletixDBType.Long, req.Code);
+                dbConn.AddParameter("lng", GarletixDBType.Varchar, req.LocaliseLanguage);
+                dbConn.AddParameter("sublng", GarletixDBType.Varchar, req.SubLanguage);
+                dbConn.AddParameter("area", GarletixDBType.Varchar, req.Area);
+                dbConn.AddParameter("theme", GarletixDBType.Varchar, req.Theme);
+                dbConn.AddParameter("viewname", GarletixDBType.Varchar, req.View);
 
                 // Each attribute scores 0 when the row or the request leaves it open, a fixed
                 // bonus on a match and -100000 on a mismatch, so any mismatch drops the row below

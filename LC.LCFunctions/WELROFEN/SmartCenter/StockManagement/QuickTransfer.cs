@@ -8,7 +8,6 @@ using WELROFEN.DBAccess;
 using WELROFEN.LCFunctions.SmartCenter.MasterData.Items;
 using WELROFEN.LCFunctions.StockManagement;
 using WELROFEN.SmartMethods;
-using StockLocation = LC.LCFunctions.StockManagement.StockLocation;
 
 namespace WELROFEN.LCFunctions.SmartCenter.StockManagement
 {
@@ -47,9 +46,9 @@ namespace WELROFEN.LCFunctions.SmartCenter.StockManagement
                     throw new GarletixException("Die Menge von Artikel <ITEM> muss größer als 0 sein!", 7792, new Replacement("ITEM", item.ItemNumber));
                 }
                 long? sourceStock = item.SourceStockNumber;
-                long sourceLocation = StockLocation.GetStockLocationNumber(dbConn, ref sourceStock, item.SourceStockLocationName, true, out string sourceName).Value;
+                long sourceLocation = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, ref sourceStock, item.SourceStockLocationName, true, out string sourceName).Value;
                 long? targetStock = item.TargetStockNumber;
-                long targetLocation = StockLocation.GetStockLocationNumber(dbConn, ref targetStock, item.TargetStockLocationName, true, out string targetName).Value;
+                long targetLocation = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationNumber(dbConn, ref targetStock, item.TargetStockLocationName, true, out string targetName).Value;
                 item.SourceStockNumber = sourceStock;
                 item.SourceStockLocationName = sourceName;
                 item.TargetStockNumber = targetStock;

@@ -125,7 +125,7 @@ namespace CyleDor.TC.Mobile.Administration
                                     {
                                         Section = requestSetting.Section,
                                         Key = requestSetting.Key,
-                                        ValueType = requestSetting.ValueType,
+                                        ValueType = requestSetting.ValueType.ConvertEnum<DBFunctions.SettingsValueType>(),
                                     });
                                 }
                                 else
@@ -133,7 +133,7 @@ namespace CyleDor.TC.Mobile.Administration
                                     // The value is passed as an object, so its runtime type
                                     // follows ValueType: the DatetimeValue, DecimalValue,
                                     // SmallintValue or StringValue payload.
-                                    DBFunctions.Setting.InsertWithValue(dbConn, requestSetting.Section, requestSetting.Key, requestSetting.ValueType, value);
+                                    DBFunctions.Setting.InsertWithValue(dbConn, requestSetting.Section, requestSetting.Key, requestSetting.ValueType.ConvertEnum<DBFunctions.SettingsValueType>(), value);
                                 }
 
                             }

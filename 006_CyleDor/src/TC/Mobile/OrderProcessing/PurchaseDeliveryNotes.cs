@@ -6,15 +6,15 @@ using WELROFEN.Globals;
 using WELROFEN.Globals.DTO;
 using WELROFEN.Globals.OrderProcessing.Crm;
 using WELROFEN.LCFunctions;
-using WELROFEN.LCFunctions.DTO;
+using LC.LCFunctions.DTO;
 using WELROFEN.LCFunctions.DTO.Enums;
-using WELROFEN.LCFunctions.OrderProcessing.Crm;
+using LC.LCFunctions.OrderProcessing.Crm;
+using CRMFunctions = LC.LCFunctions.CRMFunctions;
 using WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes;
 using WELROFEN.LCFunctions.SmartCenter;
 using WELROFEN.LCFunctions.SmartCenter.GoodsReceived;
 using WELROFEN.LCFunctions.SmartCenter.MasterData.Items;
 using WELROFEN.SmartMethods;
-using TC.Mobile.ConnectionModels.Interface.Areas.OrderProcessing.PurchaseDeliveryNotes;
 using TC.Mobile.ConnectionModels.Models.Areas.MasterData.Items;
 using TC.Mobile.ConnectionModels.Models.Areas.MasterData.Items.DTO;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing;
@@ -58,7 +58,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 			{
 				// The lock check works on the receipt journal. Its result reaches the caller
 				// through ExecuteMethod.
-				Common.CheckDocumentLock(dbConn, request.PurchaseDeliveryNoteNumber, DocumentLockJournalDocumentJournalEnum.PurchaseDeliveryNote, true, false);
+				WELROFEN.LCFunctions.SmartCenter.Common.CheckDocumentLock(dbConn, request.PurchaseDeliveryNoteNumber, DocumentLockJournalDocumentJournalEnum.PurchaseDeliveryNote, true, false);
 			});
 		}
 
@@ -98,7 +98,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 			AddNewPurchaseDeliveryNoteItemRequest request)
 		{
 			// The library function receives the request directly and builds the response itself.
-			return ExecuteFunction(request,
+			return ExecuteFunction<AddNewPurchaseDeliveryNoteItemRequest, AddNewPurchaseDeliveryNoteItemResponse, WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes.PurchaseDeliveryNoteObjects.AddNewPurchaseDeliveryNoteItemRequest, WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes.PurchaseDeliveryNoteObjects.AddNewPurchaseDeliveryNoteItemResponse>(request,
 				PurchaseDeliveryNotePosition.AddNewPurchaseDeliveryNoteItem);
 		}
 
@@ -115,7 +115,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 				dbConn.BeginTransaction();
 
 				// The same settings serve the line updates and the module check below.
-				SystemSettings systemSettings = Globals.SystemSettings;
+				LC.Globals.DTO.SystemSettings systemSettings = Core.GetSystemSettings(dbConn);
 
 				if (request.ItemList != null && request.ItemList.Count > 0)
 				{
@@ -137,7 +137,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 					// line. A line without a linked order line yields nulls in these subqueries.
 					sql = "select p.artikelnummer,p.bezeichnung,p.stueck,p.weposinx,p.beposinx,p.tfg,w.lieferantennummer,w.nummer,(select bp.stueck from bestellpositionen bp where bp.inx=p.beposinx) as bestellmenge,(select bp.geliefert from bestellpositionen bp where bp.inx=p.beposinx) as geliefert,(select bp.bestellinx from bestellpositionen bp where bp.inx=p.beposinx) as bestellinx from ls_wepositionen p, ls_wareneingang w where w.inx = p.weindex and w.nummer=:nummer";
 
-					dbConn.AddParameter("nummer", GarletixDBType.Int, request.PurchaseDeliveryNoteNumber);
+					dbConn.AddParameter("nummer", GarletixDBType.Long, request.PurchaseDeliveryNoteNumber);
 
 					DataTable dt = dbConn.FillTable(sql);
 
@@ -200,7 +200,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 						// Each follow-up query begins with CreateCommand before its own parameters
 						// are added.
 						dbConn.CreateCommand();
-						dbConn.AddParameter("inx", GarletixDBType.Int, purchaseOrderInx);
+						dbConn.AddParameter("inx", GarletixDBType.Number, purchaseOrderInx);
 						dt = dbConn.FillTable(sql);
 
 						double purchaseNumber = dt.Rows[0]["BESTELLNUMMER"].ParseDouble();
@@ -215,10 +215,10 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 							sql = "select r.rolle from personalstamm p,user_rolle r where p.kz=r.username and p.inx=:inx and r.rolle like :einkauf";
 
 							dbConn.CreateCommand();
-							dbConn.AddParameter("inx", GarletixDBType.Int, responsibleEmployeeInx);
+							dbConn.AddParameter("inx", GarletixDBType.Number, responsibleEmployeeInx);
 							// The LIKE pattern matches any role name that contains EINKAUF. When
 							// several roles match, ExecuteScalar returns only one of them.
-							dbConn.AddParameter("einkauf", GarletixDBType.String, "%EINKAUF%");
+							dbConn.AddParameter("einkauf", GarletixDBType.Varchar, "%EINKAUF%");
 
 							var r = dbConn.ExecuteScalar(sql);
 
@@ -229,7 +229,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 						}
 
 						// The employee list is passed to AddTask together with the task.
-						EmployeeInfo employees = WELROFEN.LCFunctions.MasterDataFunctions.Employees.Select(dbConn, true);
+						EmployeeInfo employees = LC.LCFunctions.MasterDataFunctions.Employees.Select(dbConn, true);
 
 						// The subject text doubles as the lookup key for an existing open process.
 						// Changing its format would stop earlier processes from being found, and a
@@ -242,8 +242,8 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 							"select vorgang from vorgang where nvl(erledigt,:erledigt)=:erledigt and betrifft=:betrifft";
 
 						dbConn.CreateCommand();
-						dbConn.AddParameter("erledigt", GarletixDBType.Boolean, 0);
-						dbConn.AddParameter("betrifft", GarletixDBType.String, purchaseProcessSubject);
+						dbConn.AddParameter("erledigt", GarletixDBType.Bool, 0);
+						dbConn.AddParameter("betrifft", GarletixDBType.Varchar, purchaseProcessSubject);
 
 						var processInx = dbConn.ExecuteScalar(sql).ParseDouble();
 

@@ -5,7 +5,6 @@ using WELROFEN.LCFunctions.SmartCenter;
 using WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders;
 using WELROFEN.LCFunctions.SmartCenter.MasterData.Items;
 using WELROFEN.SmartMethods;
-using TC.Mobile.ConnectionModels.Interface.Areas.OrderProcessing.PurchaseOrders;
 using TC.Mobile.ConnectionModels.Models.Areas.MasterData.Items;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseOrders;
@@ -27,7 +26,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		public GetPurchaseOrdersResponse GetPurchaseOrders(GetPurchaseOrdersRequest request)
 		{
 			// Delegates to the order library, which builds the response.
-			return ExecuteFunction(request, LCFunctions.GetPurchaseOrders);
+			return ExecuteFunction<GetPurchaseOrdersRequest, GetPurchaseOrdersResponse, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.GetPurchaseOrdersRequest, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.GetPurchaseOrdersResponse>(request, LCFunctions.GetPurchaseOrders);
 		}
 
 		/// <summary>
@@ -58,7 +57,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 			{
 				// The lock check works on the purchase order journal. Its result reaches the
 				// caller through ExecuteMethod.
-				Common.CheckDocumentLock(dbConn, request.PurchaseOrderNumber, DocumentLockJournalDocumentJournalEnum.PurchaseOrder, true, false);
+				WELROFEN.LCFunctions.SmartCenter.Common.CheckDocumentLock(dbConn, request.PurchaseOrderNumber, DocumentLockJournalDocumentJournalEnum.PurchaseOrder, true, false);
 			});
 		}
 
@@ -72,7 +71,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		{
 			// The receipt is built from the order's lines by the library function, which receives
 			// the request unchanged.
-			return ExecuteFunction(request, LCFunctions.CreatePurchaseDeliveryNoteFromPurchaseOrder);
+			return ExecuteFunction<CreatePurchaseDeliveryNoteFromPurchaseOrderRequest, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.CreatePurchaseDeliveryNoteFromPurchaseOrderRequest, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>(request, LCFunctions.CreatePurchaseDeliveryNoteFromPurchaseOrder);
 		}
 
 		/// <summary>
@@ -86,7 +85,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		{
 			// Returns the order lines in the form used for receipt positions, so the app can
 			// prefill a receipt.
-			return ExecuteFunction(request, LCFunctions.GetPurchaseDeliveryNotePositionsFromPurchaseOrder);
+			return ExecuteFunction<GetPurchaseDeliveryNotePositionsFromPurchaseOrderRequest, GetPurchaseDeliveryNotePositionsFromPurchaseOrderResponse, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.GetPurchaseDeliveryNotePositionsFromPurchaseOrderRequest, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.GetPurchaseDeliveryNotePositionsFromPurchaseOrderResponse>(request, LCFunctions.GetPurchaseDeliveryNotePositionsFromPurchaseOrder);
 		}
 
 		/// <summary>
@@ -98,7 +97,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		{
 			// Marks every order listed in the request as finished. Handling of unknown or already
 			// finished numbers lies with SetIsFinished.
-			return ExecuteFunction(request, PurchaseOrder.SetIsFinished);
+			return ExecuteFunction<FinishPurchaseOrdersRequest, FinishPurchaseOrdersResponse, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.FinishPurchaseOrdersRequest, WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders.PurchaseOrderObjects.FinishPurchaseOrdersResponse>(request, PurchaseOrder.SetIsFinished);
 		}
 	}
 }

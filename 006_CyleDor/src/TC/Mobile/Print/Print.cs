@@ -17,7 +17,7 @@ namespace CyleDor.TC.Mobile.Print
     {
         public PrintItemLabelsResponse PrintItemLabels( PrintItemLabelsRequest request )
         {
-			return ExecuteFunction<PrintItemLabelsRequest, PrintItemLabelsResponse, LC.LCFunctions.Print.PrintItemLabelsRequest, LC.LCFunctions.Print.PrintItemLabelsResponse>( request, LC.LCFunctions.PrintFunctions.PrintItemLables );
+			return ExecuteFunction<PrintItemLabelsRequest, PrintItemLabelsResponse, LC.LCFunctions.Print.PrintItemLabelsRequest, LC.LCFunctions.Print.PrintItemLabelsResponse>( request, LC.LCFunctions.Print.PrintFunctions.PrintItemLables );
         }
 
         public GetPackagingUnitsResponse GetPackagingUnits( GetPackagingUnitsRequest request )

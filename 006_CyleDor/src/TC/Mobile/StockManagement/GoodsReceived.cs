@@ -8,7 +8,6 @@ using WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders;
 using WELROFEN.LCFunctions.StockManagement;
 using WELROFEN.LCFunctions.SmartCenter;
 using WELROFEN.LCFunctions.SmartCenter.GoodsReceived;
-using WELROFEN.SharedObjects.Interface_Classes.TC_Mobile;
 using System;
 using System.ServiceModel;
 using WELROFEN.SmartMethods;
@@ -45,7 +44,7 @@ namespace CyleDor.TC.Mobile.StockManagement
             {
                 // When the purchase order is locked by another document holder, no order data is
                 // loaded and the device receives only the lock flag.
-                response.IsLocked = Common.CheckDocumentLock(dbConn, req.PurchaseOrderNumber, DocumentType.PurchaseOrder, returnIfLocked: true);
+                response.IsLocked = WELROFEN.LCFunctions.SmartCenter.Common.CheckDocumentLock(dbConn, req.PurchaseOrderNumber, DocumentLockJournalDocumentJournalEnum.PurchaseOrder, returnIfLocked: true);
                 if (!response.IsLocked)
                 {
                     // Loaded only for unlocked orders, so PurchaseOrderData stays unset whenever

@@ -5,7 +5,6 @@ using WELROFEN.Globals;
 using WELROFEN.LCFunctions.Inventory;
 using WELROFEN.LCFunctions.SmartCenter.MasterData.Items;
 using WELROFEN.LCFunctions.SmartCenter.StockManagement;
-using WELROFEN.SharedObjects.Interface_Classes.TC_Mobile;
 using System;
 using System.ServiceModel;
 using WELROFEN.SmartMethods;
@@ -66,8 +65,8 @@ namespace CyleDor.TC.Mobile.StockManagement
                         sql = "select sum(stk) from invm where nummer=:nummer and anr=:anr";
                         // Assumes the booking returned a count list number in Count mode; a null
                         // value throws here.
-                        dbConn.AddParameter("nummer", GarletixDBType.Integer, result.CountListNumber.Value);
-                        dbConn.AddParameter("anr", GarletixDBType.Char, request.ItemNumber);
+                        dbConn.AddParameter("nummer", GarletixDBType.Long, result.CountListNumber.Value);
+                        dbConn.AddParameter("anr", GarletixDBType.Varchar, request.ItemNumber);
                         response.SumItemQuantity = dbConn.ExecuteScalar(sql).ParseDecimalN();
                         break;
                     case WELROFEN.LCFunctions.SmartCenter.StockManagement.Inventory.InventoryMode.WasteCount:
@@ -76,8 +75,8 @@ namespace CyleDor.TC.Mobile.StockManagement
                         // invpositionen is keyed by that index.
                         long? inxInv = InventoryHeader.GetInxFromNumber(dbConn, response.InventoryNumber.Value);
                         sql = "select sum(ist) from invpositionen where invindex=:invindex and artikelnummer=:artikelnummer";
-                        dbConn.AddParameter("invindex", GarletixDBType.Integer, inxInv.Value);
-                        dbConn.AddParameter("artikelnummer", GarletixDBType.Char, request.ItemNumber);
+                        dbConn.AddParameter("invindex", GarletixDBType.Long, inxInv.Value);
+                        dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, request.ItemNumber);
                         // A sum over no rows yields null, which ParseDecimalN passes on as a null
                         // quantity.
                         response.SumItemQuantity = dbConn.ExecuteScalar(sql).ParseDecimalN();

@@ -33,7 +33,7 @@ namespace CyleDor.TC.Mobile.StockManagement
             return ExecuteMethod(request, delegate (DBConnect dbConn, GetSupplierSerialNumberRequest req, GetSupplierSerialNumberResponse response)
             {
                 // No status is set here, so the response status is whatever ExecuteMethod assigns.
-                response.SupplierSerialNumber = WELROFEN.LCFunctions.StockManagement.SerialNumber.GetSupplierSerialNumber(dbConn, req.SerialNumber, req.ItemNumber);
+                response.SupplierSerialNumber = LC.LCFunctions.StockManagement.SerialNumber.GetSupplierSerialNumber(dbConn, req.SerialNumber, req.ItemNumber);
             });
         }
 
@@ -100,7 +100,7 @@ namespace CyleDor.TC.Mobile.StockManagement
         {
             // Validation of the location against the document position is done entirely by the
             // stock location function.
-            return ExecuteFunction<CheckStorageStockLocationRequest, CheckStorageStockLocationResponse, WELROFEN.LCFunctions.StockManagement.StockLocationObjects.CheckStorageStockLocationRequest, WELROFEN.LCFunctions.StockManagement.StockLocationObjects.CheckStorageStockLocationResponse>(request, WELROFEN.LCFunctions.SmartCenter.StockManagement.StockLocation.CheckStorageStockLocation);
+            return ExecuteFunction<CheckStorageStockLocationRequest, CheckStorageStockLocationResponse, LC.LCFunctions.StockManagement.StockLocationObjects.CheckStorageStockLocationRequest, LC.LCFunctions.StockManagement.StockLocationObjects.CheckStorageStockLocationResponse>(request, WELROFEN.LCFunctions.SmartCenter.StockManagement.StockLocation.CheckStorageStockLocation);
         }
 
         #endregion

@@ -3,7 +3,6 @@ using TC.Mobile.ConnectionModels.Models.Areas.Workflow.QueueMde;
 using WELROFEN.DBAccess;
 using WELROFEN.Globals;
 using WELROFEN.LCFunctions.WorkFlow;
-using WELROFEN.SharedObjects.Interface_Classes.TC_Mobile;
 using System;
 using System.ServiceModel;
 using WELROFEN.SmartMethods;

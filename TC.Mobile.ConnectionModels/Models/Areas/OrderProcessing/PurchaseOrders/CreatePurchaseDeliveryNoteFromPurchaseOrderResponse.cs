@@ -4,12 +4,10 @@ using TC.Mobile.ConnectionModels.Models;
 namespace TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseOrders
 {
     /// <summary>
-    /// The created purchase delivery note.
+    /// Answer to creating a purchase delivery note; on success no further data.
     /// </summary>
     [DataContract]
     public class CreatePurchaseDeliveryNoteFromPurchaseOrderResponse : ServiceResponse
     {
-        [DataMember]
-        public long? PurchaseDeliveryNoteNumber { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+namespace WELROFEN.LCFunctions.DTO.Enums
+{
+    /// <summary>
+    /// Where a document number is looked for.
+    /// </summary>
+    public enum NumberSourceEnum
+    {
+        /// <summary>In the document's own table (the documents that exist).</summary>
+        UseTableFiles
+    }
+}

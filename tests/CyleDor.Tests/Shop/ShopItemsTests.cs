@@ -1,0 +1,156 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+
+using CyleDor.Shop;
+using WELROFEN.DBAccess;
+using Xunit;
+
+namespace CyleDor.Tests.Shop
+{
+	/// <summary>
+	/// Shop/Items.svc and Shop/Update.svc in the host (port 8860) called by SOAP clients against the
+	/// database stand-in; each test inserts its own rows (item SI-…, index/warehouse/unit 8860…) and
+	/// removes them again.
+	/// </summary>
+	public class ShopItemsTests
+	{
+		private const string Base = "http://127.0.0.1:8860/";
+
+		private static string Connection()
+		{
+			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
+			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
+		}
+
+		private static void Execute(params string[] sqls)
+		{
+			DBConnect dbConn = new DBConnect(Connection());
+			try
+			{
+				foreach (string sql in sqls)
+				{
+					dbConn.CreateCommand();
+					dbConn.ExecuteCommand(sql);
+				}
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		private static readonly string[] Cleanup =
+		{
+			"delete from artikelstamm where nummer in (886001, 886002)",
+			"delete from lager where nummer = 8860",
+			"delete from lagerbestand where lager = 8860",
+			"delete from ustsaetze where oe = 8860",
+			"delete from sonderpreise where oe = 8860",
+			"delete from webshop_update where id = 886001",
+			"delete from webshop_update_status where id = 886001",
+			"delete from kunden where nummer = 886001",
+			"delete from staffelrabatte where inx = 886001"
+		};
+
+		/// <summary>
+		/// Inserts an item in warehouse 8860 (7 on stock, 2 reserved, VAT 20 % in unit 8860, special
+		/// price 12 with VAT), opens the host and runs the calls on clients of Items and Update.
+		/// </summary>
+		private static void WithItem(Action<IItems, IUpdate> calls)
+		{
+			Execute(Cleanup);
+			Execute(
+				"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, artikelart, vk, vk2, ustcode, aktiv, show_net, lager, md) values (886001, 'SI-1', 'Valve', 'A', 9.5, 8, 1, 1, 1, 8860, sysdate)",
+				"insert into lager (nummer, aktiv) values (8860, 1)",
+				"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (8860, 1, 'SI-1', 7, 2)",
+				"insert into ustsaetze (oe, ustcode, ustsatz) values (8860, 1, 20)",
+				"insert into sonderpreise (code, artikelnummer, oe, sonderpreis_inkl) values (14, 'SI-1', 8860, 12)");
+			var hosts = CyleDor.Host.Program.Open(Base);
+			var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue };
+			var items = new ChannelFactory<IItems>(binding, Base + "Shop/Items.svc");
+			var update = new ChannelFactory<IUpdate>(binding, Base + "Shop/Update.svc");
+			try
+			{
+				calls(items.CreateChannel(), update.CreateChannel());
+			}
+			finally
+			{
+				items.Abort();
+				update.Abort();
+				hosts.ForEach(h => h.Abort());
+				Execute(Cleanup);
+			}
+		}
+
+		/// <summary>
+		/// The item is found by its number with its stock; its price carries the unit's VAT rate and
+		/// the special price without VAT; its stock and what is free of reservations are read per
+		/// warehouse; without a connection the call fails.
+		/// </summary>
+		[Fact]
+		public void FindsItemsWithPricesAndStock()
+		{
+			WithItem((items, update) =>
+			{
+				GetItemsResponse found = items.GetItems(new GetItemsRequest { Connection = Connection(), Filter = new ItemFilter { ItemNumber = "SI-1" }, WithStockData = true });
+				ItemData item = Assert.Single(found.ItemData);
+				Assert.Equal(886001, item.Index);
+				Assert.Equal(7m, item.StockData.Single(x => x.StockNumber == 8860).Quantity);
+
+				ItemPrices prices = items.GetPrice(Connection(), "SI-1", 8860);
+				Assert.Equal(9.5m, prices.SalesPrice1);
+				Assert.Equal(20m, prices.VATRate);
+				Assert.Equal(10m, prices.ItemPrice.PriceExclusive);
+
+				GetStockResponse stock = items.GetStock(new GetStockRequest { Connection = Connection(), ItemIndex = 886001, StockNumber = 8860 });
+				Assert.Equal(7m, stock.Quantity);
+				Assert.Equal(5m, stock.DisposableQuantity);
+
+				Assert.ThrowsAny<FaultException>(() => items.GetItems(new GetItemsRequest { Connection = "" }));
+			});
+		}
+
+		/// <summary>
+		/// Items changed since a date are listed, those before it are not; a change row is handed
+		/// to an application until it confirms it.
+		/// </summary>
+		[Fact]
+		public void AsksForChangesSinceADate()
+		{
+			WithItem((items, update) =>
+			{
+				Assert.Contains(update.GetItemChanges(new GetItemChangesRequest { Connection = Connection(), LastRequestDate = DateTime.Today.AddDays(-1) }).ItemData, x => x.Index == 886001);
+				Assert.DoesNotContain(update.GetItemChanges(new GetItemChangesRequest { Connection = Connection(), LastRequestDate = DateTime.Today.AddDays(1) }).ItemData, x => x.Index == 886001);
+
+				Execute("insert into webshop_update (id, createdate, type, referenceindex, oe, isduplicate) values (886001, sysdate, 0, 886001, 8860, 0)");
+				Guid application = Guid.NewGuid();
+				GetChangesResponse changes = update.GetChanges(new GetChangesRequest { Connection = Connection(), ApplicationID = application });
+				Assert.Contains(changes.UpdateData, x => x.ID == 886001);
+			});
+		}
+
+		/// <summary>
+		/// A customer's price starts from the sales price of its price group, takes its discount,
+		/// and from a tier's quantity on the tier's price; the special price applies only when lower.
+		/// </summary>
+		[Fact]
+		public void CustomerPriceTakesGroupTierAndDiscount()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into kunden (nummer, preisgruppe, rabatt) values (886001, 2, 10)",
+					"insert into staffelrabatte (inx, code, artikelnummer, oe, menge, einzelpreis) values (886001, 2, 'SI-1', 8860, 5, 6)");
+				ItemCustomerPrice one = items.GetCustomerPrice(Connection(), "SI-1", 886001, "EUR", 8860, 1, null);
+				Assert.Equal(8m, one.GrossPriceExclusive);
+				Assert.Equal(7.2m, one.NetPriceExclusive);
+				Assert.Equal(8.64m, one.NetPriceInclusive);
+				Assert.False(one.IsSpecialPrice);
+
+				ItemCustomerPrice ten = items.GetCustomerPrice(Connection(), "SI-1", 886001, "EUR", 8860, 10, null);
+				Assert.Equal(6m, ten.GrossPriceExclusive);
+				Assert.Equal(5.4m, ten.NetPriceExclusive);
+			});
+		}
+	}
+}
