@@ -1307,3 +1307,78 @@ CREATE TABLE lokalisierung (
   theme varchar2(50),
   viewname varchar2(100)
 );
+-- Shipments of delivery notes: the delivery note's customer, address, shipping type and shipment
+-- (VERSENDET 1: shipped); shipping types' label printers; packing units of documents (BELEGART 1
+-- delivery note, 2 delivery proposal) and what is packed into them; NVE numbers (SSCC) of packages;
+-- shipments and their packages.
+ALTER TABLE lieferscheine ADD COLUMN IF NOT EXISTS kundennummer number(12), ADD COLUMN IF NOT EXISTS name1 varchar2(60),
+  ADD COLUMN IF NOT EXISTS strasse varchar2(60), ADD COLUMN IF NOT EXISTS plz varchar2(10), ADD COLUMN IF NOT EXISTS ort varchar2(60),
+  ADD COLUMN IF NOT EXISTS land varchar2(5), ADD COLUMN IF NOT EXISTS versandart varchar2(30), ADD COLUMN IF NOT EXISTS versandnummer number(15),
+  ADD COLUMN IF NOT EXISTS versendet number(1);
+ALTER TABLE versandarten ADD COLUMN IF NOT EXISTS auto_split_gewicht number(1), ADD COLUMN IF NOT EXISTS etikettendrucker varchar2(100);
+DROP TABLE IF EXISTS versandarten_drucker;
+CREATE TABLE versandarten_drucker (versandart varchar2(30) NOT NULL, username varchar2(30) NOT NULL, drucker varchar2(100));
+DROP TABLE IF EXISTS packliste_leergut;
+CREATE TABLE packliste_leergut (
+  inx number(15) NOT NULL PRIMARY KEY,
+  beleg_inx number(15),
+  belegart number(2),
+  artikelnummer varchar2(40),
+  bezeichnung1 varchar2(255),
+  laenge number(10),
+  breite number(10),
+  hoehe number(10),
+  gewicht number(15,3),
+  nve varchar2(20),
+  bex_nve_inx number(15)
+);
+DROP TABLE IF EXISTS packliste_zuordnung;
+CREATE TABLE packliste_zuordnung (packliste_inx number(15) NOT NULL, artikelnummer varchar2(40), menge number(15,4));
+DROP TABLE IF EXISTS nve;
+CREATE TABLE nve (inx number(15) NOT NULL PRIMARY KEY, nve varchar2(20), versandnummer number(15), lsinx number(15), gewicht number(15,3));
+DROP TABLE IF EXISTS versand;
+CREATE TABLE versand (
+  versandnummer number(15) NOT NULL PRIMARY KEY,
+  versandart varchar2(30),
+  datum date,
+  gewicht number(15,3),
+  sendungsnummer varchar2(50),
+  abgeschlossen number(1)
+);
+DROP TABLE IF EXISTS versand_pakete;
+CREATE TABLE versand_pakete (versandnummer number(15) NOT NULL, paketnr varchar2(20), nve varchar2(20), gewicht number(15,3));
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS versand number(15), ADD COLUMN IF NOT EXISTS nve number(15),
+  ADD COLUMN IF NOT EXISTS nve_inx number(15), ADD COLUMN IF NOT EXISTS packliste_leergut number(15);
+
+-- TC/Mobile assembly orders and consignment (issue 12, second helper)
+-- Assembly orders (FANUMMER; the item made, its quantity, PRODUZIERT so far, ERLEDIGT 1: finished)
+-- and their positions (KB 1 production line, 2 consumption line, 3 work step; AG_INX: the work step
+-- a line belongs to; GEBUCHT: quantity booked in stock; DISPO_STATUS 0 open, 7 completed, 9 posted;
+-- ZUSATZ 1: additional material whose quantity is given at production).
+DROP TABLE IF EXISTS fertigungsauftraege;
+CREATE TABLE fertigungsauftraege (fainx number(15) NOT NULL PRIMARY KEY, fanummer varchar2(30), artikelnummer varchar2(40), menge number(14,4),
+  produziert number(14,4), erledigt number(1), erledigt_am date, kostenstelle number(10), mitarbeiter number(10), lager number(10), lagerort number(10));
+DROP TABLE IF EXISTS fapositionen;
+CREATE TABLE fapositionen (faposinx number(15) NOT NULL PRIMARY KEY, fainx number(15), pos number(6), kb number(1), ag_inx number(15),
+  artikelnummer varchar2(40), bezeichnung varchar2(80), menge number(14,4), gebucht number(14,4), lager number(10), lagerort number(10),
+  seriennummer varchar2(50), chargennummer varchar2(50), referenz varchar2(60), dispo_status number(2), kostenstelle number(10),
+  infotext varchar2(2000), zusatz number(1));
+-- Time recorded on cost centres (machines) per assembly order (BIS/DAUER empty while running; DAUER in minutes).
+DROP TABLE IF EXISTS maschinenzeiten;
+CREATE TABLE maschinenzeiten (inx number(15) NOT NULL PRIMARY KEY, fainx number(15), kostenstelle number(10), mitarbeiter number(10), von date, bis date, dauer number(12,2));
+-- Values recorded for the quality criteria of positions (POSINX: the work step).
+DROP TABLE IF EXISTS qm_pos_profkrit;
+CREATE TABLE qm_pos_profkrit (inx number(15) NOT NULL PRIMARY KEY, posinx number(15), pruefauftrag_inx number(15), kriterium varchar2(60), wert varchar2(2000), typ number(3), pflicht number(1));
+-- Rejected (scrapped) items booked out of stock onto a cost centre.
+DROP TABLE IF EXISTS ausschuss;
+CREATE TABLE ausschuss (inx number(15) NOT NULL PRIMARY KEY, artikelnummer varchar2(40), menge number(14,4), lager number(10), lagerort number(10),
+  kostenstelle number(10), buchungsinfo varchar2(200), datum date);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS faposinx number(15), ADD COLUMN IF NOT EXISTS maschinenzeiten number(15), ADD COLUMN IF NOT EXISTS ausschuss number(15);
+-- Delivery proposals are the consignment notes (KOMMISSIONEN): ERLEDIGT 1 once their delivery note
+-- (LSNUMMER) is made; GEPICKT: quantity picked of a position. Packing list contents: TYP 0 position,
+-- 1 packing unit (POS_INX: the packed position or unit). Customers whose delivery notes get their
+-- invoice at once are set by Documents.InvoiceWithDeliveryNote.
+ALTER TABLE kommissionen ADD COLUMN IF NOT EXISTS erledigt number(1), ADD COLUMN IF NOT EXISTS lsnummer number(12);
+ALTER TABLE kommpositionen ADD COLUMN IF NOT EXISTS gepickt number(14,4);
+ALTER TABLE packliste_zuordnung ADD COLUMN IF NOT EXISTS typ number(2), ADD COLUMN IF NOT EXISTS pos_inx number(15);
+ALTER TABLE angebotspositionen ADD COLUMN IF NOT EXISTS geliefert number(14,4), ADD COLUMN IF NOT EXISTS kommissioniert number(14,4);

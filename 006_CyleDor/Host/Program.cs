@@ -44,7 +44,7 @@ namespace CyleDor.Host
 				var contracts = service.GetInterfaces().Where(i => i.GetCustomAttribute<ServiceContractAttribute>() != null).ToList();
 				var address = new Uri(new Uri(baseAddress), SvcPath(service));
 				var isWeb = contracts.Any(c => c.GetMethods().Any(m => m.GetCustomAttribute<WebInvokeAttribute>() != null || m.GetCustomAttribute<WebGetAttribute>() != null));
-				var host = isWeb ? new WebServiceHost(service, address) : new ServiceHost(service, address);
+				var host = isWeb ? new InheritedContractWebServiceHost(service, address) : new ServiceHost(service, address);
 				foreach (var contract in contracts)
 				{
 					if (isWeb)

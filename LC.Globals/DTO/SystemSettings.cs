@@ -109,6 +109,8 @@ namespace LC.Globals.DTO
         public class DocumentSettings
         {
             public bool StockNumberFromItemMasterData { get; set; }
+            /// <summary>A delivery note made from a delivery proposal gets its invoice at once.</summary>
+            public bool InvoiceWithDeliveryNote { get; set; }
             public bool UseLogoPerOrganizationalUnit { get; set; }
             /// <summary>Whether documents are priced without VAT (Netto) or with VAT (Brutto) by default.</summary>
             public LC.Globals.Enumerations.PriceSchemaEnum DefaultPriceSchema { get; set; }
@@ -119,6 +121,10 @@ namespace LC.Globals.DTO
             public bool DescribeOriginals { get; set; }
             public bool DescribeCopies { get; set; }
             public bool InvoicesDescribeCopies { get; set; }
+            /// <summary>Printer that delivery notes made from delivery proposals are printed on (none: not printed).</summary>
+            public string DeliveryNotePrinterName { get; set; }
+            /// <summary>Printer that invoices made with those delivery notes are printed on (none: not printed).</summary>
+            public string InvoicePrinterName { get; set; }
         }
 
         public class ShipmentCostSettings

@@ -59,6 +59,15 @@ namespace LC.LCFunctions.StockManagement
         }
 
         /// <summary>
+        /// As above; realStockLocationName is the name as it is stored.
+        /// </summary>
+        public static long? GetStockLocationNumber(DBConnect dbConn, long stockNumber, string stockLocationName, bool throwIfNotFound, out string realStockLocationName)
+        {
+            long? stock = stockNumber;
+            return GetStockLocationNumber(dbConn, ref stock, stockLocationName, throwIfNotFound, out realStockLocationName);
+        }
+
+        /// <summary>
         /// The number of the stock location of that name. Without a stock number the name is looked
         /// for in every stock, and stockNumber is set to the stock it was found in; a name found in
         /// several stocks is refused. realStockLocationName is the name as it is stored.

@@ -19,6 +19,20 @@ namespace WELROFEN.LCFunctions.StockManagement
     public static class QuickTransferFunctions
     {
         /// <summary>
+        /// The stock transfer note made for the delivery proposal (UMLAGERUNGEN.LVNUMMER; the latest
+        /// when several); null when there is none.
+        /// </summary>
+        public static long? GetStockTransferNoteNumber(DBConnect dbConn, long deliveryProposalNumber)
+        {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("lvnummer", GarletixDBType.Long, deliveryProposalNumber);
+            long? number = dbConn.ExecuteScalar("select max(nummer) from umlagerungen where lvnummer = :lvnummer").ParseLongN();
+            dbConn.ClearCommand();
+            return number;
+        }
+
+        /// <summary>
         /// Closes a stock transfer note; no positions can be added to it or taken off it afterwards.
         /// </summary>
         public static FinishQuickTransferResponse FinishQuickTransfer(FinishQuickTransferRequest request)

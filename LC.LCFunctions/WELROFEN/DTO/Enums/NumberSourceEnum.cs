@@ -6,6 +6,8 @@ namespace WELROFEN.LCFunctions.DTO.Enums
     public enum NumberSourceEnum
     {
         /// <summary>In the document's own table (the documents that exist).</summary>
-        UseTableFiles
+        UseTableFiles,
+        /// <summary>The number of a delivery note (LIEFERSCHEINE.LSNUMMER).</summary>
+        Dispatch
     }
 }

@@ -3,11 +3,10 @@ using CM = TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment;
 using DP = WELROFEN.LCFunctions.OrderProcessing.Consignment;
 using System.Collections.Generic;
 using cf = WELROFEN.LCFunctions;
-using WELROFEN.Globals.Print;
+using LC.Globals.Print;
 using WELROFEN.LCFunctions.Common;
 using WELROFEN.LCFunctions.OrderProcessing.DeliveryNotes;
-using WELROFEN.LCFunctions.PDF;
-using WELROFEN.LCFunctions.Shipment;
+using LC.LCFunctions.Shipment;
 using WELROFEN.LCFunctions.SmartCenter.Consignment;
 using static WELROFEN.LCFunctions.SmartCenter.Consignment.ConsignmentForDeliveryProposal;
 using WELROFEN.SmartMethods;
@@ -206,12 +205,12 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 
                             // A delivery note number must be translated into its internal index,
                             // and a null result means no such note exists.
-                            documentInx = WELROFEN.LCFunctions.OrderProcessing.DeliveryNotes.DeliveryNote.GetInxFromNumber(dbConn, req.DocumentNumber.Value, WELROFEN.LCFunctions.DTO.Enums.NumberSourceEnum.Dispatch);
+                            documentInx = LC.LCFunctions.OrderProcessing.DeliveryNotes.DeliveryNote.GetInxFromNumber(dbConn, req.DocumentNumber.Value, WELROFEN.LCFunctions.DTO.Enums.NumberSourceEnum.Dispatch);
 
                             if (documentInx == null)
                             {
-                                throw new WELROFEN.LCFunctions.GarletixException("Der Lieferschein mit der Nummer <NUMBER> existiert nicht!", 9535,
-                                    new WELROFEN.Globals.Languages.Replacement("NUMBER", req.DocumentNumber));
+                                throw new LC.LCFunctions.GarletixException("Der Lieferschein mit der Nummer <NUMBER> existiert nicht!", 9535,
+                                    new LC.Globals.Replacement("NUMBER", req.DocumentNumber));
                             }
                             break;
                         case CM.Shipment.PackingListEmptiesDocumentType.DeliveryProposal:
@@ -219,8 +218,8 @@ namespace CyleDor.TC.Mobile.OrderProcessing
                             // checked.
                             if (!WELROFEN.LCFunctions.OrderProcessing.Consignment.DeliveryProposal.Exists(dbConn, req.DocumentNumber.Value))
                             {
-                                throw new WELROFEN.LCFunctions.GarletixException("Der Lieferschein mit der Nummer <NUMBER> existiert nicht!", 9535,
-                                    new WELROFEN.Globals.Languages.Replacement("NUMBER", req.DocumentNumber));
+                                throw new LC.LCFunctions.GarletixException("Der Lieferschein mit der Nummer <NUMBER> existiert nicht!", 9535,
+                                    new LC.Globals.Replacement("NUMBER", req.DocumentNumber));
                             }
 
                             // For a delivery proposal, the number itself serves as the document
@@ -244,12 +243,12 @@ namespace CyleDor.TC.Mobile.OrderProcessing
                     // its master data.
                     foreach (var item in req.Items)
                     {
-                        var insertIem = WELROFEN.LCFunctions.MasterDataFunctions.Items.Select(dbConn, item.ItemNumber, systemSettings);
+                        var insertIem = LC.LCFunctions.MasterDataFunctions.Items.Select(dbConn, item.ItemNumber, systemSettings);
 
                         var insertPackingListEmpties = new PackingListEmpties()
                         {
                             DocumentInx = documentInx.Value,
-                            DocumentType = req.DocumentType.ConvertEnum<WELROFEN.LCFunctions.Shipment.PackingListEmptiesDocumentType>(),
+                            DocumentType = req.DocumentType.ConvertEnum<LC.LCFunctions.Shipment.PackingListEmptiesDocumentType>(),
                             Description1 = insertIem.sBezeichnung1,
                             Length = WELROFEN.SmartMethods.Converter.ParseLongN(insertIem.nLaenge),
                             Width = WELROFEN.SmartMethods.Converter.ParseLongN(insertIem.nBreite),

@@ -2,7 +2,7 @@ using WELROFEN.DBAccess;
 using LC.Globals;
 using LC.Globals.DTO;
 using LC.Globals.Enumerations;
-using LC.Globals.Languages;
+using static LC.Globals.Languages;
 using LC.LCFunctions;
 using LC.LCFunctions.DTO;
 using LC.LCFunctions.MasterData;
@@ -45,7 +45,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 		/// </summary>
 		private void cn(WELROFEN.DBAccess.DBConnect dbConn, CreateNewShipmentRequest req, CreateNewShipmentResponse response)
 		{
-			SystemSettings svs = GetSystemSettings(dbConn);
+			LC.Globals.DTO.SystemSettings svs = GetSystemSettings(dbConn);
 			LanguageDictionary ldict = GetLanguageDictionary(req.Language);
 			GlobalHeadData dn = LC.LCFunctions.OrderProcessing.DeliveryNotes.DeliveryNote.Get(dbConn, svs, req.DeliveryNoteNumber.Value);
 
@@ -144,7 +144,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 				{
 					if (finishShipment.LabelsContents.HasValues())
 					{
-						foreach (LC.Globals.Data.FileContent content in finishShipment.LabelsContents)
+						foreach (WELROFEN.Globals.Data.FileContent content in finishShipment.LabelsContents)
 						{
 							try
 							{
@@ -173,7 +173,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 					else if (finishShipment.Messages.HasValues())
 					{
 						foreach (LC.Globals.Message m in finishShipment.Messages)
-							response.AddMessage(m.Code, m.DefaultText, m.MessageType);
+							response.AddMessage(m.Code, m.DefaultText, (global::TC.Mobile.ConnectionModels.Models.MessageLevel)m.MessageType);
 					}
 				}
 

@@ -12,14 +12,13 @@ using WELROFEN.SmartMethods;
 using System.Data;
 using TC.Mobile.ConnectionModels.Models;
 using WELROFEN.LCFunctions.AdditionalPrograms.Production;
-using WELROFEN.LCFunctions.Production;
+using LC.Globals;
 using dto = WELROFEN.LCFunctions.DTO;
 using adp = WELROFEN.LCFunctions.AdditionalPrograms;
 using WELROFEN.LCFunctions.StockManagement;
 using DispoStatus = WELROFEN.LCFunctions.AdditionalPrograms.Production.DispoStatus;
 using AssemblyOrderPosition = TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders.AssemblyOrderPosition;
 using WELROFEN.LCFunctions.AdditionalPrograms.QualityManagement;
-using WELROFEN.SharedObjects.TC.AdditionalPrograms.Production;
 
 
 namespace CyleDor.TC.Mobile.Production
@@ -127,10 +126,10 @@ namespace CyleDor.TC.Mobile.Production
             {
                 dbConn.BeginTransaction();
 
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(request);
 
-                WELROFEN.LCFunctions.Production.Production.AssignLotNumberToConsumptionPosition(dbConn, systemSettings, req.AssemblyOrderPositionInx, req.LotNumber, req.Quantity);
+                LC.LCFunctions.Production.Production.AssignLotNumberToConsumptionPosition(dbConn, systemSettings, req.AssemblyOrderPositionInx, req.LotNumber, req.Quantity);
 
                 adp.Production.ProductionManagement.StockPosting(dbConn, systemSettings, dict, req.AssemblyOrderPositionInx, true, true, false);
 
@@ -153,10 +152,10 @@ namespace CyleDor.TC.Mobile.Production
             {
                 dbConn.BeginTransaction();
 
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(request);
 
-                WELROFEN.LCFunctions.Production.Production.AssignSerialNumberToConsumptionPosition(dbConn, systemSettings, req.AssemblyOrderPositionInx, req.SerialNumber);
+                LC.LCFunctions.Production.Production.AssignSerialNumberToConsumptionPosition(dbConn, systemSettings, req.AssemblyOrderPositionInx, req.SerialNumber);
                 adp.Production.ProductionManagement.StockPosting(dbConn, systemSettings, dict, req.AssemblyOrderPositionInx, true, true, false);
 
                 dbConn.Commit();
@@ -176,14 +175,14 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<CancelStockPostingRequest, CancelStockPostingResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
                 dbConn.BeginTransaction();
 
                 adp.Production.ProductionManagement.CancelStockPosting(dbConn, systemSettings, req.AssemblyOrderPositionInx);
                 response.PostingCanceled = true;
 
-                if (WELROFEN.LCFunctions.Production.Production.DeleteSerialLotNumberAssignmentFromConsumptionPosition(dbConn, req.AssemblyOrderPositionInx))
+                if (LC.LCFunctions.Production.Production.DeleteSerialLotNumberAssignmentFromConsumptionPosition(dbConn, req.AssemblyOrderPositionInx))
                     response.HasBeenUnassigned = true;
                 
                 dbConn.Commit();
@@ -334,7 +333,7 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<GetAssemblyOrderProductionLinesRequest, GetAssemblyOrderProductionLinesResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
                 IEnumerable<WELROFEN.LCFunctions.AdditionalPrograms.Production.DispoStatus> allowedDispoStates = new List<DispoStatus>() {DispoStatus.Open};
 
@@ -354,7 +353,7 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<AddProductionRequest, AddProductionResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
 
                 dbConn.BeginTransaction();
@@ -372,7 +371,7 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<AddProductionConsumptionRequest, AddProductionConsumptionResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
 
                 dto.StockLocationInfoLight targetStockLocation = null;
@@ -387,7 +386,7 @@ namespace CyleDor.TC.Mobile.Production
 
                         if (!string.IsNullOrWhiteSpace(req.ProducedItem.TargetStockLocation.StockLocationName))
                         {
-                            targetStockLocation.StockLocationNumber = WELROFEN.LCFunctions.StockManagement.StockLocation
+                            targetStockLocation.StockLocationNumber = LC.LCFunctions.StockManagement.StockLocation
                                 .GetStockLocationNumber(dbConn, req.ProducedItem.TargetStockLocation.StockNumber.Value,
                                     req.ProducedItem.TargetStockLocation.StockLocationName,
                                     true, out string foundStockName);
@@ -431,11 +430,11 @@ namespace CyleDor.TC.Mobile.Production
         {
             CheckRequest(request)
                 .CheckRequest(nameof(request.DeliveryNoteCostCenter), request.DeliveryNoteCostCenter)
-                .CheckRequest(nameof(request.ProducedItems), request.RejectItems);
+                .CheckRequest(nameof(request.RejectItems), request.RejectItems);
 
             return ExecuteMethod<RejectItemsRequest, RejectItemsResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
 
                 dbConn.BeginTransaction();
@@ -460,7 +459,7 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<StartCostCenterTimeRecordingRequest, StartCostCenterTimeRecordingResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
                 var success = WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrders.StartCostCenterTimeRecording(dbConn, systemSettings,
                     request.CostCenterTimeRecording.AssemblyOrderIndex, request.CostCenterTimeRecording.CostCenterNumber, request.CostCenterTimeRecording.EmployeeNumber);
@@ -481,7 +480,7 @@ namespace CyleDor.TC.Mobile.Production
 
             return ExecuteMethod<StopCostCenterTimeRecordingRequest, StopCostCenterTimeRecordingResponse>(request, (dbConn, req, response) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
 
                 var success = WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrders.StopCostCenterTimeRecording(dbConn, systemSettings,
                     req.CostCenterTimeRecording.AssemblyOrderIndex, req.CostCenterTimeRecording.CostCenterNumber, req.CostCenterTimeRecording.EmployeeNumber);
@@ -506,7 +505,7 @@ namespace CyleDor.TC.Mobile.Production
             {
                 dbConn.BeginTransaction();
 
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 LanguageDictionary dict = GetLanguageDictionary(req);
 
                 adp.Production.ProductionManagement.StockPosting(dbConn, systemSettings, dict, req.Faposinx, !req.OnlyProductionPosting, true);
@@ -564,7 +563,7 @@ namespace CyleDor.TC.Mobile.Production
             {
                 dbConn.BeginTransaction();
                 
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
                 
                 var auftragInx = adp.Production.AssemblyOrderPosition.GetAssemblyOrderInx(dbConn, req.AssemblyOrderPositionInx);
                 if (!auftragInx.HasValue)
@@ -595,8 +594,8 @@ namespace CyleDor.TC.Mobile.Production
             
             return ExecuteMethod<CompleteOrderRequest, CompleteOrderResponse>(request, (dbConn, req, res) =>
             {
-                WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
-                WELROFEN.Globals.LanguageDictionary languageDictionary = GetLanguageDictionary(req);
+                LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+                LanguageDictionary languageDictionary = GetLanguageDictionary(req);
                 
                 dbConn.BeginTransaction();
                 
@@ -604,7 +603,7 @@ namespace CyleDor.TC.Mobile.Production
                 EnsureStoppedWorkStepTimeRecording(dbConn, auftragInx);
                 WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrders.FinishWorkingProcess(dbConn, systemSettings, req.AssemblyOrderPositionInx, auftragInx);
 
-                dbConn.AddParameter("fainx", GarletixDBType.Integer, auftragInx);
+                dbConn.AddParameter("fainx", GarletixDBType.Long, auftragInx);
                 List<long> linesToCompleteList = dbConn.FillListLong("SELECT faposinx FROM fapositionen WHERE fainx = :fainx AND dispo_status = 7 AND kb = 1");
 
                 foreach (long linePosInx in linesToCompleteList)
@@ -629,7 +628,7 @@ namespace CyleDor.TC.Mobile.Production
         {
             #region Load Settings / Data
 
-            WELROFEN.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
+            LC.Globals.DTO.SystemSettings systemSettings = GetSystemSettings(dbConn);
             
             List<MachineTime> machineTimeList = MachineTime.Get(dbConn, assemblyOrderInx);
             

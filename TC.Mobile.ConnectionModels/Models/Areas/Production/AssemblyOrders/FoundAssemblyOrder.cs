@@ -13,5 +13,20 @@ namespace TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders
 
         [DataMember]
         public string AssemblyOrderNumber { get; set; }
+
+        [DataMember]
+        public string ItemNumber { get; set; }
+
+        [DataMember]
+        public decimal? Quantity { get; set; }
+
+        [DataMember]
+        public decimal? ProducedQuantity { get; set; }
+
+        [DataMember]
+        public bool IsFinished { get; set; }
+
+        [DataMember]
+        public long? ProductionPositionInx { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders
     public class GetMaterialPositionsResponse : ServiceResponse
     {
         [DataMember]
-        public List<AssemblyOrderPosition> Items { get; set; }
+        public IList<AssemblyOrderPosition> Items { get; set; }
 
         [DataMember]
         public long? AssemblyOrderPositionInx { get; set; }

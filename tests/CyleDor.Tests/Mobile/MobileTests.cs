@@ -1,0 +1,396 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.Serialization.Json;
+using System.ServiceModel;
+
+using TC.Mobile.ConnectionModels.Models;
+using TC.Mobile.ConnectionModels.Models.Account;
+using TC.Mobile.ConnectionModels.Models.Areas.Administration.Settings;
+using TC.Mobile.ConnectionModels.Models.Areas.MasterData.Customers;
+using TC.Mobile.ConnectionModels.Models.Areas.MasterData.Items;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseDeliveryNotes;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Shipment;
+using TC.Mobile.ConnectionModels.Models.Areas.Print.Print;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseDeliveryNotes.DTO;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseOrders;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Availability;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Inventory;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Stocks;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.StockTransfer;
+using TC.Mobile.ConnectionModels.Models.Areas.Workflow.QueueMde;
+using TC.Mobile.ConnectionModels.Models.Global;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Orders;
+using WELROFEN.DBAccess;
+using WELROFEN.SmartMethods;
+using Xunit;
+
+namespace CyleDor.Tests.Mobile
+{
+	/// <summary>
+	/// The mobile services (TC/Mobile) in the host (port 8840) called with JSON posts, against the
+	/// database stand-in and the print server stand-in (port 8841); each test inserts its own rows
+	/// (user M12USER, items M12-…, stock 812) and removes them again.
+	/// </summary>
+	public class MobileTests : IClassFixture<MobileTests.HostFixture>
+	{
+		private readonly HostFixture _Fixture;
+
+		public MobileTests(HostFixture fixture)
+		{
+			_Fixture = fixture;
+		}
+
+		/// <summary>The host and the print server stand-in, opened once for the tests of this class.</summary>
+		public sealed class HostFixture : IDisposable
+		{
+			// Opened on another thread: under Mono, opening leaves an ambient transaction on the
+			// opening thread, which the rows the tests insert would join uncommitted.
+			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() =>
+				CyleDor.Host.Program.Open("http://127.0.0.1:8840/").Concat(global::OutsideServers.Program.Open("http://127.0.0.1:8841/")).ToList()).Result;
+
+			public void Dispose()
+			{
+				Hosts.ForEach(h => h.Abort());
+			}
+		}
+
+		private static object Scalar(string sql)
+		{
+			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
+			try
+			{
+				dbConn.CreateCommand();
+				return dbConn.ExecuteScalar(sql);
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		private static void Execute(params string[] sqls)
+		{
+			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
+			try
+			{
+				foreach (string sql in sqls)
+				{
+					dbConn.CreateCommand();
+					dbConn.ExecuteCommand(sql);
+				}
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		/// <summary>Posts the request as JSON to the operation of the service class (at the address the host opened it) and reads the JSON answer.</summary>
+		private TResponse Post<TService, TResponse>(string operation, object request)
+		{
+			return Post<TResponse>(typeof(TService).FullName, operation, request);
+		}
+
+		private TResponse Post<TResponse>(string service, string operation, object request)
+		{
+			var web = (HttpWebRequest)WebRequest.Create(_Fixture.Hosts.Single(h => h.Description.ServiceType.FullName == service).BaseAddresses[0] + "/" + operation);
+			web.Method = "POST";
+			web.ContentType = "application/json";
+			using (Stream body = web.GetRequestStream())
+			{
+				new DataContractJsonSerializer(request.GetType()).WriteObject(body, request);
+			}
+			WebResponse response;
+			try
+			{
+				response = web.GetResponse();
+			}
+			catch (WebException e) when (e.Response != null)
+			{
+				throw new Exception(new StreamReader(e.Response.GetResponseStream()).ReadToEnd(), e);
+			}
+			using (var answer = (HttpWebResponse)response)
+			{
+				Assert.Contains("json", answer.ContentType);
+				return (TResponse)new DataContractJsonSerializer(typeof(TResponse)).ReadObject(answer.GetResponseStream());
+			}
+		}
+
+		private LoginResponse Login(string password)
+		{
+			Func<string, string> e = Cryption.Encrypt;
+			return Post<LoginResponse>("CyleDor.TC.Mobile.Account", "Login", new LoginRequest { LoginInfo = new LoginInfo { ApplicationName = e("tests"), ApplicationVersion = e("1.0"), DbName = e("SYSADM"), MachineName = e("machine"), Username = e("m12user"), Password = e(password), WindowsUsername = e("tester") } });
+		}
+
+		/// <summary>
+		/// Runs the calls with a connection to the stand-in, with user M12USER, item M12-A and the stock
+		/// locations A-01 (10 of M12-A) and B-01 of stock 812 in the stand-in.
+		/// </summary>
+		private void WithStock(Action<string> calls)
+		{
+			string[] cleanUp =
+			{
+				"delete from userrechte where username = 'M12USER'",
+				"delete from artikelstamm where artikelnummer like 'M12-%'",
+				"delete from lagerorte where lager = 812",
+				"delete from lagerbestand where lager = 812",
+				"delete from umlagerungspos where artikelnummer like 'M12-%'",
+				"delete from bestellungen where inx = 881201",
+				"delete from bestellpositionen where bestellinx = 881201",
+				"delete from ls_wepositionen where weindex in (select inx from ls_wareneingang where nummer = 8812501)",
+				"delete from ls_wareneingang where nummer = 8812501",
+				"delete from invm where anr like 'M12-%'",
+				"delete from invpositionen where artikelnummer like 'M12-%'",
+				"delete from kunden where nummer in (881201, 881202)",
+				"delete from tcm_einstellungen_text where einstellung_id in (select id from tcm_einstellungen where bereich = 'M12')",
+				"delete from tcm_einstellungen where bereich = 'M12'",
+				"delete from queue_mde where queue = 'M12'",
+				"delete from versand_pakete where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8812601)",
+				"delete from versand where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8812601)",
+				"delete from nve where lsinx = 8812601",
+				"delete from packliste_leergut where beleg_inx = 8812601",
+				"delete from lieferscheine where lsnummer = 8812601",
+				"delete from versandarten where versandart = 'M12POST'",
+				"delete from auswahllisten where typ = 'M12'",
+				"delete from angebote where nummer = 8812701"
+			};
+			Execute(cleanUp);
+			try
+			{
+				Execute("insert into userrechte (username, passwort) values ('M12USER', 'geheim')",
+					"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, mengeneinheit) values (881201, 'M12-A', 'Ventil', 'ST')",
+					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 1, 'A-01')",
+					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 2, 'B-01')",
+					"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (812, 1, 'M12-A', 10, 0)");
+				calls(DBConnect.GenerateFullConnectionInfo("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", double.NaN, "TESTS", new Version(1, 0), "machine", "tester", null, null));
+			}
+			finally
+			{
+				Execute(cleanUp);
+			}
+		}
+
+		/// <summary>
+		/// A login with the user's password gives the connection the other calls run on; a wrong
+		/// password gets none but the login error (status Fatal).
+		/// </summary>
+		[Fact]
+		public void LoginGivesConnectionOnlyWithRightPassword()
+		{
+			WithStock(connection =>
+			{
+				LoginResponse right = Login("geheim");
+				Assert.Equal(ResponseStatus.Success, right.Status);
+				GetItemStockQuantitiesResponse stock = Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = right.ConnectionString, ItemNumber = "M12-A" });
+				Assert.Equal(10, stock.ItemStockQuantities.Single(x => x.StockNumber == 812).Quantity);
+
+				LoginResponse login = Login("falsch");
+				Assert.Equal(ResponseStatus.Fatal, login.Status);
+				Assert.Null(login.ConnectionString);
+				Assert.Contains("wrong password", login.Messages.Single().Text);
+			});
+		}
+
+		/// <summary>
+		/// An item is found by its number and its stock is listed per stock location; moving 4 from
+		/// A-01 to B-01 leaves 6 and 4, and moving 7 more from A-01 is refused with nothing booked.
+		/// </summary>
+		[Fact]
+		public void ItemIsFoundAndStockIsTransferred()
+		{
+			WithStock(connection =>
+			{
+				SearchItemsResponse search = Post<CyleDor.TC.Mobile.MasterData.Items, SearchItemsResponse>("SearchItems", new SearchItemsRequest { Connection = connection, ItemNumber = "M12-A" });
+				Assert.Equal("Ventil", search.Items.Single().Description1);
+
+				Func<QuickTransferRequest> transfer = () => new QuickTransferRequest
+				{
+					Connection = connection,
+					CheckItemStockLevel = true,
+					Items = new List<QuickTransferItem> { new QuickTransferItem { ItemNumber = "M12-A", Quantity = 4, SourceStockNumber = 812, SourceStockLocationName = "A-01", TargetStockNumber = 812, TargetStockLocationName = "B-01" } }
+				};
+				QuickTransferResponse moved = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", transfer());
+				Assert.Null(moved.Messages);
+				Assert.NotNull(moved.StockTransferNoteNumber);
+
+				QuickTransferRequest tooMuch = transfer();
+				tooMuch.Items[0].Quantity = 7;
+				QuickTransferResponse refused = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", tooMuch);
+				Assert.Equal(ResponseStatus.ProcessingError, refused.Status);
+				Assert.Contains("reicht für die Umlagerung von 7 nicht aus", refused.Messages.Single().Text);
+
+				GetItemStockQuantitiesResponse stock = Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = connection, ItemNumber = "M12-A" });
+				Assert.Equal(new[] { "A-01:6", "B-01:4" }, stock.ItemStockQuantities.Where(x => x.StockNumber == 812).Select(x => x.StockLocationName + ":" + x.Quantity.Value.ToString("0")).OrderBy(x => x));
+			});
+		}
+
+		/// <summary>
+		/// The stock summary of stock 812 and two labels of M12-A go to the print server, which
+		/// prints them as PDFs on the printers named in the requests.
+		/// </summary>
+		[Fact]
+		public void StockSummaryIsPrintedAsPdf()
+		{
+			WithStock(connection =>
+			{
+				string printer = "M12-" + Guid.NewGuid().ToString("N");
+				PrintStockSummaryResponse printed = Post<CyleDor.TC.Mobile.StockManagement.Stocks, PrintStockSummaryResponse>("PrintStockSummaryRequest", new PrintStockSummaryRequest { Connection = connection, StockNumber = 812, PrinterName = printer });
+				Assert.Null(printed.Messages);
+				string pdf = Directory.GetFiles(global::OutsideServers.PrintServerStandIn.PrinterFolder(printer), "*.pdf").Single();
+				string text = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
+				Assert.StartsWith("%PDF", text);
+				Assert.Contains("M12-A", text);
+				Directory.Delete(Path.GetDirectoryName(pdf), true);
+
+				PrintItemLabelsResponse labels = Post<CyleDor.TC.Mobile.Print.Print, PrintItemLabelsResponse>("PrintItemLabels", new PrintItemLabelsRequest { Connection = connection, ItemNumber = "M12-A", Quantity = 2, PrinterName = printer });
+				Assert.Null(labels.Messages);
+				pdf = Directory.GetFiles(global::OutsideServers.PrintServerStandIn.PrinterFolder(printer), "*.pdf").Single();
+				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf)), "M12-A").Count);
+				Directory.Delete(Path.GetDirectoryName(pdf), true);
+			});
+		}
+	
+		/// <summary>
+		/// A purchase delivery note created for a purchase order takes the positions still open
+		/// (ordered 5 of M12-A, none delivered; M12-B fully delivered); its number cannot be used twice.
+		/// Finished with the position put onto B-01, the 5 are in stock there and delivered on the order.
+		/// </summary>
+		[Fact]
+		public void PurchaseDeliveryNoteIsCreatedForPurchaseOrder()
+		{
+			WithStock(connection =>
+			{
+				Execute("insert into bestellungen (inx, bestellnummer, lieferantennummer, abgeschlossen) values (881201, 8812001, 70001, 0)",
+					"insert into bestellpositionen (inx, bestellinx, artikelnummer, bezeichnung, stueck, geliefert, lager) values (8812011, 881201, 'M12-A', 'Ventil', 5, 0, 812)",
+					"insert into bestellpositionen (inx, bestellinx, artikelnummer, bezeichnung, stueck, geliefert, lager) values (8812012, 881201, 'M12-B', 'Kappe', 3, 3, 812)");
+				var request = new CreatePurchaseDeliveryNoteFromPurchaseOrderRequest { Connection = connection, PurchaseOrderNumber = 8812001, PurchaseDeliveryNoteNumber = 8812501 };
+				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse created = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
+				Assert.Null(created.Messages);
+				Assert.Equal("M12-A:5:8812011:70001", Scalar("select p.artikelnummer || ':' || round(p.stueck) || ':' || p.beposinx || ':' || w.lieferantennummer from ls_wareneingang w, ls_wepositionen p where p.weindex = w.inx and w.nummer = 8812501"));
+
+				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse again = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
+				Assert.Equal(ResponseStatus.ProcessingError, again.Status);
+				Assert.Contains("8812501 existiert bereits", again.Messages.Single().Text);
+
+				var position = new PurchaseDeliveryNoteItem { Weposinx = Convert.ToInt64(Scalar("select p.weposinx from ls_wareneingang w, ls_wepositionen p where p.weindex = w.inx and w.nummer = 8812501")), ItemNumber = "M12-A", Quantity = 5, StockNumber = 812, StockLocationName = "B-01" };
+				FinishPurchaseDeliveryNoteResponse finished = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501, ItemList = new List<PurchaseDeliveryNoteItem> { position } });
+				Assert.Null(finished.Messages);
+				Assert.Equal("5:5", Scalar("select round(b.bestand) || ':' || round(p.geliefert) from lagerbestand b, bestellpositionen p where b.lager = 812 and b.lagerort = 2 and b.artnr = 'M12-A' and p.inx = 8812011"));
+			});
+		}
+	
+		/// <summary>
+		/// Counted quantities add up on one count list (3 + 2 at A-01), and a loss count opens an
+		/// inventory that lists the item with what was counted.
+		/// </summary>
+		[Fact]
+		public void CountedItemsAddUp()
+		{
+			WithStock(connection =>
+			{
+				Func<decimal, long?, InventoryMode, AddInventoryItemResponse> count = (quantity, list, mode) => Post<CyleDor.TC.Mobile.StockManagement.Inventory, AddInventoryItemResponse>("AddInventoryItem",
+					new AddInventoryItemRequest { Connection = connection, ItemNumber = "M12-A", StockNumber = 812, StockLocationName = "A-01", Quantity = quantity, SerialLotQuantities = new List<SerialLotQuantity>(), AllowMultipleEntries = true, InventoryMode = mode, CountListNumber = list });
+				AddInventoryItemResponse first = count(3, null, InventoryMode.Count);
+				Assert.Equal(5, count(2, first.CountListNumber, InventoryMode.Count).SumItemQuantity);
+
+				AddInventoryItemResponse waste = count(1, null, InventoryMode.WasteCount);
+				GetInventoryItemsResponse items = Post<CyleDor.TC.Mobile.StockManagement.Inventory, GetInventoryItemsResponse>("GetInventoryItems", new GetInventoryItemsRequest { Connection = connection, InventoryNumber = waste.InventoryNumber });
+				Assert.Equal("M12-A:1", items.Items.Select(x => x.ItemNumber + ":" + x.Quantity.Value.ToString("0")).Single());
+			});
+		}
+	
+		/// <summary>
+		/// A setting given at the first start is kept once (a second value for it is ignored) and
+		/// read back with its value.
+		/// </summary>
+		[Fact]
+		public void SettingsAreInitialisedOnce()
+		{
+			WithStock(connection =>
+			{
+				Func<string, InitSettingsRequest> init = value => new InitSettingsRequest { Connection = connection, Settings = new List<Setting> { new Setting { Section = "M12", Key = "Drucker", ValueType = SettingsValueType.String, StringValue = new StringSetting { Value = value } } } };
+				Assert.Null(Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P1")).Messages);
+				Assert.Null(Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P2")).Messages);
+				GetSettingsResponse settings = Post<CyleDor.TC.Mobile.Administration.Settings, GetSettingsResponse>("GetSettings", new GetSettingsRequest { Connection = connection });
+				Assert.Equal("P1", settings.Settings.Single(x => x.Section == "M12").StringValue.Value);
+			});
+		}
+
+		/// <summary>A search text finding one customer answers with the customer itself.</summary>
+		[Fact]
+		public void CustomerIsFoundByName()
+		{
+			WithStock(connection =>
+			{
+				Execute("insert into kunden (nummer, name1) values (881201, 'M12 Gartenbau')", "insert into kunden (nummer, name1) values (881202, 'M12 Bäckerei')");
+				SearchCustomerResponse found = Post<CyleDor.TC.Mobile.MasterData.Customers, SearchCustomerResponse>("SearchCustomer", new SearchCustomerRequest { Connection = connection, SearchText = "m12 garten" });
+				Assert.Null(found.Customers);
+				Assert.Equal(881201, found.Customer.CustomerNumber);
+			});
+		}
+	
+		/// <summary>
+		/// The MDE queue (SOAP) hands its task out once; finishing it twice is refused.
+		/// </summary>
+		[Fact]
+		public void QueueTaskIsTakenOnce()
+		{
+			WithStock(connection =>
+			{
+				Execute("insert into queue_mde (inx, queue, daten, status, angelegt) values (881201, 'M12', 'Kommissionierung 7', 0, sysdate)");
+				var factory = new ChannelFactory<CyleDor.TC.Mobile.Workflow.IQueueMde>(new BasicHttpBinding(), _Fixture.Hosts.Single(h => h.Description.ServiceType == typeof(CyleDor.TC.Mobile.Workflow.QueueMde)).BaseAddresses[0].ToString());
+				try
+				{
+					var queue = factory.CreateChannel();
+					GetNextTaskFromQueueMdeResponse task = queue.GetNextTaskFromQueueMde(new GetNextTaskFromQueueMdeRequest { Connection = connection, QueueName = "M12" });
+					Assert.Equal("881201:Kommissionierung 7", task.TaskInx + ":" + task.TaskData);
+					Assert.Null(queue.GetNextTaskFromQueueMde(new GetNextTaskFromQueueMdeRequest { Connection = connection, QueueName = "M12" }).TaskInx);
+					Assert.Null(queue.FinishQueueMdeTask(new FinishQueueMdeTaskRequest { Connection = connection, TaskInx = 881201 }).Messages);
+					Assert.Contains("nicht in Arbeit", queue.FinishQueueMdeTask(new FinishQueueMdeTaskRequest { Connection = connection, TaskInx = 881201 }).Messages.Single().Text);
+				}
+				finally
+				{
+					factory.Abort();
+				}
+			});
+		}
+	
+		/// <summary>
+		/// A delivery note with two pallets goes into a closed shipment with one NVE (SSCC, 18
+		/// digits) per pallet; without a shipping agency there are no labels, which the answer says.
+		/// </summary>
+		[Fact]
+		public void DeliveryNoteIsShippedWithNvePerPallet()
+		{
+			WithStock(connection =>
+			{
+				Execute("insert into versandarten (versandart) values ('M12POST')",
+					"insert into lieferscheine (inx, lsnummer, versandart) values (8812601, 8812601, 'M12POST')",
+					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8812601, 8812601, 1, 12.5)",
+					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8812602, 8812601, 1, 7.5)");
+				CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8812601 });
+				Assert.False(shipped.ShippingLabelsPrinted);
+				Assert.Contains("keine Versandetiketten", shipped.Messages.Single().Text);
+				Assert.Equal("1:1:2:18", Scalar("select l.versendet || ':' || v.abgeschlossen || ':' || count(*) || ':' || min(length(n.nve)) from lieferscheine l, versand v, nve n, packliste_leergut p where v.versandnummer = l.versandnummer and p.beleg_inx = l.inx and n.inx = p.bex_nve_inx and l.lsnummer = 8812601 group by l.versendet, v.abgeschlossen"));
+			});
+		}
+	
+		/// <summary>A select list comes in its order; an order found alone by its keyword comes with its head data.</summary>
+		[Fact]
+		public void SelectListAndOrderAreLookedUp()
+		{
+			WithStock(connection =>
+			{
+				Execute("insert into auswahllisten (typ, wert, text, sortierung) values ('M12', 'B', 'Bahn', 2)", "insert into auswahllisten (typ, wert, text, sortierung) values ('M12', 'L', 'LKW', 1)",
+					"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag, kennwort, ort) values (8812701, 8812701, 70001, 1, 'M12 Umbau', 'Graz')");
+				GetSelectListResponse list = Post<GetSelectListResponse>("CyleDor.TC.Mobile.Global", "GetSelectList", new GetSelectListRequest { Connection = connection, Type = "M12" });
+				Assert.Equal("L:LKW B:Bahn", string.Join(" ", list.SelectList.Select(x => x.Value + ":" + x.Text)));
+				SearchOrderResponse order = Post<SearchOrderResponse>("CyleDor.TC.Mobile.OrderProcessing.Orders", "SearchOrder", new SearchOrderRequest { Connection = connection, SearchText = "m12 umbau" });
+				Assert.Equal("8812701 Graz", order.Order.OrderNumber + " " + order.Order.City);
+			});
+		}
+	}
+}
