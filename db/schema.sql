@@ -1376,8 +1376,8 @@ CREATE TABLE ausschuss (inx number(15) NOT NULL PRIMARY KEY, artikelnummer varch
 ALTER TABLE indizes ADD COLUMN IF NOT EXISTS faposinx number(15), ADD COLUMN IF NOT EXISTS maschinenzeiten number(15), ADD COLUMN IF NOT EXISTS ausschuss number(15);
 -- Delivery proposals are the consignment notes (KOMMISSIONEN): ERLEDIGT 1 once their delivery note
 -- (LSNUMMER) is made; GEPICKT: quantity picked of a position. Packing list contents: TYP 0 position,
--- 1 packing unit (POS_INX: the packed position or unit). Customers whose delivery notes get their
--- invoice at once are set by Documents.InvoiceWithDeliveryNote.
+-- 1 packing unit (POS_INX: the packed position or unit). System settings (grundlagen_werte) used:
+-- Documents.InvoiceWithDeliveryNote, Printing.DeliveryNotePrinterName, Printing.InvoicePrinterName.
 ALTER TABLE kommissionen ADD COLUMN IF NOT EXISTS erledigt number(1), ADD COLUMN IF NOT EXISTS lsnummer number(12);
 ALTER TABLE kommpositionen ADD COLUMN IF NOT EXISTS gepickt number(14,4);
 ALTER TABLE packliste_zuordnung ADD COLUMN IF NOT EXISTS typ number(2), ADD COLUMN IF NOT EXISTS pos_inx number(15);

@@ -71,8 +71,9 @@ namespace LC.LCFunctions.Production
                 throw new GarletixException("Die Menge <QTY> passt nicht zur offenen Menge <OPEN> der Position!", 9609, new Replacement("QTY", quantity), new Replacement("OPEN", open));
             if (quantity < open)
             {
+                long inx = dbConn.NeuerIndex("faposinx");
                 dbConn.CreateCommand();
-                dbConn.AddParameter("neu", GarletixDBType.Long, dbConn.NeuerIndex("faposinx"));
+                dbConn.AddParameter("neu", GarletixDBType.Long, inx);
                 dbConn.AddParameter("rest", GarletixDBType.Number, open - quantity);
                 dbConn.AddParameter("faposinx", GarletixDBType.Long, position.Inx.Value);
                 dbConn.ExecuteCommand("INSERT INTO fapositionen (faposinx, fainx, pos, kb, ag_inx, artikelnummer, bezeichnung, menge, gebucht, lager, lagerort, referenz, dispo_status, kostenstelle, zusatz) " +

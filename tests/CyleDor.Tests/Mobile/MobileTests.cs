@@ -17,7 +17,10 @@ using TC.Mobile.ConnectionModels.Models.Areas.Print.Print;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseDeliveryNotes.DTO;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.PurchaseOrders;
 using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Availability;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.GoodsReceived;
 using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Inventory;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.StockInformation;
+using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.StockLocations;
 using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.Stocks;
 using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.StockTransfer;
 using TC.Mobile.ConnectionModels.Models.Areas.Workflow.QueueMde;
@@ -274,6 +277,7 @@ namespace CyleDor.Tests.Mobile
 				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse again = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
 				Assert.Equal(ResponseStatus.ProcessingError, again.Status);
 				Assert.Contains("8812501 existiert bereits", again.Messages.Single().Text);
+				Assert.Equal(8812001, Post<CyleDor.TC.Mobile.StockManagement.GoodsReceived, GetGoodsReceivedNoteResponse>("GetGoodsReceivedNote", new GetGoodsReceivedNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501 }).PurchaseOrderNumber);
 
 				var position = new PurchaseDeliveryNoteItem { Weposinx = Convert.ToInt64(Scalar("select p.weposinx from ls_wareneingang w, ls_wepositionen p where p.weindex = w.inx and w.nummer = 8812501")), ItemNumber = "M12-A", Quantity = 5, StockNumber = 812, StockLocationName = "B-01" };
 				FinishPurchaseDeliveryNoteResponse finished = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501, ItemList = new List<PurchaseDeliveryNoteItem> { position } });
@@ -390,6 +394,19 @@ namespace CyleDor.Tests.Mobile
 				Assert.Equal("L:LKW B:Bahn", string.Join(" ", list.SelectList.Select(x => x.Value + ":" + x.Text)));
 				SearchOrderResponse order = Post<SearchOrderResponse>("CyleDor.TC.Mobile.OrderProcessing.Orders", "SearchOrder", new SearchOrderRequest { Connection = connection, SearchText = "m12 umbau" });
 				Assert.Equal("8812701 Graz", order.Order.OrderNumber + " " + order.Order.City);
+			});
+		}
+	
+		/// <summary>A stock location is found by its name; an item is put away where most of it is.</summary>
+		[Fact]
+		public void StockLocationIsFoundAndSuggested()
+		{
+			WithStock(connection =>
+			{
+				ExistsStockLocationResponse location = Post<CyleDor.TC.Mobile.StockManagement.StockLocations, ExistsStockLocationResponse>("ExistsStockLocation", new ExistsStockLocationRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01" });
+				Assert.Equal("True 2 B-01", location.IsStockLocationAvailable + " " + location.StockLocationNumber + " " + location.StockLocationName);
+				GetSuggestedItemStorageStockLocationResponse suggested = Post<CyleDor.TC.Mobile.StockManagement.StockInformation, GetSuggestedItemStorageStockLocationResponse>("GetSuggestedItemStorageStockLocation", new GetSuggestedItemStorageStockLocationRequest { Connection = connection, ItemNumber = "M12-A", StockNumber = 812 });
+				Assert.Equal("A-01", suggested.SuggestedStockLocationName);
 			});
 		}
 	}

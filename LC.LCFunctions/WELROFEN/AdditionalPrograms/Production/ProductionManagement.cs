@@ -109,37 +109,26 @@ namespace WELROFEN.LCFunctions.AdditionalPrograms.Production
             if (checkStock && !LC.LCFunctions.StockManagement.StockPosting.CanBooking(dbConn, systemSettings, itemNumber, stockNumber, stockLocationNumber, quantity, serialNumber ?? lotNumber, out Message message))
                 throw new GarletixException(message);
 
-            dbConn.CreateCommand();
-            dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-            dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-            if (dbConn.ExecuteCommand("UPDATE lagerbestand SET bestand = nvl(bestand, 0) + :menge WHERE artnr = :artnr AND lager = :lager AND lagerort = :lagerort") == 0)
-                dbConn.ExecuteCommand("INSERT INTO lagerbestand (bestand, artnr, lager, lagerort) VALUES (:menge, :artnr, :lager, :lagerort)");
-            dbConn.ClearCommand();
-
-            if (!string.IsNullOrEmpty(lotNumber))
+            // Each command takes its parameters anew (executing a command uses them up).
+            Func<string, int> execute = sql =>
             {
+                dbConn.CreateCommand();
                 dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-                dbConn.AddParameter("chargennummer", GarletixDBType.Varchar, lotNumber);
+                dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
                 dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
                 dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-                if (dbConn.ExecuteCommand("UPDATE chargen SET menge = nvl(menge, 0) + :menge WHERE artikelnummer = :artikelnummer AND chargennummer = :chargennummer AND lager = :lager AND lagerort = :lagerort") == 0)
-                    dbConn.ExecuteCommand("INSERT INTO chargen (menge, artikelnummer, chargennummer, lager, lagerort, herstelldatum) VALUES (:menge, :artikelnummer, :chargennummer, :lager, :lagerort, sysdate)");
-                dbConn.ClearCommand();
-            }
-            if (!string.IsNullOrEmpty(serialNumber))
-            {
+                dbConn.AddParameter("nummer", GarletixDBType.Varchar, lotNumber ?? serialNumber);
                 dbConn.AddParameter("verfuegbar", GarletixDBType.Long, quantity > 0 ? 1 : 0);
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-                dbConn.AddParameter("seriennummer", GarletixDBType.Varchar, serialNumber);
-                if (dbConn.ExecuteCommand("UPDATE seriennummern SET verfuegbar = :verfuegbar, lager = :lager, lagerort = :lagerort WHERE artikelnummer = :artikelnummer AND seriennummer = :seriennummer") == 0)
-                    dbConn.ExecuteCommand("INSERT INTO seriennummern (verfuegbar, lager, lagerort, artikelnummer, seriennummer) VALUES (:verfuegbar, :lager, :lagerort, :artikelnummer, :seriennummer)");
+                int count = dbConn.ExecuteCommand(sql);
                 dbConn.ClearCommand();
-            }
+                return count;
+            };
+            if (execute("UPDATE lagerbestand SET bestand = nvl(bestand, 0) + :menge WHERE artnr = :artnr AND lager = :lager AND lagerort = :lagerort") == 0)
+                execute("INSERT INTO lagerbestand (bestand, artnr, lager, lagerort) VALUES (:menge, :artnr, :lager, :lagerort)");
+            if (!string.IsNullOrEmpty(lotNumber) && execute("UPDATE chargen SET menge = nvl(menge, 0) + :menge WHERE artikelnummer = :artnr AND chargennummer = :nummer AND lager = :lager AND lagerort = :lagerort") == 0)
+                execute("INSERT INTO chargen (menge, artikelnummer, chargennummer, lager, lagerort, herstelldatum) VALUES (:menge, :artnr, :nummer, :lager, :lagerort, sysdate)");
+            if (!string.IsNullOrEmpty(serialNumber) && execute("UPDATE seriennummern SET verfuegbar = :verfuegbar, lager = :lager, lagerort = :lagerort WHERE artikelnummer = :artnr AND seriennummer = :nummer") == 0)
+                execute("INSERT INTO seriennummern (verfuegbar, lager, lagerort, artikelnummer, seriennummer) VALUES (:verfuegbar, :lager, :lagerort, :artnr, :nummer)");
         }
     }
 
@@ -160,8 +149,9 @@ namespace WELROFEN.LCFunctions.AdditionalPrograms.Production
             _ = costCenterNumber ?? throw new ArgumentNullException(nameof(costCenterNumber));
             if (MachineTime.Get(dbConn, assemblyOrderInx.Value).Any(x => x.ProductionTime == null && x.MachineNumber == costCenterNumber && x.EmployeeNumber == employeeNumber))
                 return false;
+            long inx = dbConn.NeuerIndex("maschinenzeiten");
             dbConn.CreateCommand();
-            dbConn.AddParameter("inx", GarletixDBType.Long, dbConn.NeuerIndex("maschinenzeiten"));
+            dbConn.AddParameter("inx", GarletixDBType.Long, inx);
             dbConn.AddParameter("fainx", GarletixDBType.Long, assemblyOrderInx.Value);
             dbConn.AddParameter("kostenstelle", GarletixDBType.Long, costCenterNumber.Value);
             dbConn.AddParameter("mitarbeiter", GarletixDBType.Long, employeeNumber);

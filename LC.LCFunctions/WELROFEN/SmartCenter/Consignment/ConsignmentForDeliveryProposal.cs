@@ -97,6 +97,8 @@ namespace WELROFEN.LCFunctions.SmartCenter.Consignment
                 {
                     dbConn.AddParameter("nummer", GarletixDBType.Long, request.StockTransferNoteNumber.Value);
                     transfer = dbConn.FillTable("SELECT artikelnummer, nach_lager, nach_lagerort, seriechargennr FROM umlagerungspos WHERE nummer = :nummer AND nvl(gebucht, 0) = 1");
+                    dbConn.CreateCommand();
+                    dbConn.AddParameter("nummer", GarletixDBType.Long, request.StockTransferNoteNumber.Value);
                     dbConn.ExecuteCommand("UPDATE umlagerungen SET abgeschlossen = 1 WHERE nummer = :nummer");
                     dbConn.ClearCommand();
                 }

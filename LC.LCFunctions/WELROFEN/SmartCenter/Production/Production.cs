@@ -244,6 +244,7 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
             foreach (AdditionalConsumptionQuantityItem item in additionalConsumptionItems ?? new List<AdditionalConsumptionQuantityItem>())
             {
                 adp.AssemblyOrderPosition position = additional.FirstOrDefault(x => x.ItemNumber == item.ItemNumber);
+                long? inx = position == null ? dbConn.NeuerIndex("faposinx") : (long?)null;
                 dbConn.CreateCommand();
                 dbConn.AddParameter("menge", GarletixDBType.Number, item.Quantity ?? 0);
                 if (position != null)
@@ -255,8 +256,7 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
                 }
                 else
                 {
-                    long inx = dbConn.NeuerIndex("faposinx");
-                    dbConn.AddParameter("faposinx", GarletixDBType.Long, inx);
+                    dbConn.AddParameter("faposinx", GarletixDBType.Long, inx.Value);
                     dbConn.AddParameter("fainx", GarletixDBType.Long, order.Inx.Value);
                     dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.ItemNumber);
                     dbConn.AddParameter("lager", GarletixDBType.Long, order.StockNumber);
@@ -296,8 +296,9 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
             if (!quantity.HasValue || quantity.Value <= 0)
                 throw new ArgumentOutOfRangeException(nameof(quantity));
             adp.ProductionManagement.BookStock(dbConn, systemSettings, itemNumber, stockNumber, stockLocationNumber ?? 0, -quantity.Value, null, null, true);
+            long inx = dbConn.NeuerIndex("ausschuss");
             dbConn.CreateCommand();
-            dbConn.AddParameter("inx", GarletixDBType.Long, dbConn.NeuerIndex("ausschuss"));
+            dbConn.AddParameter("inx", GarletixDBType.Long, inx);
             dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
             dbConn.AddParameter("menge", GarletixDBType.Number, quantity.Value);
             dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);

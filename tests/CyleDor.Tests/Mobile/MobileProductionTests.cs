@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.Serialization.Json;
+using System.ServiceModel;
+
+using TC.Mobile.ConnectionModels.Models;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment;
+using TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders;
+using WELROFEN.DBAccess;
+using Xunit;
+
+namespace CyleDor.Tests.Mobile
+{
+	/// <summary>
+	/// Assembly orders and consignment of the mobile services in the host (port 8845), called with
+	/// JSON posts against the database stand-in; rows of items M12P-…, stock 845, order 884501.
+	/// </summary>
+	public class MobileProductionTests : IClassFixture<MobileProductionTests.HostFixture>
+	{
+		private readonly HostFixture _Fixture;
+
+		public MobileProductionTests(HostFixture fixture)
+		{
+			_Fixture = fixture;
+		}
+
+		/// <summary>The host, opened once (on another thread: see MobileTests.HostFixture).</summary>
+		public sealed class HostFixture : IDisposable
+		{
+			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() => CyleDor.Host.Program.Open("http://127.0.0.1:8845/")).Result.ToList();
+
+			public void Dispose()
+			{
+				Hosts.ForEach(h => h.Abort());
+			}
+		}
+
+		private static DBConnect Connect()
+		{
+			return new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
+		}
+
+		private static object Scalar(string sql)
+		{
+			var dbConn = Connect();
+			try
+			{
+				dbConn.CreateCommand();
+				return dbConn.ExecuteScalar(sql);
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		private static void Execute(params string[] sqls)
+		{
+			var dbConn = Connect();
+			try
+			{
+				foreach (string sql in sqls)
+				{
+					dbConn.CreateCommand();
+					dbConn.ExecuteCommand(sql);
+				}
+			}
+			finally
+			{
+				dbConn.CloseConnection();
+			}
+		}
+
+		private TResponse Post<TService, TResponse>(string operation, object request)
+		{
+			var web = (HttpWebRequest)WebRequest.Create(_Fixture.Hosts.Single(h => h.Description.ServiceType == typeof(TService)).BaseAddresses[0] + "/" + operation);
+			web.Method = "POST";
+			web.ContentType = "application/json";
+			using (Stream body = web.GetRequestStream())
+			{
+				new DataContractJsonSerializer(request.GetType()).WriteObject(body, request);
+			}
+			using (var answer = (HttpWebResponse)web.GetResponse())
+			{
+				Assert.Contains("json", answer.ContentType);
+				return (TResponse)new DataContractJsonSerializer(typeof(TResponse)).ReadObject(answer.GetResponseStream());
+			}
+		}
+
+		/// <summary>A call that went through leaves the status unset (None) or Success.</summary>
+		private static void AssertSuccess(ServiceResponse response)
+		{
+			Assert.True(response.Status == ResponseStatus.None || response.Status == ResponseStatus.Success, response.Status + ": " + string.Join(" / ", (response.Messages ?? new List<Message>()).Select(x => x.Text)));
+		}
+
+		private static decimal Stock(string item, int location)
+		{
+			return Convert.ToDecimal(Scalar("select nvl(sum(bestand), 0) from lagerbestand where lager = 845 and lagerort = " + location + " and artnr = '" + item + "'"));
+		}
+
+		/// <summary>Runs the calls with a connection to the stand-in and 10 of M12P-C in stock 845 (location 1 and 0), cleaning up around them.</summary>
+		private void WithRows(Action<string> calls)
+		{
+			string[] cleanUp =
+			{
+				"delete from lagerbestand where lager = 845",
+				"delete from fertigungsauftraege where fainx = 884501",
+				"delete from fapositionen where fainx = 884501",
+				"delete from maschinenzeiten where fainx = 884501",
+				"delete from ausschuss where lager = 845",
+				"delete from angebote where nummer = 884601",
+				"delete from angebotspositionen where nummer = 884601",
+				"delete from kommissionen where kommnr = 884601",
+				"delete from kommpositionen where kommnr = 884601",
+				"delete from lspositionen where auftragsnummer = 884601",
+				"delete from lieferscheine where kundennummer = 884601"
+			};
+			Execute(cleanUp);
+			try
+			{
+				Execute("insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (845, 1, 'M12P-C', 10, 0)",
+					"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (845, 0, 'M12P-C', 10, 0)");
+				calls(DBConnect.GenerateFullConnectionInfo("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", double.NaN, "TESTS", new Version(1, 0), "machine", "tester", null, null));
+			}
+			finally
+			{
+				Execute(cleanUp);
+			}
+		}
+
+		/// <summary>
+		/// Completing the order of 2 M12P-X (one work step using 4 M12P-C) books 2 M12P-X in and 4
+		/// M12P-C out and finishes the order; rejecting more M12P-C than stand in stock is refused
+		/// with nothing booked.
+		/// </summary>
+		[Fact]
+		public void CompleteOrderPostsStockAndRejectBeyondStockIsRefused()
+		{
+			WithRows(connection =>
+			{
+				Execute("insert into fertigungsauftraege (fainx, fanummer, artikelnummer, menge, produziert, erledigt, lager, lagerort) values (884501, 'M12P-FA1', 'M12P-X', 2, 0, 0, 845, 1)",
+					"insert into fapositionen (faposinx, fainx, pos, kb, artikelnummer, dispo_status) values (884511, 884501, 1, 3, null, 0)",
+					"insert into fapositionen (faposinx, fainx, pos, kb, ag_inx, artikelnummer, menge, gebucht, lager, lagerort, dispo_status) values (884512, 884501, 2, 1, 884511, 'M12P-X', 2, 0, 845, 1, 0)",
+					"insert into fapositionen (faposinx, fainx, pos, kb, ag_inx, artikelnummer, menge, gebucht, lager, lagerort, dispo_status) values (884513, 884501, 3, 2, 884511, 'M12P-C', 4, 0, 845, 1, 0)");
+
+				GetCurrentWorkStepPositionResponse step = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, GetCurrentWorkStepPositionResponse>("GetCurrentWorkStepPosition", new GetCurrentWorkStepPositionRequest { Connection = connection, AssemblyOrderInx = 884501 });
+				Assert.Equal(884511, step.WorkStepPosition.Inx);
+
+				CompleteOrderResponse complete = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, CompleteOrderResponse>("CompleteOrder", new CompleteOrderRequest { Connection = connection, AssemblyOrderPositionInx = 884511 });
+				AssertSuccess(complete);
+				Assert.True(complete.OrderCompleted);
+				Assert.Equal(2, Stock("M12P-X", 1));
+				Assert.Equal(6, Stock("M12P-C", 1));
+				Assert.Equal(1, Convert.ToInt32(Scalar("select erledigt from fertigungsauftraege where fainx = 884501")));
+
+				RejectItemsResponse reject = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, RejectItemsResponse>("RejectItems", new RejectItemsRequest
+				{
+					Connection = connection,
+					DeliveryNoteCostCenter = 7,
+					RejectItems = new List<RejectItem> { new RejectItem { ItemNumber = "M12P-C", ProducedQuantity = 7, StockNumber = 845, StockLocationNumber = 1 } }
+				});
+				Assert.Equal(ResponseStatus.ProcessingError, reject.Status);
+				Assert.Contains("M12P-C", reject.Messages.First().Text);
+				Assert.Equal(6, Stock("M12P-C", 1));
+			});
+		}
+
+		/// <summary>
+		/// Of an order's consignment (3 of M12P-C), picking 5 is refused; picking 3 and making the
+		/// notes writes a delivery note of 3, delivers them on the order and books them out of stock.
+		/// </summary>
+		[Fact]
+		public void PickedConsignmentBecomesDeliveryNote()
+		{
+			WithRows(connection =>
+			{
+				Execute("insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (884601, 884601, 884601, 1)",
+					"insert into angebotspositionen (aposinx, nummer, artikelnummer, bezeichnung, vk_stueck, kommissioniert) values (884601, 884601, 'M12P-C', 'Schraube', 3, 3)",
+					"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (884601, 884601, sysdate, 1)",
+					"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager) values (884601, 884601, 'M12P-C', 3, 845)");
+
+				AddDeliveryProposalPickedItemResponse tooMany = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 5 });
+				Assert.Equal(ResponseStatus.ProcessingError, tooMany.Status);
+				Assert.Contains("offene Menge", tooMany.Messages.First().Text);
+				AddDeliveryProposalPickedItemResponse picked = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 3 });
+				AssertSuccess(picked);
+
+				CreateNotesFromDeliveryProposalResponse notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal", new CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 884601 });
+				AssertSuccess(notes);
+				Assert.Equal(3, Convert.ToDecimal(Scalar("select sum(p.menge) from lspositionen p, lieferscheine l where l.inx = p.lsindex and l.lsnummer = " + notes.NoteNumber)));
+				Assert.Equal(3, Convert.ToDecimal(Scalar("select geliefert from angebotspositionen where aposinx = 884601")));
+				Assert.Equal(7, Stock("M12P-C", 0));
+			});
+		}
+	}
+}
