@@ -23,6 +23,16 @@ namespace LC.LCFunctions
         }
 
         /// <summary>
+        /// The text of the number (in the language of Languages.LanguageDictionary; "Meldung
+        /// &lt;number&gt;" when no language file has it).
+        /// </summary>
+        public GarletixException(int dllNr) : base(Languages.GetText(dllNr, "Meldung " + dllNr))
+        {
+            DllNr = dllNr;
+            TranslateableMessage = dllNr.ToString() + LanguageDictionary.TranslatableTextSeparator + Message;
+        }
+
+        /// <summary>
         /// The message's text; with its number and replacements when it has a number.
         /// </summary>
         public GarletixException(Message message) : base(message?.ToString())

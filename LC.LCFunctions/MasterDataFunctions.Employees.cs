@@ -44,6 +44,21 @@ namespace LC.LCFunctions
             }
 
             /// <summary>
+            /// The number of the employee whose database login (BENUTZER) is the user, when
+            /// personInCharge is set (e.g. baskets kept per customer and person in charge); null
+            /// otherwise or when the user is no employee.
+            /// </summary>
+            public static long? GetNumber(DBConnect dbConn, string user, bool personInCharge)
+            {
+                _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+                if (!personInCharge || string.IsNullOrEmpty(user))
+                    return null;
+                dbConn.CreateCommand();
+                dbConn.AddParameter("benutzer", GarletixDBType.Varchar, user);
+                return Converter.ParseLongN(dbConn.ExecuteScalar("SELECT min(nummer) FROM mitarbeiter WHERE upper(benutzer) = upper(:benutzer)"));
+            }
+
+            /// <summary>
             /// The database user (login) of the employee of the number; null when it has none.
             /// </summary>
             public static string GetUser(DBConnect dbConn, long employeeNumber)

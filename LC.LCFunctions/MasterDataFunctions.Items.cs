@@ -17,6 +17,12 @@ namespace LC.LCFunctions
             public decimal? nBreite { get; set; }
             public decimal? nDicke { get; set; }
             public decimal? nGewicht { get; set; }
+            /// <summary>The stock quantity unit (MENGENEINHEIT).</summary>
+            public string sLagerMengeneinheit { get; set; }
+            /// <summary>Whether the item is kept by serial numbers (SERIENNUMMERNPFLICHT).</summary>
+            public bool bSA { get; set; }
+            /// <summary>Whether the item is kept by lots (CHARGENPFLICHT).</summary>
+            public bool bCA { get; set; }
 
             /// <summary>The item of the number; GarletixException (9539) when there is none.</summary>
             public static Items Select(DBConnect dbConn, string itemNumber, LC.Globals.DTO.SystemSettings systemSettings)
@@ -24,7 +30,7 @@ namespace LC.LCFunctions
                 _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
                 dbConn.CreateCommand();
                 dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-                DataTable dt = dbConn.FillTable("SELECT artikelnummer, bezeichnung1, laenge, breite, dicke, gewicht FROM artikelstamm WHERE artikelnummer = :artikelnummer");
+                DataTable dt = dbConn.FillTable("SELECT artikelnummer, bezeichnung1, laenge, breite, dicke, gewicht, mengeneinheit, seriennummernpflicht, chargenpflicht FROM artikelstamm WHERE artikelnummer = :artikelnummer");
                 dbConn.ClearCommand();
                 if (dt.Rows.Count == 0)
                     throw new GarletixException("Der Artikel <XXX> existiert nicht!", 9539, new LC.Globals.Replacement("XXX", itemNumber));
@@ -36,7 +42,10 @@ namespace LC.LCFunctions
                     nLaenge = row["LAENGE"].ParseDecimalN(),
                     nBreite = row["BREITE"].ParseDecimalN(),
                     nDicke = row["DICKE"].ParseDecimalN(),
-                    nGewicht = row["GEWICHT"].ParseDecimalN()
+                    nGewicht = row["GEWICHT"].ParseDecimalN(),
+                    sLagerMengeneinheit = row["MENGENEINHEIT"].ParseStringN(),
+                    bSA = row["SERIENNUMMERNPFLICHT"].ParseBool(),
+                    bCA = row["CHARGENPFLICHT"].ParseBool()
                 };
             }
         }

@@ -1382,3 +1382,19 @@ ALTER TABLE kommissionen ADD COLUMN IF NOT EXISTS erledigt number(1), ADD COLUMN
 ALTER TABLE kommpositionen ADD COLUMN IF NOT EXISTS gepickt number(14,4);
 ALTER TABLE packliste_zuordnung ADD COLUMN IF NOT EXISTS typ number(2), ADD COLUMN IF NOT EXISTS pos_inx number(15);
 ALTER TABLE angebotspositionen ADD COLUMN IF NOT EXISTS geliefert number(14,4), ADD COLUMN IF NOT EXISTS kommissioniert number(14,4);
+-- TC/Mobile basket (issue 12): mobile baskets in WARENKORB (BASKETNUMBER: the basket, counter
+-- WARENKORB; TANINX groups its lines; AP: the program that added the line; SACHBEARBEITER: the
+-- employee in charge; the basket's purchase order number, shipping type and delivery date; serial or
+-- lot number of the line; KASSENART: kind of cash point). Delivery notes made of orders (counters
+-- LSINX, LSNUMMER; AP/BENUTZER: who made it; KOMMISSIONSSCHEIN 1: a consignment note) and their
+-- positions' order position (APOSINX) and stock location.
+ALTER TABLE warenkorb ADD COLUMN IF NOT EXISTS basketnumber number(15), ADD COLUMN IF NOT EXISTS ap number(5),
+  ADD COLUMN IF NOT EXISTS sachbearbeiter number(10), ADD COLUMN IF NOT EXISTS bestellnummer varchar2(240),
+  ADD COLUMN IF NOT EXISTS versandart varchar2(30), ADD COLUMN IF NOT EXISTS lieferdatum date,
+  ADD COLUMN IF NOT EXISTS seriennummer varchar2(50), ADD COLUMN IF NOT EXISTS chargennummer varchar2(50),
+  ADD COLUMN IF NOT EXISTS kassenart number(3);
+ALTER TABLE lieferscheine ADD COLUMN IF NOT EXISTS ap number(5), ADD COLUMN IF NOT EXISTS benutzer varchar2(30),
+  ADD COLUMN IF NOT EXISTS kommissionsschein number(1);
+ALTER TABLE lspositionen ADD COLUMN IF NOT EXISTS aposinx number(15), ADD COLUMN IF NOT EXISTS lager number(10),
+  ADD COLUMN IF NOT EXISTS lagerort number(15);
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS lsinx number(15), ADD COLUMN IF NOT EXISTS lsnummer number(15);

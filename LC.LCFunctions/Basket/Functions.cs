@@ -13,7 +13,7 @@ namespace LC.LCFunctions.Basket
     /// Turning baskets (table WARENKORB, the lines of one TANINX) into documents (tables ANGEBOTE
     /// and ANGEBOTSPOSITIONEN).
     /// </summary>
-    public static class Functions
+    public static partial class Functions
     {
         /// <summary>Message: the basket has no lines.</summary>
         public const int MessageBasketEmpty = 1;
@@ -76,54 +76,7 @@ namespace LC.LCFunctions.Basket
             List<Dictionary<string, object>> positions = new List<Dictionary<string, object>>();
             decimal totalNet = 0, totalVat = 0;
             foreach (DataRow line in lines.Rows)
-            {
-                string itemNumber = Converter.ParseStringN(Value(line, "ARTIKELNUMMER"));
-                dbConn.CreateCommand();
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-                DataTable itemTable = dbConn.FillTable("SELECT nummer, bezeichnung1, bezeichnung2, ustcode, hersteller, ek FROM artikelstamm WHERE artikelnummer = :artikelnummer");
-                DataRow item = itemTable.HasValues() ? itemTable.Rows[0] : null;
-
-                decimal quantity = Converter.ParseDecimalN(Value(line, "VK_MENGE")) ?? Converter.ParseDecimalNvl(Value(line, "MENGE"));
-                int vatCode = Converter.ParseIntN(Value(line, "USTCODE")) ?? (item != null ? Converter.ParseIntN(item["USTCODE"]) : null) ?? 0;
-                decimal rate = rates.ContainsKey(vatCode) ? (decimal)rates[vatCode] : 0m;
-                decimal? net = Converter.ParseDecimalN(Value(line, "NETTOPREIS"));
-                decimal? gross = Converter.ParseDecimalN(Value(line, "NETTOPREIS_INKL"));
-                if (priceSchema == PriceSchemaEnum.Brutto && gross.HasValue || !net.HasValue)
-                    net = Math.Round((gross ?? 0m) * 100m / (100m + rate), 4);
-                else
-                    gross = Math.Round(net.Value * (100m + rate) / 100m, 4);
-                decimal total = Math.Round(net.Value * quantity, 2);
-                decimal totalGross = withVat ? Math.Round(gross.Value * quantity, 2) : total;
-                totalNet += total;
-                totalVat += totalGross - total;
-
-                positions.Add(new Dictionary<string, object>()
-                {
-                    { "anummer", item != null ? item["NUMMER"] : null },
-                    { "artikelnummer", itemNumber },
-                    { "bezeichnung", Converter.ParseStringN(Value(line, "BEZEICHNUNG1")) ?? (item != null ? Converter.ParseStringN(item["BEZEICHNUNG1"]) : null) },
-                    { "bezeichnung2", Converter.ParseStringN(Value(line, "BEZEICHNUNG2")) ?? (item != null ? Converter.ParseStringN(item["BEZEICHNUNG2"]) : null) },
-                    { "hersteller", item != null ? item["HERSTELLER"] : null },
-                    { "code", Converter.ParseStringN(Value(line, "CODE")) ?? "A" },
-                    { "vk_stueck", quantity },
-                    { "stueck", quantity },
-                    { "vk_meh", Value(line, "VK_MEH") },
-                    { "preis", Value(line, "BRUTTOPREIS") },
-                    { "rabatt", Value(line, "RABATT") },
-                    { "vk_preis", net.Value },
-                    { "vk_preis_inkl", gross.Value },
-                    { "gesamtpreis", total },
-                    { "gesamtpreis_inkl", totalGross },
-                    { "ustcode", vatCode },
-                    { "ustsatz", withVat ? rate : 0m },
-                    { "ek", Value(line, "EK") ?? (item != null ? item["EK"] : null) },
-                    { "lager", Value(line, "LAGER") },
-                    { "lagerort", Value(line, "LAGERORT") },
-                    { "ss_referenz", Value(line, "SS_REFERENZ") },
-                    { "zusatz", Converter.ParseBool(Value(line, "ZUSATZ")) ? 1 : 0 },
-                    { "rabattfaehig", Value(line, "RABATTFAEHIG") }
-                });
-            }
+                positions.Add(Position(dbConn, line, rates, priceSchema, withVat, ref totalNet, ref totalVat));
 
             // Credit limit
             if (request.CheckCreditLimit && isOrder)
@@ -255,21 +208,7 @@ namespace LC.LCFunctions.Basket
 
             int lineNumber = 0;
             foreach (Dictionary<string, object> position in positions)
-            {
-                position["aposinx"] = dbConn.NeuerIndex("APOSINX", true);
-                position["nummer"] = index;
-                position["zeilennummer"] = ++lineNumber;
-                position["auftrag"] = isOrder ? 1 : 0;
-                position["bg"] = 0;
-                position["pe"] = 1;
-                position["geliefert"] = 0;
-                position["kommissioniert"] = 0;
-                position["erledigt"] = 0;
-                dbConn.CreateCommand();
-                foreach (KeyValuePair<string, object> column in position)
-                    dbConn.AddParameter(column.Key, column.Value);
-                dbConn.ExecuteCommand("INSERT INTO angebotspositionen (" + string.Join(", ", position.Keys) + ") VALUES (:" + string.Join(", :", position.Keys) + ")");
-            }
+                InsertPosition(dbConn, position, index, ++lineNumber, isOrder);
 
             if (request.IsRepairOrder)
             {
@@ -288,6 +227,84 @@ namespace LC.LCFunctions.Basket
             response.OK = true;
             response.DocumentNumber = documentNumber;
             return response;
+        }
+
+        /// <summary>
+        /// The document position (columns of ANGEBOTSPOSITIONEN) of a basket line: the item's
+        /// data, quantity, net and gross unit and total prices by the line's VAT code and the
+        /// rates; the totals are added to totalNet and totalVat.
+        /// </summary>
+        private static Dictionary<string, object> Position(DBConnect dbConn, DataRow line, Dictionary<int, double> rates, PriceSchemaEnum priceSchema, bool withVat, ref decimal totalNet, ref decimal totalVat)
+        {
+            string itemNumber = Converter.ParseStringN(Value(line, "ARTIKELNUMMER"));
+            dbConn.CreateCommand();
+            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+            DataTable itemTable = dbConn.FillTable("SELECT nummer, bezeichnung1, bezeichnung2, ustcode, hersteller, ek FROM artikelstamm WHERE artikelnummer = :artikelnummer");
+            DataRow item = itemTable.HasValues() ? itemTable.Rows[0] : null;
+
+            decimal quantity = Converter.ParseDecimalN(Value(line, "VK_MENGE")) ?? Converter.ParseDecimalNvl(Value(line, "MENGE"));
+            int vatCode = Converter.ParseIntN(Value(line, "USTCODE")) ?? (item != null ? Converter.ParseIntN(item["USTCODE"]) : null) ?? 0;
+            decimal rate = rates.ContainsKey(vatCode) ? (decimal)rates[vatCode] : 0m;
+            decimal? net = Converter.ParseDecimalN(Value(line, "NETTOPREIS"));
+            decimal? gross = Converter.ParseDecimalN(Value(line, "NETTOPREIS_INKL"));
+            if (priceSchema == PriceSchemaEnum.Brutto && gross.HasValue || !net.HasValue)
+                net = Math.Round((gross ?? 0m) * 100m / (100m + rate), 4);
+            else
+                gross = Math.Round(net.Value * (100m + rate) / 100m, 4);
+            decimal total = Math.Round(net.Value * quantity, 2);
+            decimal totalGross = withVat ? Math.Round(gross.Value * quantity, 2) : total;
+            totalNet += total;
+            totalVat += totalGross - total;
+
+            return new Dictionary<string, object>()
+            {
+                { "anummer", item != null ? item["NUMMER"] : null },
+                { "artikelnummer", itemNumber },
+                { "bezeichnung", Converter.ParseStringN(Value(line, "BEZEICHNUNG1")) ?? (item != null ? Converter.ParseStringN(item["BEZEICHNUNG1"]) : null) },
+                { "bezeichnung2", Converter.ParseStringN(Value(line, "BEZEICHNUNG2")) ?? (item != null ? Converter.ParseStringN(item["BEZEICHNUNG2"]) : null) },
+                { "hersteller", item != null ? item["HERSTELLER"] : null },
+                { "code", Converter.ParseStringN(Value(line, "CODE")) ?? "A" },
+                { "vk_stueck", quantity },
+                { "stueck", quantity },
+                { "vk_meh", Value(line, "VK_MEH") },
+                { "preis", Value(line, "BRUTTOPREIS") },
+                { "rabatt", Value(line, "RABATT") },
+                { "vk_preis", net.Value },
+                { "vk_preis_inkl", gross.Value },
+                { "gesamtpreis", total },
+                { "gesamtpreis_inkl", totalGross },
+                { "ustcode", vatCode },
+                { "ustsatz", withVat ? rate : 0m },
+                { "ek", Value(line, "EK") ?? (item != null ? item["EK"] : null) },
+                { "lager", Value(line, "LAGER") },
+                { "lagerort", Value(line, "LAGERORT") },
+                { "ss_referenz", Value(line, "SS_REFERENZ") },
+                { "zusatz", Converter.ParseBool(Value(line, "ZUSATZ")) ? 1 : 0 },
+                { "rabattfaehig", Value(line, "RABATTFAEHIG") }
+            };
+        }
+
+        /// <summary>
+        /// Inserts the position into ANGEBOTSPOSITIONEN of the document index as line lineNumber
+        /// (new APOSINX, nothing delivered or consigned yet); returns its APOSINX.
+        /// </summary>
+        private static long InsertPosition(DBConnect dbConn, Dictionary<string, object> position, long index, int lineNumber, bool isOrder)
+        {
+            long aposinx = dbConn.NeuerIndex("APOSINX", true);
+            position["aposinx"] = aposinx;
+            position["nummer"] = index;
+            position["zeilennummer"] = lineNumber;
+            position["auftrag"] = isOrder ? 1 : 0;
+            position["bg"] = 0;
+            position["pe"] = 1;
+            position["geliefert"] = 0;
+            position["kommissioniert"] = 0;
+            position["erledigt"] = 0;
+            dbConn.CreateCommand();
+            foreach (KeyValuePair<string, object> column in position)
+                dbConn.AddParameter(column.Key, column.Value);
+            dbConn.ExecuteCommand("INSERT INTO angebotspositionen (" + string.Join(", ", position.Keys) + ") VALUES (:" + string.Join(", :", position.Keys) + ")");
+            return aposinx;
         }
 
         /// <summary>The value of a basket column; null when the basket has no such column.</summary>

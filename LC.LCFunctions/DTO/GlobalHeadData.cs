@@ -30,5 +30,8 @@ namespace LC.LCFunctions.DTO
 
         /// <summary>The customer's purchase order number (BESTELLNUMMER).</summary>
         public string ExterneBestellnummer { get; set; }
+
+        /// <summary>Whether a delivery note is a consignment note (LIEFERSCHEINE.KOMMISSIONSSCHEIN 1).</summary>
+        public bool IstKommissionsschein { get; set; }
     }
 }

@@ -49,6 +49,14 @@ namespace LC.LCFunctions.StockManagement
         }
 
         /// <summary>
+        /// The name of the stock location of the number in the stock; null when there is none.
+        /// </summary>
+        public static string GetStockLocationName(DBConnect dbConn, long stockNumber, long stockLocationNumber)
+        {
+            return Get(dbConn, stockNumber, stockLocationNumber)?.Name;
+        }
+
+        /// <summary>
         /// The number of the stock location of that name in the stock (names compare without
         /// case); null when there is none, or a GarletixException (7787) when throwIfNotFound.
         /// </summary>

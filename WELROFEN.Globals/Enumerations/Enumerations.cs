@@ -52,18 +52,34 @@ namespace WELROFEN.Globals.Enumerations.Scheduling
     [DataContract]
     public enum AppointmentType
     {
+        [EnumMember] NotSpecified,
+        [EnumMember] Customer,
+        [EnumMember] Closed,
+        [EnumMember] FeastDay,
+        [EnumMember] Holiday,
+        [EnumMember] Maintenance,
+        [EnumMember] Task
     }
 
     /// <summary>How an appointment repeats.</summary>
     [DataContract]
     public enum AppointmentRepetitiveType
     {
+        [EnumMember] None,
+        [EnumMember] Daily,
+        [EnumMember] Weekly,
+        [EnumMember] Monthly,
+        [EnumMember] Yearly
     }
 
     /// <summary>How an appointment is shown.</summary>
     [DataContract]
     public enum AppointmentDisplayType
     {
+        [EnumMember] Free,
+        [EnumMember] Reserved,
+        [EnumMember] Occupied,
+        [EnumMember] Absent
     }
 }
 

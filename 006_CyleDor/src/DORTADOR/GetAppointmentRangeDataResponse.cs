@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using CyleDor.Common;
+using Appointment = WELROFEN.SharedObjects.Scheduling.Appointment;
 
 namespace CyleDor.DORTADOR
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using CyleDor.Common;
+using MeetingPoint = WELROFEN.SharedObjects.Scheduling.Meetingpoint;
 
 namespace CyleDor.DORTADOR
 {

@@ -3,6 +3,14 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using CyleDor.DORTADOR.API;
 using DORTADORSettings = WELROFEN.SharedObjects.Scheduling.DORTADORSettings;
+using Appointment = WELROFEN.SharedObjects.Scheduling.Appointment;
+using MeetingPoint = WELROFEN.SharedObjects.Scheduling.Meetingpoint;
+using NewAppointment = WELROFEN.SharedObjects.Scheduling.NewAppointment;
+using NewAppointmentOrder = WELROFEN.SharedObjects.Scheduling.NewAppointmentOrder;
+using GetAppointmentAvailabilityRequest = WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling.GetAppointmentAvailabilityRequest;
+using GetAppointmentAvailabilityResponse = WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling.GetAppointmentAvailabilityResponse;
+using GetVehicleTypesRequest = CyleDor.Shop.GetVehicleTypesRequest;
+using GetVehicleTypesResponse = CyleDor.Shop.GetVehicleTypesResponse;
 
 namespace CyleDor.DORTADOR
 {

@@ -14,8 +14,8 @@ using CreateCustomerResponse = CyleDor.DORTADOR.CreateCustomerResponse;
 using CreateVehicleRequest = CyleDor.DORTADOR.CreateVehicleRequest;
 using CreateVehicleResponse = CyleDor.DORTADOR.CreateVehicleResponse;
 using CustomerCreateStatus = CyleDor.DORTADOR.CustomerCreateStatus;
-using GetAppointmentAvailabilityRequest = CyleDor.DORTADOR.GetAppointmentAvailabilityRequest;
-using GetAppointmentAvailabilityResponse = CyleDor.DORTADOR.GetAppointmentAvailabilityResponse;
+using GetAppointmentAvailabilityRequest = WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling.GetAppointmentAvailabilityRequest;
+using GetAppointmentAvailabilityResponse = WELROFEN.SharedObjects.TC.AdditionalPrograms.Scheduling.GetAppointmentAvailabilityResponse;
 using GetAppointmentRangeDataRequest = CyleDor.DORTADOR.GetAppointmentRangeDataRequest;
 using GetAppointmentRangeDataResponse = CyleDor.DORTADOR.GetAppointmentRangeDataResponse;
 using GetAvailableMeetingPointsRequest = CyleDor.DORTADOR.GetAvailableMeetingPointsRequest;
@@ -30,14 +30,16 @@ using GetUserDataByEmailRequest = CyleDor.DORTADOR.GetUserDataByEmailRequest;
 using GetUserDataByEmailResponse = CyleDor.DORTADOR.GetUserDataByEmailResponse;
 using GetVehicleBrandsRequest = CyleDor.DORTADOR.GetVehicleBrandsRequest;
 using GetVehicleBrandsResponse = CyleDor.DORTADOR.GetVehicleBrandsResponse;
-using GetVehicleTypesRequest = CyleDor.DORTADOR.GetVehicleTypesRequest;
-using GetVehicleTypesResponse = CyleDor.DORTADOR.GetVehicleTypesResponse;
+using GetVehicleTypesRequest = CyleDor.Shop.GetVehicleTypesRequest;
+using GetVehicleTypesResponse = CyleDor.Shop.GetVehicleTypesResponse;
 using IsAppointmentAvailableRequest = CyleDor.DORTADOR.IsAppointmentAvailableRequest;
 using IsAppointmentAvailableResponse = CyleDor.DORTADOR.IsAppointmentAvailableResponse;
 using IsOrderExistingRequest = CyleDor.DORTADOR.IsOrderExistingRequest;
 using IsOrderExistingResponse = CyleDor.DORTADOR.IsOrderExistingResponse;
-using NewAppointment = CyleDor.DORTADOR.NewAppointment;
-using NewAppointmentOrder = CyleDor.DORTADOR.NewAppointmentOrder;
+using NewAppointment = WELROFEN.SharedObjects.Scheduling.NewAppointment;
+using NewAppointmentOrder = WELROFEN.SharedObjects.Scheduling.NewAppointmentOrder;
+using Appointment = WELROFEN.SharedObjects.Scheduling.Appointment;
+using MeetingPoint = WELROFEN.SharedObjects.Scheduling.Meetingpoint;
 using SearchAppointmentsRequest = CyleDor.DORTADOR.SearchAppointmentsRequest;
 using SearchAppointmentsResponse = CyleDor.DORTADOR.SearchAppointmentsResponse;
 using SetUserDataRequest = CyleDor.DORTADOR.SetUserDataRequest;
@@ -902,7 +904,7 @@ namespace CyleDor.DORTADOR
 				string error;
 				if ((success = DORTADORFunctions.UpdateAppointment(dbConnect, systemSettings, index, DTOConverter.ConvertDTOGeneric<LCFunctions.Web.DORTADOR.NewAppointment>(data), true, out error)))
 				{
-					if (!double.IsNaN(data.Number))
+					if (data.Number != null)
 					{
 						string _sql = "SELECT t.name FROM dortador_treffpunkt t, dortador_zeitplan z WHERE t.inx = z.treffpunkt_inx AND z.inx = :inx";
 						dbConnect.CreateCommand();

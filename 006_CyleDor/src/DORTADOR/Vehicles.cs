@@ -1,7 +1,4 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
-
-using CyleDor.Common;
 
 namespace CyleDor.DORTADOR
 {
@@ -59,37 +56,6 @@ namespace CyleDor.DORTADOR
 
         [DataMember]
         public string StorageLocation { get; set; }
-    }
-
-    /// <summary>
-    /// Request for the vehicle types.
-    /// </summary>
-    [DataContract]
-    public class GetVehicleTypesRequest : ServiceRequest
-    {
-    }
-
-    /// <summary>
-    /// A vehicle type.
-    /// </summary>
-    [DataContract]
-    public class VehicleTypeData
-    {
-        [DataMember]
-        public string Symbol { get; set; }
-
-        [DataMember]
-        public string Description { get; set; }
-    }
-
-    /// <summary>
-    /// The vehicle types.
-    /// </summary>
-    [DataContract]
-    public class GetVehicleTypesResponse : ServiceResponse
-    {
-        [DataMember]
-        public List<VehicleTypeData> VehicleTypes { get; set; }
     }
 
     /// <summary>

@@ -10,6 +10,7 @@ using LC.Globals.DTO;
 using WELROFEN.DBAccess;
 using WELROFEN.LCFunctions.Scheduling;
 using WELROFEN.SmartMethods;
+using MeetingPointType = WELROFEN.SharedObjects.Scheduling.MeetingPointType;
 
 namespace WELROFEN.LCFunctions.Web.DORTADOR
 {
@@ -337,9 +338,9 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 IsWeb = row["web"].ParseBool(),
                 Priority = row["prioritaet"].ParseInt(),
                 Sort = row["sortierung"].ParseIntN(),
-                Duration = row["dauer"].ParseDecimalN(),
+                DefaultDuration = row["dauer"].ParseDecimalN(),
                 CustomerNumber = row["kundennummer"].ParseLongN(),
-                MeetingPointTypes = types == null ? new List<string>() : types.Split(';').Select(t => t.Trim()).Where(t => t.Length > 0).ToList()
+                Types = types == null ? new List<MeetingPointType>() : types.Split(';').Select(t => t.Trim()).Where(t => t.Length > 0).Select(t => new MeetingPointType { Symbol = t }).ToList()
             };
         }
 
@@ -355,7 +356,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             return dbConn.FillTable(MeetingPointSelect + "WHERE (:aktiv IS NULL OR nvl(t.aktiv, 0) = :aktiv) AND (:oenr IS NULL OR t.oenr = :oenr) AND (:inx IS NULL OR t.inx = :inx) " +
                                     "AND (:web IS NULL OR t.web = 1) AND (t.kundennummer IS NULL OR t.kundennummer = :kn) ORDER BY t.sortierung, t.inx").Rows
                          .Cast<DataRow>().Select(ReadMeetingPoint)
-                         .Where(m => string.IsNullOrWhiteSpace(meetingPointType) || m.MeetingPointTypes.Count == 0 || m.MeetingPointTypes.Contains(meetingPointType.Trim(), StringComparer.OrdinalIgnoreCase))
+                         .Where(m => string.IsNullOrWhiteSpace(meetingPointType) || m.Types.Count == 0 || m.Types.Any(t => string.Equals(t.Symbol, meetingPointType.Trim(), StringComparison.OrdinalIgnoreCase)))
                          .ToList();
         }
 
@@ -379,7 +380,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             int typeRate = string.IsNullOrWhiteSpace(meetingPointType) ? 0 : GetTimingRate(dbConn, meetingPointType);
             if (typeRate > 0)
                 return typeRate;
-            return meetingPoint.Duration > 0 ? (int)meetingPoint.Duration.Value : DefaultTimingRate;
+            return meetingPoint.DefaultDuration > 0 ? (int)meetingPoint.DefaultDuration.Value : DefaultTimingRate;
         }
 
         /// <summary>
@@ -403,7 +404,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                     DateTime stop = start.AddMinutes(minutes);
                     if (start < from || stop > to || start < DateTime.Now || busy.Any(b => b.Item1 < stop && b.Item2 > start))
                         continue;
-                    slots.Add(new Appointment { MeetingPointIndex = meetingPoint.Index, MeetingPointName = meetingPoint.Name, OUNumber = meetingPoint.OUNumber, From = start, To = stop, Availability = 1 });
+                    slots.Add(new Appointment { MeetingPointIndex = meetingPoint.Index, MeetingPointName = meetingPoint.Name, OUNumber = meetingPoint.OUNumber, FromDate = start, ToDate = stop, Availability = 1 });
                 }
             }
             return slots;
@@ -421,8 +422,8 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 MeetingPointIndex = row["treffpunkt_inx"].ParseLongN(),
                 MeetingPointName = row["treffpunkt_name"].ParseStringN(),
                 OUNumber = row["oenr"].ParseIntN(),
-                From = row["von"].ParseDateTime(),
-                To = row["bis"].ParseDateTime(),
+                FromDate = row["von"].ParseDateTime(),
+                ToDate = row["bis"].ParseDateTime(),
                 CustomerNumber = row["kundennummer"].ParseLongN(),
                 ContactPersonIndex = row["ansprechpartner_inx"].ParseLongN(),
                 LicensePlateNumber = row["kennzeichen"].ParseStringN(),
@@ -501,7 +502,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
 
             long index = NextIndex(dbConn);
             Command(dbConn, "inx", index, "tp", meetingPointIndex, "von", data.From, "bis", data.To, "kn", data.CustomerNumber, "ap", data.ContactPersonIndex, "kz", data.LicensePlateNumber,
-                    "betreff", data.Subject, "info", data.Information, "typ", data.Type, "wdh", data.Repetitive, "nummer", double.IsNaN(data.Number) || data.Number == 0 ? null : (object)Converter.ParseLong(data.Number),
+                    "betreff", data.Subject, "info", data.Information, "typ", data.Type, "wdh", data.Repetitive, "nummer", data.Number == 0 ? null : data.Number,
                     "ref", data.ReferenceNumber, "email", data.EmailAddress, "email_er", data.IsEmailReminder, "tel", data.PhoneNumber, "sms_er", data.IsSMSReminder, "web", data.IsWeb == true);
             dbConn.ExecuteCommand("INSERT INTO dortador_zeitplan (inx, treffpunkt_inx, von, bis, kundennummer, ansprechpartner_inx, kennzeichen, betreff, information, typ, anzeige, wiederholung, nummer, referenznummer, " +
                                   "email, email_erinnerung, telefon, sms_erinnerung, web, reservierung, erstellt, geaendert) VALUES (:inx, :tp, :von, :bis, :kn, :ap, :kz, :betreff, :info, :typ, 2, :wdh, :nummer, :ref, " +
@@ -552,7 +553,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 error = "The appointment is attached to an order and cannot be deleted!";
             else if (checkCustomerNumber && customerNumber != null && appointment.CustomerNumber != customerNumber)
                 error = "The appointment does not belong to the customer!";
-            else if (checkPast && appointment.From < DateTime.Now)
+            else if (checkPast && appointment.FromDate < DateTime.Now)
                 error = "The appointment has begun already!";
             if (error != null)
                 return false;
@@ -599,7 +600,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         {
             Appointment appointment = GetAppointment(dbConn, index);
             string column = systemSettings != null && systemSettings.DORTADORUseRepairUser10 ? "user10" : "annahmetext";
-            Command(dbConn, "text", Converter.StringCut(string.Format("{0} {1}", appointment.MeetingPointName, appointment.From.ToString("dd.MM. HH:mm")), 40), "nr", orderNumber);
+            Command(dbConn, "text", Converter.StringCut(string.Format("{0} {1}", appointment.MeetingPointName, appointment.FromDate.ToString("dd.MM. HH:mm")), 40), "nr", orderNumber);
             dbConn.ExecuteCommand("UPDATE reparatur SET " + column + " = :text WHERE nummer = :nr");
         }
 
@@ -641,7 +642,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 result.AddRange(dbConn.FillTable(AppointmentSelect + "AND z.treffpunkt_inx = :tp AND z.von < :bis AND z.bis > :von AND " + SchedulingFunctions.OccupyingCondition).Rows.Cast<DataRow>().Select(ReadAppointment));
                 result.AddRange(GetFreeSlots(dbConn, meetingPoint, from, to, GetSlotMinutes(dbConn, meetingPoint, meetingPointType, timingRate)));
             }
-            return result.OrderBy(a => a.From).ThenBy(a => a.MeetingPointIndex).ToList();
+            return result.OrderBy(a => a.FromDate).ThenBy(a => a.MeetingPointIndex).ToList();
         }
 
         /// <summary>Appointments and free slots of the meeting points within from..to.</summary>
@@ -900,7 +901,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             return new GetVehicleTypesResponse
             {
                 VehicleTypes = dbConn.FillTable("SELECT symbol, bezeichnung FROM dortador_fahrzeugtypen ORDER BY symbol").Rows.Cast<DataRow>()
-                                     .Select(r => new VehicleType { Symbol = r["symbol"].ParseStringN(), Description = r["bezeichnung"].ParseStringN() }).ToList()
+                                     .ToDictionary(r => r["symbol"].ParseStringN(), r => r["bezeichnung"].ParseStringN())
             };
         }
 

@@ -113,9 +113,10 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public bool IsWeb { get; set; }
         public int Priority { get; set; }
         public int? Sort { get; set; }
-        public List<string> MeetingPointTypes { get; set; }
+        /// <summary>Types (services) it serves, by Symbol; empty: every type.</summary>
+        public List<WELROFEN.SharedObjects.Scheduling.MeetingPointType> Types { get; set; }
         /// <summary>Default length of an appointment in minutes.</summary>
-        public decimal? Duration { get; set; }
+        public decimal? DefaultDuration { get; set; }
         /// <summary>Only this customer may book the meeting point (null: everybody).</summary>
         public long? CustomerNumber { get; set; }
     }
@@ -127,8 +128,8 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public long? MeetingPointIndex { get; set; }
         public string MeetingPointName { get; set; }
         public int? OUNumber { get; set; }
-        public DateTime From { get; set; }
-        public DateTime To { get; set; }
+        public DateTime FromDate { get; set; }
+        public DateTime ToDate { get; set; }
         public long? CustomerNumber { get; set; }
         public long? ContactPersonIndex { get; set; }
         public string LicensePlateNumber { get; set; }
@@ -155,14 +156,14 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public string MeetingPointType { get; set; }
         public DateTime From { get; set; }
         public DateTime To { get; set; }
-        public double Number { get; set; }
+        public long? Number { get; set; }
         public int Type { get; set; }
         public int Repetitive { get; set; }
         public long? ReferenceNumber { get; set; }
         public string Subject { get; set; }
         public string Information { get; set; }
         public bool? IsWeb { get; set; }
-        public double? TimingRate { get; set; }
+        public double? timingRate { get; set; }
         public long? CustomerNumber { get; set; }
         public long? ContactPersonIndex { get; set; }
         public string LicensePlateNumber { get; set; }
@@ -299,15 +300,10 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
     {
     }
 
-    public class VehicleType
-    {
-        public string Symbol { get; set; }
-        public string Description { get; set; }
-    }
-
+    /// <summary>Vehicle types: symbol to description.</summary>
     public class GetVehicleTypesResponse
     {
-        public List<VehicleType> VehicleTypes { get; set; }
+        public Dictionary<string, string> VehicleTypes { get; set; }
     }
 
     public class CreateCustomerRequest

@@ -3,6 +3,7 @@ using System.Linq;
 using System.ServiceModel;
 using CyleDor.DORTADOR;
 using WELROFEN.DBAccess;
+using WELROFEN.SharedObjects.Scheduling;
 using Xunit;
 
 namespace CyleDor.Tests.DORTADOR
@@ -68,9 +69,9 @@ namespace CyleDor.Tests.DORTADOR
 				Assert.Equal(MeetingPoint, meetingPoints.Single().Index);
 				var slots = main.GetAppointmentRangeData(new GetAppointmentRangeDataRequest { Connection = connection, From = day, To = day.AddDays(1), MeetingPointIndices = new[] { MeetingPoint } }).Appointments.ToList();
 				Assert.Equal(9, slots.Count);
-				Assert.Equal(day.AddHours(8), slots[0].From);
+				Assert.Equal(day.AddHours(8), slots[0].FromDate);
 
-				var booking = new NewAppointment { MeetingPointIndex = MeetingPoint, From = slots[0].From, To = slots[0].To, CustomerNumber = customer.CustomerNumber, LicensePlateNumber = plate, Subject = "Tyre change " + plate };
+				var booking = new NewAppointmentOrder { MeetingPointIndex = MeetingPoint, From = slots[0].FromDate.Value, To = slots[0].ToDate.Value, CustomerNumber = customer.CustomerNumber, LicensePlateNumber = plate, Subject = "Tyre change " + plate };
 				long index = main.AddAppointment(connection, booking);
 				Assert.True(index > 0);
 				Assert.True(main.AddAppointment(connection, booking) < 0);
@@ -80,10 +81,10 @@ namespace CyleDor.Tests.DORTADOR
 				Assert.Equal(new[] { index }, found[day]);
 				Assert.Equal(index, main.GetUserAppointments(connection, customer.CustomerNumber, plate, null).Single().Index);
 
-				booking.From = slots[1].From;
-				booking.To = slots[1].To;
+				booking.From = slots[1].FromDate.Value;
+				booking.To = slots[1].ToDate.Value;
 				Assert.True(main.UpdateAppointment(connection, index, booking));
-				Assert.Equal(slots[1].From, main.GetAppointment(connection, index).From);
+				Assert.Equal(slots[1].FromDate, main.GetAppointment(connection, index).FromDate);
 				Assert.True(main.DeleteAppointmentByIndex(connection, index));
 				Assert.Null(main.GetAppointment(connection, index));
 			}

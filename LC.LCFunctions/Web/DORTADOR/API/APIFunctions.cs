@@ -161,7 +161,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
             return schedule;
         }
 
-        private static MeetingPoint ToApi(Scheduling.MeetingPoint meetingPoint) => new MeetingPoint { MeetingPointID = meetingPoint.Index.Value, MeetingPointName = meetingPoint.Name, VehicleTypes = meetingPoint.MeetingPointTypes };
+        private static MeetingPoint ToApi(Scheduling.MeetingPoint meetingPoint) => new MeetingPoint { MeetingPointID = meetingPoint.Index.Value, MeetingPointName = meetingPoint.Name, VehicleTypes = meetingPoint.Types.Select(t => t.Symbol).ToList() };
 
         private static List<Location> GetLocations(RequestAuthentification request, long? locationID)
         {
@@ -206,7 +206,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
         {
             return Functions.GetMeetingPoints(request.DBConn, true, locationID, null, Web(request), vehicleType, null)
                             .SelectMany(m => Functions.GetFreeSlots(request.DBConn, m, from, to, Functions.GetSlotMinutes(request.DBConn, m, vehicleType, duration)))
-                            .Select(s => new FreeAppointment { LocationID = s.OUNumber, Begin = s.From, End = s.To })
+                            .Select(s => new FreeAppointment { LocationID = s.OUNumber, Begin = s.FromDate, End = s.ToDate })
                             .GroupBy(f => new { f.LocationID, f.Begin, f.End }).Select(g => g.First())
                             .OrderBy(f => f.Begin).ThenBy(f => f.LocationID).ToList();
         }

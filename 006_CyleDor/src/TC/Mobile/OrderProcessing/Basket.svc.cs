@@ -6,12 +6,14 @@ using System.ServiceModel;
 using WELROFEN.DBAccess;
 using LC.Globals.DTO;
 using LC.Globals.Enumerations;
-using static LC.Globals.Languages;
+using LC.Globals;
+using LC.Globals.MasterData.Items;
 using LC.LCFunctions;
 using LC.LCFunctions.Basket;
 using LC.LCFunctions.DTO;
 using LC.LCFunctions.MasterData.Items;
 using static LC.LCFunctions.MasterDataFunctions;
+using ItemInfo = LC.LCFunctions.MasterDataFunctions.Items;
 using LC.LCFunctions.OrderProcessing.Orders;
 using LC.LCFunctions.SmartCenter.MasterData;
 using LC.LCFunctions.StockManagement;
@@ -480,7 +482,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 									// The command and its parameter are created fresh for each
 									// position before the query runs.
 									dbConn.CreateCommand();
-									dbConn.AddParameter("aposinx", GarletixDBType.INTEGER, positionInx);
+									dbConn.AddParameter("aposinx", GarletixDBType.Long, positionInx);
 									var positionDTO = dbConn.FillDTO<GlobalItemPosition>(sql, "ANGEBOTSPOSITIONEN");
 									if (positionDTO != null)
 									{
@@ -515,11 +517,11 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 				{
 					CreateDocumentRequest createDocumentRequest = new CreateDocumentRequest()
 					{
-						TanInx = tanInx,
+						TanInx = tanInx.Value,
 						Agreement = req.Agreement,
 						Category = req.Category,
 						CreateProgram = APType.TRADE_COMPANION_MOBILE_REST_SERVICE,
-						CustomerNumber = req.CustomerNumber,
+						CustomerNumber = req.CustomerNumber ?? LC.LCFunctions.Basket.Functions.GetCustomerNumber(dbConn, tanInx.Value) ?? double.NaN,
 						EmployeeNumber = req.EmployeeNumber,
 						DeliveryMode = req.ShippingType,
 						DeliveryDate = req.DeliveryDate,
