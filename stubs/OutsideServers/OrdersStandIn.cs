@@ -39,8 +39,8 @@ namespace OutsideServers
 				dbConn = new DBConnect(request.Connection);
 				dbConn.BeginTransaction(IsolationLevel.ReadCommitted);
 				dbConn.CreateCommand();
-				long inx = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM lieferscheine"));
-				long deliveryNoteNumber = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(lsnummer), 0) + 1 FROM lieferscheine"));
+				long inx = dbConn.NeuerIndex("LSINX", true);
+				long deliveryNoteNumber = (long)dbConn.NewDocumentNo("LSNUMMER", false, false, null);
 				dbConn.AddParameter("inx", GarletixDBType.Number, inx);
 				dbConn.AddParameter("lsnummer", GarletixDBType.Number, deliveryNoteNumber);
 				dbConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
