@@ -12,7 +12,7 @@ namespace LC.LCFunctions
     /// <summary>
     /// Availability of items: stock less what is reserved or due for orders.
     /// </summary>
-    public static partial class DisponibleFunctions
+    public static class DisponibleFunctions
     {
         /// <summary>
         /// The availability of the item per warehouse: one row per warehouse (table 0, columns

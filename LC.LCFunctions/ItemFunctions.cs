@@ -6,9 +6,9 @@ using WELROFEN.SmartMethods;
 namespace LC.LCFunctions
 {
     /// <summary>
-    /// Units of items (other files add their members).
+    /// Units of items.
     /// </summary>
-    public static partial class ItemFunctions
+    public static class ItemFunctions
     {
         /// <summary>
         /// How many base units one alternative unit of the item holds (table ABWMEH: ARTIKELNUMMER,

@@ -275,9 +275,8 @@ ALTER TABLE indizes ADD umlagerungsnr number(15);
 
 -- 006 DORTADOR (issue 10): web users, customers' vehicles and stored tyres, meeting points and
 -- their schedule, opening times per organizational unit, API users and their rights.
--- Numbers of the DORTADOR rows (DORTADORFunctions.NextIndex).
-DROP SEQUENCE IF EXISTS dortador_seq;
-CREATE SEQUENCE dortador_seq START WITH 1 INCREMENT BY 1;
+-- Counter of the DORTADOR rows (DBConnect.NeuerIndex("DORTADOR_INX")).
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS dortador_inx number(15);
 -- Customers as the web portal creates them; locations' coordinates (FindMountingPartners).
 ALTER TABLE kunden ADD COLUMN IF NOT EXISTS vorname varchar2(60), ADD COLUMN IF NOT EXISTS name1 varchar2(60),
   ADD COLUMN IF NOT EXISTS firma varchar2(60), ADD COLUMN IF NOT EXISTS strasse varchar2(60), ADD COLUMN IF NOT EXISTS plz varchar2(10),

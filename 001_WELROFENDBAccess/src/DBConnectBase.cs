@@ -360,14 +360,6 @@ namespace WELROFEN.DBAccess
 		}
 
 		/// <summary>
-		/// Runs a statement and returns the number of rows it changed.
-		/// </summary>
-		public int ExecuteNonQuery(string sqlText)
-		{
-			return _dal.ExecuteNQ(sqlText);
-		}
-
-		/// <summary>
 		/// The first column of the first row; null when there is no row.
 		/// </summary>
 		public object ExecuteScalar(string sqlText)

@@ -16,14 +16,6 @@ namespace WELROFEN.SmartMethods
         public static CultureInfo ci = CultureInfo.InvariantCulture;
 
         /// <summary>
-        /// True when value is null or DBNull.
-        /// </summary>
-        private static bool IsNull(object value)
-        {
-            return value == null || value == DBNull.Value;
-        }
-
-        /// <summary>
         /// True when the date can be stored in the database's date columns (years 1753 to 9999,
         /// the narrowest range of the supported databases).
         /// </summary>
@@ -46,7 +38,7 @@ namespace WELROFEN.SmartMethods
         private static bool TryDecimal(object value, out decimal result)
         {
             result = 0m;
-            if (IsNull(value))
+            if (value.IsNull())
                 return false;
             if (value is bool)
             {
@@ -75,7 +67,7 @@ namespace WELROFEN.SmartMethods
         /// </summary>
         public static string ParseString(this object value)
         {
-            return IsNull(value) ? string.Empty : value.ToString();
+            return value.IsNull() ? string.Empty : value.ToString();
         }
 
         /// <summary>
@@ -83,7 +75,7 @@ namespace WELROFEN.SmartMethods
         /// </summary>
         public static string ParseStringN(this object value)
         {
-            return IsNull(value) ? null : value.ToString();
+            return value.IsNull() ? null : value.ToString();
         }
 
         /// <summary>
@@ -165,14 +157,6 @@ namespace WELROFEN.SmartMethods
         }
 
         /// <summary>
-        /// The double as decimal; 0 for NaN or infinity.
-        /// </summary>
-        public static decimal ParseDecimalNvl(this double value)
-        {
-            return ParseDecimalN((object)value) ?? 0m;
-        }
-
-        /// <summary>
         /// The value as double; double.NaN when missing or unreadable.
         /// </summary>
         public static double ParseDouble(this object value)
@@ -192,7 +176,7 @@ namespace WELROFEN.SmartMethods
             decimal d;
             if (TryDecimal(value, out d))
                 return (double)d;
-            if (IsNull(value))
+            if (value.IsNull())
                 return null;
             double result;
             string text = value.ToString().Trim();
@@ -232,7 +216,7 @@ namespace WELROFEN.SmartMethods
         /// </summary>
         public static bool? ParseBoolN(this object value, bool anyNonZero = false)
         {
-            if (IsNull(value))
+            if (value.IsNull())
                 return null;
             if (value is bool)
                 return (bool)value;
@@ -266,7 +250,7 @@ namespace WELROFEN.SmartMethods
         /// </summary>
         public static DateTime? ParseDateTimeN(this object value)
         {
-            if (IsNull(value))
+            if (value.IsNull())
                 return null;
             if (value is DateTime)
                 return (DateTime)value;

@@ -74,7 +74,6 @@ namespace CyleDor.Host
 		{
 			return Assembly.Load("CyleDor").GetExportedTypes()
 				.Where(t => t.IsClass && !t.IsAbstract && !typeof(ICommunicationObject).IsAssignableFrom(t) && t.GetInterfaces().Any(i => i.GetCustomAttribute<ServiceContractAttribute>() != null))
-				.Where(t => ConfigurationManager.AppSettings["skip:" + t.FullName] == null)
 				.OrderBy(t => t.FullName);
 		}
 

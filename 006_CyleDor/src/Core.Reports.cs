@@ -14,6 +14,7 @@ namespace CyleDor
 		/// <summary>
 		/// Prepares a loaded report for printing: every report shows the company's base data
 		/// (table GRUNDLAGEN, first row) as fields "GRDLG.&lt;COLUMN&gt;" and the time of printing as
+		/// field "DRUCKDATUM".
 		/// </summary>
 		public static void InitReport(DBConnect dbConn, ref SectionReport report)
 		{

@@ -15,16 +15,7 @@ namespace LC.LCFunctions.Global
         /// <summary>The number of the session (SESSIONID).</summary>
         public long? SessionId { get; set; }
 
-        /// <summary>The application the session runs in (APPLICATION).</summary>
-        public string Application { get; set; }
-
-        /// <summary>The database user of the session (USERNAME).</summary>
-        public string Username { get; set; }
-
-        /// <summary>When the session last did something (LAST_ACTION).</summary>
-        public DateTime? LastAction { get; set; }
-
-        private const string Select = "SELECT sessionid, application, username, last_action FROM sessions";
+        private const string Select = "SELECT sessionid FROM sessions";
 
         /// <summary>
         /// The sessions of a user in an application.
@@ -80,10 +71,7 @@ namespace LC.LCFunctions.Global
         {
             return new Session
             {
-                SessionId = row["SESSIONID"].ParseLongN(),
-                Application = row["APPLICATION"].ParseStringN(),
-                Username = row["USERNAME"].ParseStringN(),
-                LastAction = row["LAST_ACTION"].ParseDateTimeN()
+                SessionId = row["SESSIONID"].ParseLongN()
             };
         }
     }

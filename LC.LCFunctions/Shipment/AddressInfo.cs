@@ -1,15 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using System.Net;
-using System.Text;
-using System.Text.RegularExpressions;
-
-using WELROFEN.DBAccess;
-using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
-using WELROFEN.SmartMethods;
-
 namespace LC.LCFunctions.Shipment
 {
     /// <summary>

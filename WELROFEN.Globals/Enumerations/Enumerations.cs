@@ -2,15 +2,18 @@ using System.Runtime.Serialization;
 
 namespace WELROFEN.Globals.Enumerations
 {
-    /// <summary>Program (application part) a call comes from or a record was created by.</summary>
+    /// <summary>
+    /// Program (application part) a call comes from or a record was created by; the numbers are
+    /// those stored in the ERSTELLPROGRAMM columns, the same as LC.Globals.Enumerations.APType.
+    /// </summary>
     [DataContract]
     public enum APType
     {
-        [EnumMember] CP_GUI,
-        [EnumMember] CallFromSystem,
-        [EnumMember] LCTACCOS,
-        [EnumMember] TRADE_COMPANION_MOBILE_REST_SERVICE,
-        [EnumMember] WebShop
+        [EnumMember] CP_GUI = 1,
+        [EnumMember] CallFromSystem = 2,
+        [EnumMember] WebShop = 3,
+        [EnumMember] LCTACCOS = 4,
+        [EnumMember] TRADE_COMPANION_MOBILE_REST_SERVICE = 5
     }
 
     /// <summary>Object kinds the internal search looks in.</summary>

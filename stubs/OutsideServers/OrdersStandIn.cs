@@ -23,7 +23,7 @@ namespace OutsideServers
 
 	/// <summary>
 	/// Creates one delivery note (lieferscheine) with all positions of the order (angebote, angebotspositionen)
-	/// as its positions (lspositionen), numbered after the highest existing one. An order without
+	/// as its positions (lspositionen), numbered from the counter LSNUMMER. An order without
 	/// positions gets no delivery note: Status Error and the reason in ErrorMessage.
 	/// </summary>
 	public class OrdersStandIn : IOrdersStandIn

@@ -9,8 +9,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
-using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Export.Pdf.Section;
 using WELROFEN.DBAccess;
 
 namespace OutsideServers
@@ -136,21 +134,9 @@ namespace OutsideServers
 		/// <summary>Lays the rows out by the layout and writes the PDF into the printer's folder.</summary>
 		private static void Print(string layout, string title, double number, DataTable rows, string printerName)
 		{
-			using (var report = new SectionReport())
-			using (var pdfExport = new PdfExport())
-			{
-				report.LoadLayout(layout);
-				report.DataSource = rows;
-				report.Fields.Add("DOCUMENT_TITLE").Value = title;
-				report.Fields.Add("NUMMER").Value = number;
-				report.Run();
-				string folder = PrinterFolder(printerName);
-				Directory.CreateDirectory(folder);
-				using (var file = File.Create(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd_HHmmssfff") + "_" + Guid.NewGuid().ToString("N") + ".pdf")))
-				{
-					pdfExport.Export(report.Document, file);
-				}
-			}
+			string folder = PrinterFolder(printerName);
+			Directory.CreateDirectory(folder);
+			File.WriteAllBytes(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd_HHmmssfff") + "_" + Guid.NewGuid().ToString("N") + ".pdf"), PrintServiceStandIn.Pdf(layout, title, number, rows));
 		}
 	}
 }

@@ -75,8 +75,8 @@ namespace OutsideServers
 			}
 		}
 
-		/// <summary>The document's positions laid out by the layout, with its title and number.</summary>
-		private static byte[] Pdf(string layout, string title, double number, DataTable positions)
+		/// <summary>The document's positions laid out by the layout (a file in Layouts/ or a full path), with its title and number.</summary>
+		internal static byte[] Pdf(string layout, string title, double number, DataTable positions)
 		{
 			using (var report = new SectionReport())
 			using (var pdfExport = new PdfExport())

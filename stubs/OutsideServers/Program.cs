@@ -1,7 +1,8 @@
 // Stand-ins for the outside SOAP servers that CyleDor calls through its client proxies: the
-// Orders server (CreateDeliveryNote), the DeliveryNote server (CreateInvoice) and the PrintService
-// (CreatePdfInvoice, CreatePdfDeliveryNote). Not part of the product: small working servers that
-// compute their answers from what they receive and from the database stand-in.
+// Orders server (CreateDeliveryNote), the DeliveryNote server (CreateInvoice), the PrintService
+// (CreatePdfInvoice, CreatePdfDeliveryNote) and the mobile services' print server (PrintServer.svc).
+// Not part of the product: small working servers that compute their answers from what they
+// receive and from the database stand-in.
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -908,7 +908,7 @@ namespace CyleDor.DORTADOR
 					{
 						string _sql = "SELECT t.name FROM dortador_treffpunkt t, dortador_zeitplan z WHERE t.inx = z.treffpunkt_inx AND z.inx = :inx";
 						dbConnect.CreateCommand();
-						dbConnect.AddParameter("inx", DBAccess.GarletixDBType.Long, index);
+						dbConnect.AddParameter("inx", DBAccess.GarletixDBType.Number, index);
 						string meetingPointName = dbConnect.ExecuteScalar(_sql).ToString();
 						string annahmeText = string.Format("{0} {1}", meetingPointName, data.From.ToString("dd.MM. HH:mm"));
 
@@ -919,7 +919,7 @@ namespace CyleDor.DORTADOR
 																 @"(SELECT a.nummer FROM angebote a WHERE a.angebotsnummer = :angebotsnummer)", annahmeTextDatabaseField);
 						dbConnect.CreateCommand();
 						dbConnect.AddParameter("text", DBAccess.GarletixDBType.Varchar, Converter.StringCut(annahmeText, 40));
-						dbConnect.AddParameter("angebotsnummer", DBAccess.GarletixDBType.Long, data.Number);
+						dbConnect.AddParameter("angebotsnummer", DBAccess.GarletixDBType.Number, data.Number);
 						dbConnect.ExecuteCommand(_sql);
 					}
 

@@ -3,7 +3,6 @@ namespace CyleDor.DeliveryNotesService {
     using System.ServiceModel;
     using LC.Globals;
     using CyleDor.Common;
-    using WELROFEN.Globals.Web;
     using WELROFEN.SharedObjects.TC.OrderProcessing.DeliveryNotes;
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

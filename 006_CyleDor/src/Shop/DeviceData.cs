@@ -74,7 +74,7 @@ namespace CyleDor.Shop
 
             // A fresh command is created before the parameter is added so it binds to this query.
             dbConn.CreateCommand();
-            dbConn.AddParameter("inx", GarletixDBType.Long, Index);
+            dbConn.AddParameter("inx", GarletixDBType.Number, Index);
             var dt = dbConn.FillTable(COMMAND_TEXT);
 
             if (dt != null && dt.Rows.Count > 0)

@@ -11,7 +11,7 @@ namespace LC.LCFunctions.MasterData.Common
     /// <summary>
     /// Images of items (table BILDER with BILDTYP 1, ID_NUMMER = the item index).
     /// </summary>
-    public static partial class Images
+    public static class Images
     {
         /// <summary>
         /// An image of a record.

@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using System.Net;
-using System.Text;
 using System.Text.RegularExpressions;
 
 using WELROFEN.DBAccess;

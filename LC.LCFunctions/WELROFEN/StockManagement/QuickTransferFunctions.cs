@@ -6,6 +6,7 @@ using LC.Globals;
 using SystemSettings = LC.Globals.DTO.SystemSettings;
 using LC.LCFunctions;
 using WELROFEN.DBAccess;
+using WELROFEN.LCFunctions.AdditionalPrograms.Production;
 using WELROFEN.LCFunctions.SmartCenter.StockManagement;
 using WELROFEN.LCFunctions.StockManagement.QuickTransferObjects;
 using WELROFEN.SmartMethods;
@@ -98,8 +99,8 @@ namespace WELROFEN.LCFunctions.StockManagement
             {
                 return false;
             }
-            string sourceName = GetStockLocationName(dbConn, sourceStockNumber, sourceStockLocationNumber);
-            string targetName = GetStockLocationName(dbConn, targetStockNumber, targetStockLocationNumber);
+            string sourceName = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationName(dbConn, sourceStockNumber, sourceStockLocationNumber);
+            string targetName = LC.LCFunctions.StockManagement.StockLocation.GetStockLocationName(dbConn, targetStockNumber, targetStockLocationNumber);
             var items = new List<QuickTransferItem>();
             foreach (DataRow row in dt.Rows)
             {
@@ -141,8 +142,8 @@ namespace WELROFEN.LCFunctions.StockManagement
         /// </summary>
         internal static void BookTransfer(DBConnect dbConn, string itemNumber, decimal quantity, long sourceStockNumber, long sourceStockLocationNumber, long targetStockNumber, long targetStockLocationNumber, string serialNumber)
         {
-            AddStock(dbConn, itemNumber, sourceStockNumber, sourceStockLocationNumber, -quantity);
-            AddStock(dbConn, itemNumber, targetStockNumber, targetStockLocationNumber, quantity);
+            ProductionManagement.BookStock(dbConn, null, itemNumber, sourceStockNumber, sourceStockLocationNumber, -quantity, null, null, false);
+            ProductionManagement.BookStock(dbConn, null, itemNumber, targetStockNumber, targetStockLocationNumber, quantity, null, null, false);
             if (!string.IsNullOrEmpty(serialNumber))
             {
                 dbConn.CreateCommand();
@@ -164,32 +165,6 @@ namespace WELROFEN.LCFunctions.StockManagement
             dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
             dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
             return dbConn.ExecuteScalar("select bestand from lagerbestand where artnr = :artnr and lager = :lager and lagerort = :lagerort").ParseDecimalNvl();
-        }
-
-        private static void AddStock(DBConnect dbConn, string itemNumber, long stockNumber, long stockLocationNumber, decimal quantity)
-        {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-            dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-            if (dbConn.ExecuteCommand("update lagerbestand set bestand = nvl(bestand, 0) + :menge where artnr = :artnr and lager = :lager and lagerort = :lagerort") == 0)
-            {
-                dbConn.CreateCommand();
-                dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-                dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-                dbConn.ExecuteCommand("insert into lagerbestand (bestand, artnr, lager, lagerort) values (:menge, :artnr, :lager, :lagerort)");
-            }
-        }
-
-        private static string GetStockLocationName(DBConnect dbConn, long stockNumber, long stockLocationNumber)
-        {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-            return dbConn.ExecuteScalar("select lagerortname from lagerorte where lager = :lager and lagerort = :lagerort").ParseString();
         }
     }
 }

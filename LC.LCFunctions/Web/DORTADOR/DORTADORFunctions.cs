@@ -10,7 +10,7 @@ using LC.Globals.DTO;
 using WELROFEN.DBAccess;
 using WELROFEN.LCFunctions.Scheduling;
 using WELROFEN.SmartMethods;
-using MeetingPointType = WELROFEN.SharedObjects.Scheduling.MeetingPointType;
+using WELROFEN.SharedObjects.Scheduling;
 
 namespace WELROFEN.LCFunctions.Web.DORTADOR
 {
@@ -45,13 +45,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 if (value is bool) value = (bool)value ? 1 : 0;
                 dbConn.AddParameter((string)nameValues[i], value ?? DBNull.Value);
             }
-        }
-
-        /// <summary>Next number of the DORTADOR rows (sequence DORTADOR_SEQ; usable inside a transaction).</summary>
-        internal static long NextIndex(DBConnect dbConn)
-        {
-            dbConn.CreateCommand();
-            return dbConn.ExecuteScalar("SELECT dortador_seq.nextval FROM dual").ParseLong();
         }
 
         /// <summary>The hash a password is stored and validated as (SHA-256, upper-case hex).</summary>
@@ -208,6 +201,21 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
 
         #region Settings
 
+        /// <summary>Begin and end (minutes after midnight) of a weekday.</summary>
+        private static void GetDay(DORTADORSettings settings, DayOfWeek day, out int begin, out int end)
+        {
+            switch (day)
+            {
+                case DayOfWeek.Sunday: begin = settings.AppointmentBeginSunday; end = settings.AppointmentEndSunday; break;
+                case DayOfWeek.Monday: begin = settings.AppointmentBeginMonday; end = settings.AppointmentEndMonday; break;
+                case DayOfWeek.Tuesday: begin = settings.AppointmentBeginTuesday; end = settings.AppointmentEndTuesday; break;
+                case DayOfWeek.Wednesday: begin = settings.AppointmentBeginWednesday; end = settings.AppointmentEndWednesday; break;
+                case DayOfWeek.Thursday: begin = settings.AppointmentBeginThursday; end = settings.AppointmentEndThursday; break;
+                case DayOfWeek.Friday: begin = settings.AppointmentBeginFriday; end = settings.AppointmentEndFriday; break;
+                default: begin = settings.AppointmentBeginSaturday; end = settings.AppointmentEndSaturday; break;
+            }
+        }
+
         private static DORTADORSettings ReadSettings(DataRow row, DORTADORSettings settings)
         {
             settings.OrganizationalUnit = row["oenr"].ParseDoubleNvl();
@@ -251,7 +259,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 {
                     foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
                     {
-                        timeSettings.GetDay(day, out int begin, out int end);
+                        GetDay(timeSettings, day, out int begin, out int end);
                         string name = day.ToString();
                         typeof(DORTADORSettings).GetProperty("AppointmentBegin" + name).SetValue(settings, begin);
                         typeof(DORTADORSettings).GetProperty("AppointmentEnd" + name).SetValue(settings, end);
@@ -314,7 +322,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             DORTADORSettings settings = GetSettings(dbConn, organizationalUnit, day.Date, true);
             if (settings == null || !settings.Active)
                 return false;
-            settings.GetDay(day.DayOfWeek, out int beginMinutes, out int endMinutes);
+            GetDay(settings, day.DayOfWeek, out int beginMinutes, out int endMinutes);
             begin = day.Date.AddMinutes(beginMinutes);
             end = day.Date.AddMinutes(endMinutes);
             return end > begin;
@@ -500,7 +508,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 return -1;
             }
 
-            long index = NextIndex(dbConn);
+            long index = dbConn.NeuerIndex("DORTADOR_INX", true);
             Command(dbConn, "inx", index, "tp", meetingPointIndex, "von", data.From, "bis", data.To, "kn", data.CustomerNumber, "ap", data.ContactPersonIndex, "kz", data.LicensePlateNumber,
                     "betreff", data.Subject, "info", data.Information, "typ", data.Type, "wdh", data.Repetitive, "nummer", data.Number == 0 ? null : data.Number,
                     "ref", data.ReferenceNumber, "email", data.EmailAddress, "email_er", data.IsEmailReminder, "tel", data.PhoneNumber, "sms_er", data.IsSMSReminder, "web", data.IsWeb == true);
@@ -680,7 +688,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 {
                     OUNumber = (int)request.OUNumber,
                     Availabilities = availabilities,
-                    Availability = !open || availabilities.Count == 0 ? 0 : availabilities.Any(a => a.IsAvailable) ? 1 : 3
+                    Availability = !open || availabilities.Count == 0 ? AvailabilityType.Empty : availabilities.Any(a => a.IsAvailable) ? AvailabilityType.Available : AvailabilityType.NotAvailable
                 };
             }
             return new GetAppointmentAvailabilityResponse { Availabilities = result };
@@ -771,7 +779,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
 
         private static long InsertVehicle(DBConnect dbConn, long customerNumber, string licenseNumber, string vehicleType, string vehicleBrand)
         {
-            long index = NextIndex(dbConn);
+            long index = dbConn.NeuerIndex("DORTADOR_INX", true);
             Command(dbConn, "inx", index, "kn", customerNumber, "kz", licenseNumber.Trim().ToUpper(), "typ", vehicleType, "marke", vehicleBrand);
             dbConn.ExecuteCommand("INSERT INTO dortador_fahrzeuge (inx, kundennummer, kennzeichen, fahrzeugtyp, marke) VALUES (:inx, :kn, :kz, :typ, :marke)");
             return index;

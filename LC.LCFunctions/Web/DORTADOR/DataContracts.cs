@@ -29,52 +29,10 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
     }
 
     /// <summary>
-    /// DORTADOR settings of one organizational unit (table DORTADOR_EINSTELLUNGEN); begin and end of
-    /// each weekday in minutes after midnight.
-    /// </summary>
-    public class DORTADORSettings
-    {
-        public double OrganizationalUnit { get; set; }
-        public bool Active { get; set; }
-        public string Condition { get; set; }
-        public int AppointmentBeginSunday { get; set; }
-        public int AppointmentEndSunday { get; set; }
-        public int AppointmentBeginMonday { get; set; }
-        public int AppointmentEndMonday { get; set; }
-        public int AppointmentBeginTuesday { get; set; }
-        public int AppointmentEndTuesday { get; set; }
-        public int AppointmentBeginWednesday { get; set; }
-        public int AppointmentEndWednesday { get; set; }
-        public int AppointmentBeginThursday { get; set; }
-        public int AppointmentEndThursday { get; set; }
-        public int AppointmentBeginFriday { get; set; }
-        public int AppointmentEndFriday { get; set; }
-        public int AppointmentBeginSaturday { get; set; }
-        public int AppointmentEndSaturday { get; set; }
-        public bool ShowCoreTimeOnly { get; set; }
-        public bool UseMobilePhoneNumber { get; set; }
-
-        /// <summary>Begin and end (minutes after midnight) of a weekday.</summary>
-        public void GetDay(DayOfWeek day, out int begin, out int end)
-        {
-            switch (day)
-            {
-                case DayOfWeek.Sunday: begin = AppointmentBeginSunday; end = AppointmentEndSunday; break;
-                case DayOfWeek.Monday: begin = AppointmentBeginMonday; end = AppointmentEndMonday; break;
-                case DayOfWeek.Tuesday: begin = AppointmentBeginTuesday; end = AppointmentEndTuesday; break;
-                case DayOfWeek.Wednesday: begin = AppointmentBeginWednesday; end = AppointmentEndWednesday; break;
-                case DayOfWeek.Thursday: begin = AppointmentBeginThursday; end = AppointmentEndThursday; break;
-                case DayOfWeek.Friday: begin = AppointmentBeginFriday; end = AppointmentEndFriday; break;
-                default: begin = AppointmentBeginSaturday; end = AppointmentEndSaturday; break;
-            }
-        }
-    }
-
-    /// <summary>
     /// Opening times of an organizational unit valid for a period (table DORTADOR_ZEITEINSTELLUNGEN);
     /// they replace the weekday times of DORTADORSettings within ValidFrom..ValidTo.
     /// </summary>
-    public class DORTADORTimeSettings : DORTADORSettings
+    public class DORTADORTimeSettings : WELROFEN.SharedObjects.Scheduling.DORTADORSettings
     {
         public long Index { get; set; }
         public DateTime? ValidFrom { get; set; }
@@ -275,25 +233,9 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public bool? IsWeb { get; set; }
     }
 
-    /// <summary>Availability of one meeting point on a day.</summary>
-    public class MeetingPointAvailability
-    {
-        public double MeetingPointIndex { get; set; }
-        public bool IsAvailable { get; set; }
-        public bool IsEmpty { get; set; }
-    }
-
-    /// <summary>Availability of an organizational unit on a day (values as AvailabilityType).</summary>
-    public class AppointmentAvailability
-    {
-        public int OUNumber { get; set; }
-        public int Availability { get; set; }
-        public List<MeetingPointAvailability> Availabilities { get; set; }
-    }
-
     public class GetAppointmentAvailabilityResponse
     {
-        public Dictionary<DateTime, AppointmentAvailability> Availabilities { get; set; }
+        public Dictionary<DateTime, WELROFEN.SharedObjects.Scheduling.AppointmentAvailability> Availabilities { get; set; }
     }
 
     public class GetVehicleTypesRequest

@@ -1,3 +1,4 @@
+using WELROFEN.Globals.Enumerations.MasterData;
 using System;
 using System.Runtime.Serialization;
 

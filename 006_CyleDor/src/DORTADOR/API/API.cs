@@ -10,7 +10,6 @@ using LC.LCFunctions;
 using System.Security.Cryptography;
 using WELROFEN.SmartMethods;
 using LC.Globals;
-using static LC.Globals.Languages;
 using WELROFEN.DBAccess;
 using System.Collections;
 using LC.LCFunctions.Web.DORTADOR.API;

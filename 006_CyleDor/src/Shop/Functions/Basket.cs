@@ -239,7 +239,7 @@ namespace CyleDor.Shop.Functions
                 PriceInfoReturnValues customerPrice = null;
                 if (distriCustomer != null)
                 {
-                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, item.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, basketItemBase.Quantity);
+                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, item.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity);
                 }
 
                 dbConnPrice.Connect();
@@ -264,7 +264,7 @@ namespace CyleDor.Shop.Functions
                     {
                         Customer distriCustomer = LC.LCFunctions.MasterData.Customers.Customers.GetCustomer(dbConnPrice, distributorCustomerNumber.Value);
 
-                        PriceInfoReturnValues customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, basketItemBase.Quantity);
+                        PriceInfoReturnValues customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity);
                         dbConnPrice.Connect();
 
                         if (customerPrice != null)
@@ -276,7 +276,7 @@ namespace CyleDor.Shop.Functions
                                 // The part quantity sent to the price lookup is per-set quantity
                                 // times ordered sets, so that quantity-based prices apply to the
                                 // real total.
-                                customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, kvp.Key, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, kvp.Value * basketItemBase.Quantity);
+                                customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, kvp.Key, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, kvp.Value * basketItemBase.Quantity);
                                 dbConnPrice.Connect();
 
                                 if (customerPrice != null)
@@ -296,7 +296,7 @@ namespace CyleDor.Shop.Functions
 
                                 if (estSetItem != null)
                                 {
-                                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, estSetItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber ?? 0, subItem.Quantity);
+                                    customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, estSetItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, subItem.Quantity);
                                     dbConnPrice.Connect();
 
                                     if (customerPrice != null)

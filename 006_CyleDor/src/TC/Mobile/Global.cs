@@ -55,7 +55,7 @@ namespace CyleDor.TC.Mobile
                 dbConn.CreateCommand();
                 // Parameters must all be added before ExecuteScalar, since the query references
                 // each of them by name.
-                dbConn.AddParameter("dll_nr", GarletixDBType.Long, req.Code);
+                dbConn.AddParameter("dll_nr", GarletixDBType.Number, req.Code);
                 dbConn.AddParameter("lng", GarletixDBType.Varchar, req.LocaliseLanguage);
                 dbConn.AddParameter("sublng", GarletixDBType.Varchar, req.SubLanguage);
                 dbConn.AddParameter("area", GarletixDBType.Varchar, req.Area);

@@ -336,8 +336,8 @@ namespace CyleDor.TC.Mobile
                   // Add params to SQL.
                   // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
                   dbConn.CreateCommand();
-                  dbConn.AddParameter("vorgesetzter_mnr", GarletixDBType.Long, mnr.Value);
-                  dbConn.AddParameter("vorgesetzter2_mnr", GarletixDBType.Long, mnr.Value);
+                  dbConn.AddParameter("vorgesetzter_mnr", GarletixDBType.Number, mnr.Value);
+                  dbConn.AddParameter("vorgesetzter2_mnr", GarletixDBType.Number, mnr.Value);
 
                   DataTable subordinates = dbConn.FillTable(superiorQuery);
                   dbConn.ClearCommand();
@@ -395,7 +395,7 @@ namespace CyleDor.TC.Mobile
          // Add params to SQL.
          // NOTE: You must create a new SQL command after using a select COUNT, otherwise, MySql throws count can not be cast to data reading error. MySql only definition issue.
          dbConn.CreateCommand();
-         dbConn.AddParameter("mitarbeiternummer", GarletixDBType.Long, employeeNumber);
+         dbConn.AddParameter("mitarbeiternummer", GarletixDBType.Number, employeeNumber);
 
          DataTable result = dbConn.FillTable(query);
          if (result != null && result.Rows.Count == 1)

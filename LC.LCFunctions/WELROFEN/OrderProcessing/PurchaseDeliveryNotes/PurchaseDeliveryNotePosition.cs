@@ -4,6 +4,7 @@ using System.Data;
 using LC.Globals;
 using LC.LCFunctions;
 using WELROFEN.DBAccess;
+using WELROFEN.LCFunctions.AdditionalPrograms.Production;
 using WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes.PurchaseDeliveryNoteObjects;
 using WELROFEN.LCFunctions.SmartCenter.GoodsReceived;
 using WELROFEN.LCFunctions.SmartCenter.MasterData.Items;
@@ -76,9 +77,9 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
             decimal booked = old["GEBUCHT"].ParseDecimalNvl();
             if (booked != 0)
             {
-                Book(dbConn, old["LAGER"].ParseLong(), old["LAGERORT"].ParseLong(), old["ARTIKELNUMMER"].ToString(), -booked);
+                ProductionManagement.BookStock(dbConn, systemSettings, old["ARTIKELNUMMER"].ToString(), old["LAGER"].ParseLong(), old["LAGERORT"].ParseLong(), -booked, null, null, false);
             }
-            Book(dbConn, stockNumber.Value, stockLocation, item.ItemNumber, quantity);
+            ProductionManagement.BookStock(dbConn, systemSettings, item.ItemNumber, stockNumber.Value, stockLocation, quantity, null, null, false);
 
             long? beposinx = item.Beposinx ?? old["BEPOSINX"].ParseLongN();
             if (beposinx.HasValue)
@@ -130,27 +131,6 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
                 "VALUES (:weposinx, :weindex, :beposinx, :artikelnummer, nvl(:bezeichnung, (SELECT max(bezeichnung1) FROM artikelstamm WHERE artikelnummer = :artikelnummer)), :stueck, :mengeneinheit, :lager, :lagerortname, 0, :gebucht)");
             dbConn.ClearCommand();
             return weposinx;
-        }
-
-        /// <summary>Adds the quantity (negative: takes it off) to the item's stock at the stock location.</summary>
-        private static void Book(DBConnect dbConn, long stockNumber, long stockLocation, string itemNumber, decimal quantity)
-        {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocation);
-            dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-            int updated = dbConn.ExecuteCommand("UPDATE lagerbestand SET bestand = nvl(bestand, 0) + :menge WHERE lager = :lager AND lagerort = :lagerort AND artnr = :artnr");
-            dbConn.ClearCommand();
-            if (updated == 0)
-            {
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocation);
-                dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-                dbConn.AddParameter("menge", GarletixDBType.Number, quantity);
-                dbConn.ExecuteCommand("INSERT INTO lagerbestand (lager, lagerort, artnr, bestand, reserviert) VALUES (:lager, :lagerort, :artnr, :menge, 0)");
-                dbConn.ClearCommand();
-            }
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
         /// <summary>New appointment row holding the slot (a reservation until WriteAppointment fills it).</summary>
         private static long InsertAppointmentRow(DBConnect dbConn, long meetingPointIndex, DateTime begin, DateTime end, bool isWeb, string vehicleType)
         {
-            long index = Functions.NextIndex(dbConn);
+            long index = dbConn.NeuerIndex("DORTADOR_INX", true);
             Functions.Command(dbConn, "inx", index, "tp", meetingPointIndex, "von", begin, "bis", end, "web", isWeb, "fzt", vehicleType, "bis_res", DateTime.Now.AddMinutes(ReservationMinutes));
             dbConn.ExecuteCommand("INSERT INTO dortador_zeitplan (inx, treffpunkt_inx, von, bis, web, fahrzeugtyp, anzeige, reservierung, gueltig_bis, erstellt, geaendert) " +
                                   "VALUES (:inx, :tp, :von, :bis, :web, :fzt, 1, 1, :bis_res, sysdate, sysdate)");
@@ -148,7 +148,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
 
         private static LocationScheduleDay ScheduleDay(int begin, int end) => end > begin ? new LocationScheduleDay { OpeningTime = TimeSpan.FromMinutes(begin), ClosingTime = TimeSpan.FromMinutes(end) } : null;
 
-        private static T Schedule<T>(Scheduling.DORTADORSettings settings) where T : LocationSchedule, new()
+        private static T Schedule<T>(WELROFEN.SharedObjects.Scheduling.DORTADORSettings settings) where T : LocationSchedule, new()
         {
             T schedule = new T();
             schedule.Monday = ScheduleDay(settings.AppointmentBeginMonday, settings.AppointmentEndMonday);
@@ -172,7 +172,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
             return rows.Select(row =>
             {
                 long number = row["oenr"].ParseLong();
-                Scheduling.DORTADORSettings settings = Functions.GetSettings(dbConn, number, null, false);
+                WELROFEN.SharedObjects.Scheduling.DORTADORSettings settings = Functions.GetSettings(dbConn, number, null, false);
                 Scheduling.DORTADORTimeSettings special = Functions.GetValidTimeSettings(dbConn, number, DateTime.Today);
                 LocationScheduleUpdate specialSchedule = null;
                 if (special != null)
@@ -351,7 +351,7 @@ namespace LC.LCFunctions.Web.DORTADOR.API
             LocationScheduleUpdate update = request.LocationScheduleUpdate ?? throw new GarletixException("No schedule given!");
             if (!GetLocations(request, request.LocationID).Any())
                 throw new GarletixException("The location " + request.LocationID + " does not exist!");
-            var values = new List<object> { "inx", Functions.NextIndex(request.DBConn), "oenr", request.LocationID, "von", update.ValidFrom?.Date, "bis", update.ValidTo?.Date };
+            var values = new List<object> { "inx", request.DBConn.NeuerIndex("DORTADOR_INX", true), "oenr", request.LocationID, "von", update.ValidFrom?.Date, "bis", update.ValidTo?.Date };
             var days = new[] { Tuple.Create("so", update.Sunday), Tuple.Create("mo", update.Monday), Tuple.Create("di", update.Tuesday), Tuple.Create("mi", update.Wednesday),
                                Tuple.Create("do", update.Thursday), Tuple.Create("fr", update.Friday), Tuple.Create("sa", update.Saturday) };
             foreach (var day in days)

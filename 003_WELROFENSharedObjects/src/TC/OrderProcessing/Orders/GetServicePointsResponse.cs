@@ -1,5 +1,6 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using WELROFEN.Globals.AdditionalPrograms;
 using System.Collections.Generic;
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.ServiceModel;
+using WELROFEN.Globals.AdditionalPrograms;
 using System.Collections.Generic;
 using WELROFEN.Globals;
 using WELROFEN.Globals.Web;

@@ -482,7 +482,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 									// The command and its parameter are created fresh for each
 									// position before the query runs.
 									dbConn.CreateCommand();
-									dbConn.AddParameter("aposinx", GarletixDBType.Long, positionInx);
+									dbConn.AddParameter("aposinx", GarletixDBType.Number, positionInx);
 									var positionDTO = dbConn.FillDTO<GlobalItemPosition>(sql, "ANGEBOTSPOSITIONEN");
 									if (positionDTO != null)
 									{

@@ -137,7 +137,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 					// line. A line without a linked order line yields nulls in these subqueries.
 					sql = "select p.artikelnummer,p.bezeichnung,p.stueck,p.weposinx,p.beposinx,p.tfg,w.lieferantennummer,w.nummer,(select bp.stueck from bestellpositionen bp where bp.inx=p.beposinx) as bestellmenge,(select bp.geliefert from bestellpositionen bp where bp.inx=p.beposinx) as geliefert,(select bp.bestellinx from bestellpositionen bp where bp.inx=p.beposinx) as bestellinx from ls_wepositionen p, ls_wareneingang w where w.inx = p.weindex and w.nummer=:nummer";
 
-					dbConn.AddParameter("nummer", GarletixDBType.Long, request.PurchaseDeliveryNoteNumber);
+					dbConn.AddParameter("nummer", GarletixDBType.Number, request.PurchaseDeliveryNoteNumber);
 
 					DataTable dt = dbConn.FillTable(sql);
 

@@ -2,7 +2,6 @@ using WELROFEN.DBAccess;
 using LC.Globals;
 using LC.Globals.DTO;
 using LC.Globals.Enumerations;
-using static LC.Globals.Languages;
 using LC.LCFunctions;
 using LC.LCFunctions.DTO;
 using LC.LCFunctions.MasterData;

@@ -603,7 +603,7 @@ namespace CyleDor.TC.Mobile.Production
                 EnsureStoppedWorkStepTimeRecording(dbConn, auftragInx);
                 WELROFEN.LCFunctions.AdditionalPrograms.Production.AssemblyOrders.FinishWorkingProcess(dbConn, systemSettings, req.AssemblyOrderPositionInx, auftragInx);
 
-                dbConn.AddParameter("fainx", GarletixDBType.Long, auftragInx);
+                dbConn.AddParameter("fainx", GarletixDBType.Number, auftragInx);
                 List<long> linesToCompleteList = dbConn.FillListLong("SELECT faposinx FROM fapositionen WHERE fainx = :fainx AND dispo_status = 7 AND kb = 1");
 
                 foreach (long linePosInx in linesToCompleteList)

@@ -65,7 +65,7 @@ namespace CyleDor.TC.Mobile.StockManagement
                         sql = "select sum(stk) from invm where nummer=:nummer and anr=:anr";
                         // Assumes the booking returned a count list number in Count mode; a null
                         // value throws here.
-                        dbConn.AddParameter("nummer", GarletixDBType.Long, result.CountListNumber.Value);
+                        dbConn.AddParameter("nummer", GarletixDBType.Number, result.CountListNumber.Value);
                         dbConn.AddParameter("anr", GarletixDBType.Varchar, request.ItemNumber);
                         response.SumItemQuantity = dbConn.ExecuteScalar(sql).ParseDecimalN();
                         break;
@@ -75,7 +75,7 @@ namespace CyleDor.TC.Mobile.StockManagement
                         // invpositionen is keyed by that index.
                         long? inxInv = InventoryHeader.GetInxFromNumber(dbConn, response.InventoryNumber.Value);
                         sql = "select sum(ist) from invpositionen where invindex=:invindex and artikelnummer=:artikelnummer";
-                        dbConn.AddParameter("invindex", GarletixDBType.Long, inxInv.Value);
+                        dbConn.AddParameter("invindex", GarletixDBType.Number, inxInv.Value);
                         dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, request.ItemNumber);
                         // A sum over no rows yields null, which ParseDecimalN passes on as a null
                         // quantity.
