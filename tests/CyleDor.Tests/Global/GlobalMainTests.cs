@@ -75,7 +75,7 @@ namespace CyleDor.Tests.Global
 
 		/// <summary>
 		/// Connect with an encrypted login gives a connection; with it the master data calls answer
-		/// from the rows of the stand-in.
+		/// from the rows of the stand-in; GetVersion answers the version set in the build.
 		/// </summary>
 		[Fact]
 		public void ConnectGivesConnectionThatReadsMasterData()
@@ -113,6 +113,7 @@ namespace CyleDor.Tests.Global
 					Assert.Contains("G8X", main.GetCurrencyCodes(new GetCurrencyCodesRequest { Connection = connection }).CurrencyCodes);
 					Assert.Contains(main.GetQuantityUnits(new GetQuantityUnitsRequest { Connection = connection }).QuantityUnits, x => x.Name == "G8ST" && x.Description == "piece" && x.EDIFACT == "PCE" && x.GAEB == null);
 					Assert.Contains(main.GetOrganizationalUnits(connection, null), x => x.Number == 881001 && x.Name1 == "Branch G8" && x.Country == "AT");
+					Assert.Equal(new Version(1, 0, 0, 0), main.GetVersion());
 				});
 			}
 			finally
