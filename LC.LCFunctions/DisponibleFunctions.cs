@@ -68,10 +68,10 @@ namespace LC.LCFunctions
         /// The availability of the item over time in the warehouses (all, or those of
         /// stockNumbersCondition, a condition " AND l.nummer IN (...)" on LAGER l): table 0 has a
         /// first row with today's stock less the open order quantities already due (LFDNR empty,
-        /// DYN_VERF2), then one row per calendar week between from and to in which open order
-        /// quantities fall due (LFDNR 1.., KW "yyyy/ww", ABGANG, DYN_VERF2 = the availability left
-        /// after that week). calendarWeek is the week of the first row short of stock; null when
-        /// there is none.
+        /// DYN_VERF2), then a row for the week the period starts in (today's, or from's when later)
+        /// and one row per later calendar week up to to in which open order quantities fall due
+        /// (LFDNR 1.., KW "yyyy/ww", ABGANG, DYN_VERF2 = the availability left after that week).
+        /// calendarWeek is the week of the first row short of stock; null when there is none.
         /// </summary>
         public static DataSet GetDynamicAvailibility(DBConnect dbConn, string itemNumber, DateTime from, DateTime to, string stockNumbersCondition, out string calendarWeek)
         {
@@ -95,8 +95,12 @@ namespace LC.LCFunctions
             dbConn.CreateCommand();
             dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
             DataTable open = dbConn.FillTable("SELECT a.lieferdatum, nvl(p.vk_stueck, 0) - nvl(p.geliefert, 0) AS offen FROM angebote a, angebotspositionen p, lager l WHERE a.nummer = p.nummer AND p.lager = l.nummer AND nvl(a.auftrag, 0) = 1 AND nvl(a.erledigt, 0) = 0 AND p.artikelnummer = :artikelnummer" + stockCondition);
+            DateTime MondayOf(DateTime day) => day.AddDays(-(((int)day.DayOfWeek + 6) % 7));
             var perWeek = new SortedDictionary<DateTime, decimal>();
             DateTime today = DateTime.Today;
+            // The starting week has a row even when nothing falls due, as the caller reads the
+            // availability ahead from the rows after the first.
+            perWeek[MondayOf(from.Date > today ? from.Date : today)] = 0;
             if (open != null)
             {
                 foreach (DataRow row in open.Rows)
@@ -110,7 +114,7 @@ namespace LC.LCFunctions
                     }
                     if (due < from.Date || due > to)
                         continue;
-                    DateTime monday = due.AddDays(-(((int)due.DayOfWeek + 6) % 7));
+                    DateTime monday = MondayOf(due);
                     perWeek[monday] = (perWeek.ContainsKey(monday) ? perWeek[monday] : 0) + quantity;
                 }
             }

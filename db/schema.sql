@@ -683,8 +683,33 @@ CREATE TABLE artikellisten (
 DROP TABLE IF EXISTS alief;
 CREATE TABLE alief (
   artikelnummer varchar2(40),
-  lieferantennummer number(12),
-  l_artikelnummer varchar2(40)
+  liefnummer number(12),
+  l_artikelnummer varchar2(40),
+  lieferzeit number(5)
+);
+-- Suppliers' lead time in days (delivery date of the shop when no purchase order covers a request).
+DROP TABLE IF EXISTS lieferant;
+CREATE TABLE lieferant (
+  nummer number(12) NOT NULL PRIMARY KEY,
+  lieferzeit number(5)
+);
+-- Delivery tours: the weekday a tour drives (WOCHENTAG 1 Sunday .. 7 Saturday), the last weekday
+-- and time to order for it (BESTELLENDE_TAG, BESTELLENDE_ZEIT) and its time window (VON, BIS);
+-- the customers a tour serves on a weekday.
+DROP TABLE IF EXISTS tour_tage;
+CREATE TABLE tour_tage (
+  tournr number(10) NOT NULL,
+  wochentag number(1) NOT NULL,
+  bestellende_tag number(1),
+  bestellende_zeit date,
+  von date,
+  bis date
+);
+DROP TABLE IF EXISTS tour_kunden;
+CREATE TABLE tour_kunden (
+  tournr number(10) NOT NULL,
+  wochentag number(1) NOT NULL,
+  kundennummer number(12) NOT NULL
 );
 DROP TABLE IF EXISTS kataloge;
 CREATE TABLE kataloge (
@@ -967,7 +992,8 @@ CREATE TABLE artikel_barcodes (
   barcode varchar2(100) NOT NULL,
   PRIMARY KEY (artikelnummer, barcode)
 );
--- Purchase orders (ABGESCHLOSSEN 1: finished) and their positions (GELIEFERT: delivered so far).
+-- Purchase orders (ABGESCHLOSSEN 1: finished) and their positions (GELIEFERT: delivered so far;
+-- ERLEDIGT, BES_ERLEDIGT 1: done; LIEFERDATUM_OK: the delivery date the supplier confirmed).
 DROP TABLE IF EXISTS bestellungen;
 CREATE TABLE bestellungen (
   inx number(15) NOT NULL PRIMARY KEY,
@@ -988,7 +1014,10 @@ CREATE TABLE bestellpositionen (
   geliefert number(15,4),
   mengeneinheit varchar2(10),
   ek number(15,4),
-  lager number(10)
+  lager number(10),
+  erledigt number(1),
+  bes_erledigt number(1),
+  lieferdatum_ok date
 );
 -- Purchase delivery notes (goods received) and their positions (BEPOSINX: the purchase order
 -- position; TFG 1: time log; GEBUCHT: the quantity booked into stock so far).
@@ -1065,10 +1094,36 @@ ALTER TABLE ansprechpartner ADD COLUMN IF NOT EXISTS telefax varchar2(40), ADD C
   ADD COLUMN IF NOT EXISTS suchbezeichnung varchar2(30), ADD COLUMN IF NOT EXISTS geburtsdatum date;
 -- Customers' vehicles as the shop enters them (GERAET_NR: licence plate, GERAET: brand, TYP:
 -- vehicle type) and the vehicle types to choose from (VORGABEWERTE_USER CODE 69: KZ, BEZEICHNUNG).
+-- Devices the shop lists (WEB 1) with their ID, GLN and numbered free fields.
 DROP TABLE IF EXISTS geraete;
 CREATE TABLE geraete (
   inx number(15) NOT NULL PRIMARY KEY, geraet_nr varchar2(30), geraet varchar2(30), typ varchar2(5), anspinx number(15),
-  kundennummer number(12), ad date, au varchar2(8), md date, mu varchar2(8)
+  kundennummer number(12), ad date, au varchar2(8), md date, mu varchar2(8),
+  web number(1), geraete_id varchar2(30), gln varchar2(13),
+  text_01 varchar2(80), text_02 varchar2(80), text_03 varchar2(80), text_04 varchar2(80), text_05 varchar2(80), text_06 varchar2(80), text_07 varchar2(80),
+  text_08 varchar2(80), text_09 varchar2(80), text_10 varchar2(80), text_11 varchar2(80), text_12 varchar2(80), text_13 varchar2(80), text_14 varchar2(80),
+  text_15 varchar2(80), text_16 varchar2(80), text_17 varchar2(80), text_18 varchar2(80), text_19 varchar2(80), text_20 varchar2(80), text_21 varchar2(80),
+  text_22 varchar2(80), text_23 varchar2(80), text_24 varchar2(80), text_25 varchar2(80), text_26 varchar2(80), text_27 varchar2(80), text_28 varchar2(80),
+  text_29 varchar2(80), text_30 varchar2(80), text_31 varchar2(80), text_32 varchar2(80), text_33 varchar2(80), text_34 varchar2(80), text_35 varchar2(80),
+  text_36 varchar2(80), text_37 varchar2(80), text_38 varchar2(80), text_39 varchar2(80), text_40 varchar2(80), text_41 varchar2(80), text_42 varchar2(80),
+  text_43 varchar2(80), text_44 varchar2(80), text_45 varchar2(80), text_46 varchar2(80), text_47 varchar2(80), text_48 varchar2(80), text_49 varchar2(80),
+  text_50 varchar2(80),
+  langtext_01 varchar2(1000), langtext_02 varchar2(1000), langtext_03 varchar2(1000), langtext_04 varchar2(1000), langtext_05 varchar2(1000),
+  langtext_06 varchar2(1000), langtext_07 varchar2(1000), langtext_08 varchar2(1000), langtext_09 varchar2(1000), langtext_10 varchar2(1000),
+  datum_01 date, datum_02 date, datum_03 date, datum_04 date, datum_05 date, datum_06 date, datum_07 date, datum_08 date, datum_09 date, datum_10 date,
+  zahl_01 number, zahl_02 number, zahl_03 number, zahl_04 number, zahl_05 number, zahl_06 number, zahl_07 number, zahl_08 number, zahl_09 number, zahl_10 number,
+  zahl_11 number, zahl_12 number, zahl_13 number, zahl_14 number, zahl_15 number, zahl_16 number, zahl_17 number, zahl_18 number, zahl_19 number, zahl_20 number,
+  zahl_21 number, zahl_22 number, zahl_23 number, zahl_24 number, zahl_25 number, zahl_26 number, zahl_27 number, zahl_28 number, zahl_29 number, zahl_30 number,
+  geraet_frei1 varchar2(80), geraet_frei2 varchar2(80), geraet_frei3 varchar2(80), geraet_frei4 varchar2(80), geraet_frei5 varchar2(80),
+  komma_01 number(15,4), komma_02 number(15,4), komma_03 number(15,4), komma_04 number(15,4), komma_05 number(15,4),
+  komma_06 number(15,4), komma_07 number(15,4), komma_08 number(15,4), komma_09 number(15,4), komma_10 number(15,4)
+);
+-- Spare parts of the devices (GERAETE_ID: the device's ID, ARTIKELNUMMER: the part's item,
+-- FREIGABE 1: released).
+DROP TABLE IF EXISTS ersatzteile;
+CREATE TABLE ersatzteile (
+  geraete_id varchar2(30), artikelnummer varchar2(40), teilebezeichnung varchar2(255), kategorie varchar2(60),
+  kategorie2 varchar2(60), anmerkung varchar2(2000), best_nr varchar2(40), oem varchar2(40), freigabe number(1)
 );
 DROP TABLE IF EXISTS vorgabewerte_user;
 CREATE TABLE vorgabewerte_user (code number(5) NOT NULL, kz varchar2(20) NOT NULL, bezeichnung varchar2(80), PRIMARY KEY (code, kz));

@@ -724,8 +724,7 @@ namespace CyleDor.Shop
         }
 
         /// <summary>
-        /// Opens the connection and reads the settings only; the response is returned without
-        /// customer data.
+        /// Returns the customer data of the customers modified on or after the last request date.
         /// </summary>
         public GetCustomerChangesResponse GetCustomerChanges(GetCustomerChangesRequest request)
         {
@@ -748,6 +747,26 @@ namespace CyleDor.Shop
                 DBConn = new DBConnect(request.Connection);
 
                 SystemSettings systemSettings = Core.GetSystemSettings(DBConn);
+
+                string strCmd = "SELECT nummer FROM kunden WHERE md >= :md";
+                DBConn.CreateCommand();
+                DBConn.AddParameter("md", GarletixDBType.Date, request.LastRequestDate);
+
+                DataTable resultCustomers = DBConn.FillTable(strCmd);
+                if (resultCustomers != null)
+                {
+                    response.CustomerData = new List<CustomerData>();
+
+                    foreach (DataRow customerRow in resultCustomers.Rows)
+                    {
+                        long customerNumber;
+                        // Rows whose number does not parse as a long are skipped.
+                        if (long.TryParse(customerRow["NUMMER"].ToString(), out customerNumber))
+                        {
+                            response.CustomerData.Add(Core.GetCustomer(DBConn, customerNumber));
+                        }
+                    }
+                }
             }
             catch
             {

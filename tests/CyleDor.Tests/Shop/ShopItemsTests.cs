@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 
@@ -9,9 +10,9 @@ using Xunit;
 namespace CyleDor.Tests.Shop
 {
 	/// <summary>
-	/// Shop/Items.svc and Shop/Update.svc in the host (port 8860) called by SOAP clients against the
-	/// database stand-in; each test inserts its own rows (item SI-…, index/warehouse/unit 8860…) and
-	/// removes them again.
+	/// Shop/Items.svc, Shop/Update.svc and Shop/Devices.svc in the host (port 8860) called by SOAP
+	/// clients against the database stand-in; each test inserts its own rows (item SI-…,
+	/// index/warehouse/unit 8860…) and removes them again.
 	/// </summary>
 	public class ShopItemsTests
 	{
@@ -49,8 +50,15 @@ namespace CyleDor.Tests.Shop
 			"delete from sonderpreise where oe = 8860",
 			"delete from webshop_update where id = 886001",
 			"delete from webshop_update_status where id = 886001",
-			"delete from kunden where nummer = 886001",
-			"delete from staffelrabatte where inx = 886001"
+			"delete from kunden where nummer between 886001 and 886004",
+			"delete from staffelrabatte where inx = 886001",
+			"delete from bestellpositionen where inx in (886001, 886002)",
+			"delete from alief where artikelnummer = 'SI-2'",
+			"delete from lieferant where nummer = 8860",
+			"delete from tour_tage where tournr = 8860",
+			"delete from tour_kunden where tournr = 8860",
+			"delete from geraete where inx between 886001 and 886003",
+			"delete from ersatzteile where geraete_id like 'SI-%'"
 		};
 
 		/// <summary>
@@ -150,6 +158,105 @@ namespace CyleDor.Tests.Shop
 				ItemCustomerPrice ten = items.GetCustomerPrice(Connection(), "SI-1", 886001, "EUR", 8860, 10, null);
 				Assert.Equal(6m, ten.GrossPriceExclusive);
 				Assert.Equal(5.4m, ten.NetPriceExclusive);
+			});
+		}
+
+		/// <summary>
+		/// Stock short: the date of the open purchase line that covers the request (a done line is
+		/// passed over), else the item supplier's lead time, else the supplier's; stock enough:
+		/// the customer's next tour day reachable before its order deadline, with its time window.
+		/// </summary>
+		[Fact]
+		public void DeliveryDateFromPurchaseOrderSupplierOrTour()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into bestellpositionen (inx, bestellinx, artikelnummer, stueck, geliefert, lager, erledigt, lieferdatum_ok) values (886001, 8860, 'SI-1', 9, 0, 8860, 1, date '2030-03-01')",
+					"insert into bestellpositionen (inx, bestellinx, artikelnummer, stueck, geliefert, lager, lieferdatum_ok) values (886002, 8860, 'SI-1', 6, 1, 8860, date '2030-03-20')",
+					"insert into artikelstamm (nummer, artikelnummer, aktiv, lager, lieferantennummer) values (886002, 'SI-2', 1, 8860, 8860)",
+					"insert into alief (artikelnummer, liefnummer, lieferzeit) values ('SI-2', 8860, 5)",
+					"insert into lieferant (nummer, lieferzeit) values (8860, 14)",
+					"insert into tour_tage (tournr, wochentag, bestellende_tag, bestellende_zeit, von, bis) values (8860, 6, 5, timestamp '2000-01-01 12:00:00', timestamp '2000-01-01 08:00:00', timestamp '2000-01-01 12:00:00')",
+					"insert into tour_kunden (tournr, wochentag, kundennummer) values (8860, 6, 886001)");
+				DateTime wednesday = new DateTime(2030, 1, 2, 10, 0, 0);
+				GetDeliveryDateResponse ordered = items.GetDeliveryDate(new GetDeliveryDateRequest { Connection = Connection(), ItemIndex = 886001, Quantity = 12, DateTime = wednesday });
+				Assert.Equal(DeliveryDateStatus.DateFound, ordered.DeliveryDateStatus);
+				Assert.Equal(new DateTime(2030, 3, 20), ordered.DeliveryDate);
+
+				GetDeliveryDateRequest lead = new GetDeliveryDateRequest { Connection = Connection(), ItemIndex = 886002, Quantity = 1, DateTime = wednesday, UseItemSupplierDeliveryTime = true, UseSupplierDeliveryTime = true };
+				Assert.Equal(5, items.GetDeliveryDate(lead).DeliveryTime);
+				lead.UseItemSupplierDeliveryTime = false;
+				GetDeliveryDateResponse supplier = items.GetDeliveryDate(lead);
+				Assert.Equal(DeliveryDateStatus.DeliveryTimeFound, supplier.DeliveryDateStatus);
+				Assert.Equal(14, supplier.DeliveryTime);
+
+				GetDeliveryDateResponse tour = items.GetDeliveryDate(new GetDeliveryDateRequest { Connection = Connection(), ItemIndex = 886001, Quantity = 1, CustomerNumber = 886001, DateTime = wednesday, UseTourCalculation = true });
+				Assert.Equal(DeliveryDateStatus.TourDateFound, tour.DeliveryDateStatus);
+				Assert.Equal(new DateTime(2030, 1, 4, 10, 0, 0), tour.DeliveryDate);
+				Assert.Equal(TimeSpan.FromHours(8), tour.TimeFrom);
+			});
+		}
+
+		/// <summary>
+		/// With no order due, the stock on hand is available at once.
+		/// </summary>
+		[Fact]
+		public void DynamicAvailabilityFindsStockOnHand()
+		{
+			WithItem((items, update) =>
+			{
+				GetDynamicAvailabilityResponse found = items.GetDynamicAvailability(new GetDynamicAvailabilityRequest { Connection = Connection(), ItemIndex = 886001, StockNumbers = new List<long> { 8860 } });
+				Assert.True(found.HasFound);
+				Assert.Equal(7m, found.QuantityAvailable);
+			});
+		}
+
+		/// <summary>
+		/// Customers changed since a date are listed with their data, an older one is not.
+		/// </summary>
+		[Fact]
+		public void AsksForCustomerChangesSinceADate()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into kunden (nummer, name1, ort, md) values (886002, 'Huber', 'Linz', sysdate)",
+					"insert into kunden (nummer, name1, ort, md) values (886003, 'Maier', 'Wels', sysdate - 1)",
+					"insert into kunden (nummer, name1, ort, md) values (886004, 'Alt', 'Steyr', date '2020-01-01')");
+				GetCustomerChangesResponse changes = update.GetCustomerChanges(new GetCustomerChangesRequest { Connection = Connection(), LastRequestDate = DateTime.Today.AddDays(-2) });
+				Assert.Equal("Huber", changes.CustomerData.Single(x => x.CustomerNumber == 886002).CompanyName);
+				Assert.Equal("Wels", changes.CustomerData.Single(x => x.CustomerNumber == 886003).City);
+				Assert.DoesNotContain(changes.CustomerData, x => x.CustomerNumber == 886004);
+			});
+		}
+
+		/// <summary>
+		/// The devices shown on the web are listed with their numbered fields and their spare parts.
+		/// </summary>
+		[Fact]
+		public void ListsDevicesWithSpareParts()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into geraete (inx, geraet, web, geraete_id, text_01, zahl_30) values (886001, 'Boiler', 1, 'SI-A', 'cellar', 3)",
+					"insert into geraete (inx, geraet, web, geraete_id) values (886002, 'Heat pump', 1, 'SI-B')",
+					"insert into geraete (inx, geraet, web, geraete_id) values (886003, 'Old tank', 0, 'SI-C')",
+					"insert into ersatzteile (geraete_id, artikelnummer, teilebezeichnung, kategorie, freigabe) values ('SI-A', 'SI-1', 'Valve', 'Hydraulics', 1)");
+				var factory = new ChannelFactory<IDevices>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, Base + "Shop/Devices.svc");
+				try
+				{
+					var devices = factory.CreateChannel().GetDevices(new GetDevicesRequest { Connection = Connection(), Filter = new DeviceFilter() }).DeviceData.Where(x => x.Index >= 886001 && x.Index <= 886003).OrderBy(x => x.Index).ToList();
+					Assert.Equal(new long[] { 886001, 886002 }, devices.Select(x => x.Index));
+					Assert.Equal("cellar", devices[0].Texts[1]);
+					Assert.Equal(3m, devices[0].Numbers[30]);
+					SparePartData part = Assert.Single(devices[0].SpareParts);
+					Assert.Equal(886001, part.ItemIndex);
+					Assert.True(part.Approval);
+					Assert.Null(devices[1].SpareParts);
+				}
+				finally
+				{
+					factory.Abort();
+				}
 			});
 		}
 	}
