@@ -1381,6 +1381,8 @@ ALTER TABLE kommissionen ADD COLUMN IF NOT EXISTS erledigt number(1), ADD COLUMN
 ALTER TABLE kommpositionen ADD COLUMN IF NOT EXISTS gepickt number(14,4);
 ALTER TABLE packliste_zuordnung ADD COLUMN IF NOT EXISTS typ number(2), ADD COLUMN IF NOT EXISTS pos_inx number(15);
 ALTER TABLE angebotspositionen ADD COLUMN IF NOT EXISTS geliefert number(14,4), ADD COLUMN IF NOT EXISTS kommissioniert number(14,4);
+-- Counters of the invoices (RECHNUNGEN.INX, RENUMMER).
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS reinx number(15), ADD COLUMN IF NOT EXISTS renummer number(15);
 -- TC/Mobile basket (issue 12): mobile baskets in WARENKORB (BASKETNUMBER: the basket, counter
 -- WARENKORB; TANINX groups its lines; AP: the program that added the line; SACHBEARBEITER: the
 -- employee in charge; the basket's purchase order number, shipping type and delivery date; serial or

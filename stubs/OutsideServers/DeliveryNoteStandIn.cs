@@ -23,7 +23,7 @@ namespace OutsideServers
 
 	/// <summary>
 	/// Creates one invoice (rechnungen) with all positions of the delivery note (lspositionen) as its
-	/// positions (repositionen), numbered after the highest existing one. An unknown delivery note
+	/// positions (repositionen), numbered from the counters REINX and RENUMMER. An unknown delivery note
 	/// gets no invoice: Status Error and the reason in ErrorMessage.
 	/// </summary>
 	public class DeliveryNoteStandIn : IDeliveryNoteStandIn
@@ -45,8 +45,8 @@ namespace OutsideServers
 					dbConn.Rollback();
 					return new CreateInvoiceResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "Lieferschein " + request.DeliveryNoteNumber + " nicht gefunden" };
 				}
-				long inx = Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM rechnungen"));
-				long invoiceNumber = request.UseInvoiceNumber ?? Convert.ToInt64(dbConn.ExecuteScalar("SELECT nvl(max(renummer), 0) + 1 FROM rechnungen"));
+				long inx = dbConn.NeuerIndex("REINX", true);
+				long invoiceNumber = request.UseInvoiceNumber ?? (long)dbConn.NewDocumentNo("RENUMMER", false, false, null);
 				dbConn.AddParameter("inx", GarletixDBType.Number, inx);
 				dbConn.AddParameter("renummer", GarletixDBType.Number, invoiceNumber);
 				dbConn.AddParameter("lsnummer", GarletixDBType.Number, request.DeliveryNoteNumber);

@@ -195,5 +195,35 @@ namespace CyleDor.Tests.Mobile
 				Assert.Equal(7, Stock("M12P-C", 0));
 			});
 		}
+
+		/// <summary>
+		/// A consignment's delivery note draws its index and number from the counters LSINX and
+		/// LSNUMMER that the orders' delivery notes draw from, not after the highest note (884699).
+		/// </summary>
+		[Fact]
+		public void ConsignmentNoteIsNumberedFromCounters()
+		{
+			string[] cleanUp = { "delete from angebote where nummer = 884602", "delete from angebotspositionen where nummer = 884602", "delete from kommissionen where kommnr = 884602",
+				"delete from kommpositionen where kommnr = 884602", "delete from lspositionen where auftragsnummer = 884602", "delete from lieferscheine where kundennummer = 884602" };
+			WithRows(connection =>
+			{
+				Execute(cleanUp);
+				try
+				{
+					Execute("insert into lieferscheine (inx, lsnummer, kundennummer) values (884699, 884699, 884602)",
+						"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (884602, 884602, 884602, 1)",
+						"insert into angebotspositionen (aposinx, nummer, artikelnummer, bezeichnung, vk_stueck, kommissioniert) values (884602, 884602, 'M12P-C', 'Schraube', 2, 2)",
+						"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (884602, 884602, sysdate, 1)",
+						"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager, gepickt) values (884602, 884602, 'M12P-C', 2, 845, 2)");
+					CreateNotesFromDeliveryProposalResponse notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal", new CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 884602 });
+					AssertSuccess(notes);
+					Assert.Equal(Scalar("select lsinx || ':' || lsnummer from indizes"), Scalar("select inx || ':' || lsnummer from lieferscheine where lsnummer = " + notes.NoteNumber));
+				}
+				finally
+				{
+					Execute(cleanUp);
+				}
+			});
+		}
 	}
 }

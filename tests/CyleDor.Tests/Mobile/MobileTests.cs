@@ -176,6 +176,23 @@ namespace CyleDor.Tests.Mobile
 			}
 		}
 
+		/// <summary>Runs the calls in WithStock with the test's own rows, which cleanUp removes before and after.</summary>
+		private void WithStock(string[] cleanUp, Action<string> calls)
+		{
+			WithStock(connection =>
+			{
+				Execute(cleanUp);
+				try
+				{
+					calls(connection);
+				}
+				finally
+				{
+					Execute(cleanUp);
+				}
+			});
+		}
+
 		/// <summary>
 		/// A login with the user's password gives the connection the other calls run on; a wrong
 		/// password gets none but the login error (status Fatal).
@@ -379,6 +396,47 @@ namespace CyleDor.Tests.Mobile
 				Assert.False(shipped.ShippingLabelsPrinted);
 				Assert.Contains("keine Versandetiketten", shipped.Messages.Single().Text);
 				Assert.Equal("1:1:2:18", Scalar("select l.versendet || ':' || v.abgeschlossen || ':' || count(*) || ':' || min(length(n.nve)) from lieferscheine l, versand v, nve n, packliste_leergut p where v.versandnummer = l.versandnummer and p.beleg_inx = l.inx and n.inx = p.bex_nve_inx and l.lsnummer = 8812601 group by l.versendet, v.abgeschlossen"));
+			});
+		}
+	
+		/// <summary>
+		/// A position added with a serial number and one finished with a lot are booked into stock:
+		/// the serial number is available at the location, the lot holds the quantity there.
+		/// </summary>
+		[Fact]
+		public void PurchaseDeliveryNoteBooksSerialNumberAndLot()
+		{
+			WithStock(new[] { "delete from artikelstamm where artikelnummer like 'M17-%'", "delete from lagerorte where lager = 817", "delete from lagerbestand where lager = 817",
+				"delete from seriennummern where artikelnummer like 'M17-%'", "delete from chargen where artikelnummer like 'M17-%'", "delete from ls_wepositionen where weindex = 881701", "delete from ls_wareneingang where inx = 881701" }, connection =>
+			{
+				Execute("insert into artikelstamm (nummer, artikelnummer, bezeichnung1, mengeneinheit, seriennummernpflicht) values (881701, 'M17-S', 'Pumpe', 'ST', 1)",
+					"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, mengeneinheit) values (881702, 'M17-L', 'Kleber', 'ST')",
+					"insert into lagerorte (lager, lagerort, lagerortname) values (817, 1, 'L-01')",
+					"insert into ls_wareneingang (inx, nummer, lieferantennummer, abgeschlossen) values (881701, 8817001, 70001, 0)");
+				AddNewPurchaseDeliveryNoteItemResponse added = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, AddNewPurchaseDeliveryNoteItemResponse>("AddNewPurchaseDeliveryNoteItem", new AddNewPurchaseDeliveryNoteItemRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
+					Item = new PurchaseDeliveryNoteItem { ItemNumber = "M17-S", Quantity = 1, StockNumber = 817, StockLocationName = "L-01", SerialLotQuantities = new List<SerialLotQuantity> { new SerialLotQuantity { SerialLotNumber = "SN-1701", Quantity = 1 } } } });
+				Assert.Null(added.Messages);
+				FinishPurchaseDeliveryNoteResponse finished = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
+					ItemList = new List<PurchaseDeliveryNoteItem> { new PurchaseDeliveryNoteItem { ItemNumber = "M17-L", Quantity = 4, StockNumber = 817, StockLocationName = "L-01", SerialLotQuantities = new List<SerialLotQuantity> { new SerialLotQuantity { SerialLotNumber = "CH-1701", Quantity = 4 } } } } });
+				Assert.Null(finished.Messages);
+				Assert.Equal("1:4", Scalar("select round(s.bestand) || ':' || round(l.bestand) from lagerbestand s, lagerbestand l where s.lager = 817 and s.lagerort = 1 and s.artnr = 'M17-S' and l.lager = 817 and l.lagerort = 1 and l.artnr = 'M17-L'"));
+				Assert.Equal("1:1:4", Scalar("select s.lagerort || ':' || s.verfuegbar || ':' || round(c.menge) from seriennummern s, chargen c where s.artikelnummer = 'M17-S' and s.seriennummer = 'SN-1701' and s.lager = 817 and c.artikelnummer = 'M17-L' and c.chargennummer = 'CH-1701' and c.lager = 817 and c.lagerort = 1"));
+			});
+		}
+
+		/// <summary>Without a shipping agency, the answer names the delivery note's shipping type and its shipment.</summary>
+		[Fact]
+		public void ShipmentMessageNamesShippingTypeAndShipment()
+		{
+			WithStock(new[] { "delete from versand_pakete where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8817601)", "delete from versand where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8817601)",
+				"delete from nve where lsinx = 8817601", "delete from packliste_leergut where beleg_inx = 8817601", "delete from lieferscheine where lsnummer = 8817601", "delete from versandarten where versandart = 'M17POST'" }, connection =>
+			{
+				Execute("insert into versandarten (versandart) values ('M17POST')",
+					"insert into lieferscheine (inx, lsnummer, versandart) values (8817601, 8817601, 'M17POST')",
+					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8817601, 8817601, 1, 5)");
+				CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8817601 });
+				Assert.Equal("Zur Versandart M17POST ist kein Versanddienstleister hinterlegt; für den Versand " + Converter.ParseLong(Scalar("select versandnummer from lieferscheine where lsnummer = 8817601"))
+					+ " wurden keine Versandetiketten erstellt.", shipped.Messages.Single().Text);
 			});
 		}
 	

@@ -144,18 +144,25 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
             bool isSerial = dbConn.ExecuteScalar("SELECT nvl(max(seriennummernpflicht), 0) FROM artikelstamm WHERE artikelnummer = :artikelnummer").ParseBool();
             dbConn.ClearCommand();
 
-            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-            dbConn.AddParameter("nummer", GarletixDBType.Varchar, serialLot.SerialLotNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocation);
+            // ExecuteCommand drops the parameters after each statement: each statement gets its own.
+            void AddKeys()
+            {
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
+                dbConn.AddParameter("nummer", GarletixDBType.Varchar, serialLot.SerialLotNumber);
+                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
+                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocation);
+            }
+            AddKeys();
             if (isSerial)
             {
                 dbConn.ExecuteCommand("DELETE FROM seriennummern WHERE artikelnummer = :artikelnummer AND seriennummer = :nummer");
+                AddKeys();
                 dbConn.ExecuteCommand("INSERT INTO seriennummern (artikelnummer, seriennummer, lager, lagerort, verfuegbar) VALUES (:artikelnummer, :nummer, :lager, :lagerort, 1)");
             }
             else
             {
                 dbConn.ExecuteCommand("DELETE FROM chargen WHERE artikelnummer = :artikelnummer AND chargennummer = :nummer AND lager = :lager AND lagerort = :lagerort");
+                AddKeys();
                 dbConn.AddParameter("menge", GarletixDBType.Number, serialLot.Quantity);
                 dbConn.AddParameter("verfallsdatum", GarletixDBType.Date, serialLot.ExpirationDate);
                 dbConn.AddParameter("herstelldatum", GarletixDBType.Date, serialLot.ManufacturingDate);

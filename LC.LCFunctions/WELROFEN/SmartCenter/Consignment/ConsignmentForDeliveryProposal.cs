@@ -83,8 +83,8 @@ namespace WELROFEN.LCFunctions.SmartCenter.Consignment
             try
             {
                 dbConn.CreateCommand();
-                inx = dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM lieferscheine").ParseLong();
-                response.NoteNumber = dbConn.ExecuteScalar("SELECT nvl(max(lsnummer), 0) + 1 FROM lieferscheine").ParseLong();
+                inx = dbConn.NeuerIndex("LSINX", true);
+                response.NoteNumber = (long)dbConn.NewDocumentNo("LSNUMMER", false, false, null);
                 dbConn.AddParameter("inx", GarletixDBType.Long, inx);
                 dbConn.AddParameter("lsnummer", GarletixDBType.Long, response.NoteNumber.Value);
                 dbConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
@@ -196,8 +196,8 @@ namespace WELROFEN.LCFunctions.SmartCenter.Consignment
             try
             {
                 dbConn.CreateCommand();
-                long inx = dbConn.ExecuteScalar("SELECT nvl(max(inx), 0) + 1 FROM rechnungen").ParseLong();
-                long number = dbConn.ExecuteScalar("SELECT nvl(max(renummer), 0) + 1 FROM rechnungen").ParseLong();
+                long inx = dbConn.NeuerIndex("REINX", true);
+                long number = (long)dbConn.NewDocumentNo("RENUMMER", false, false, null);
                 dbConn.AddParameter("inx", GarletixDBType.Long, inx);
                 dbConn.AddParameter("renummer", GarletixDBType.Long, number);
                 dbConn.AddParameter("lsnummer", GarletixDBType.Long, deliveryNoteNumber);

@@ -172,7 +172,7 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 					else if (finishShipment.Messages.HasValues())
 					{
 						foreach (LC.Globals.Message m in finishShipment.Messages)
-							response.AddMessage(m.Code, m.DefaultText, (global::TC.Mobile.ConnectionModels.Models.MessageLevel)m.MessageType);
+							response.AddMessage(m.Code, m.ToString(), (global::TC.Mobile.ConnectionModels.Models.MessageLevel)m.MessageType);
 					}
 				}
 
