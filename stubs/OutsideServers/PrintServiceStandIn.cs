@@ -43,8 +43,7 @@ namespace OutsideServers
 			{
 				dbConn = new DBConnect(request.CONN_STRING, request.DB_TYPE, request.USER);
 				dbConn.CreateCommand();
-				dbConn.AddParameter("renummer", GarletixDBType.Number, request.invoiceNumber);
-				DataTable positions = dbConn.FillTable("SELECT p.auftragsnummer, p.artikelnummer, p.bezeichnung, p.menge FROM rechnungen r, repositionen p WHERE r.inx = p.inx AND r.renummer = :renummer ORDER BY p.artikelnummer");
+				DataTable positions = InvoicePositions(dbConn, request.invoiceNumber);
 				if (positions.Rows.Count == 0)
 					return new CreatePdfInvoiceResponse(null, "Rechnung " + request.invoiceNumber + " nicht gefunden");
 				return new CreatePdfInvoiceResponse(Pdf("Invoice.rpx", "Rechnung", request.invoiceNumber, positions), string.Empty);
@@ -63,8 +62,7 @@ namespace OutsideServers
 			{
 				dbConn = new DBConnect(request.fullConnectionInfo);
 				dbConn.CreateCommand();
-				dbConn.AddParameter("lsnummer", GarletixDBType.Number, request.deliveryNoteNumber);
-				DataTable positions = dbConn.FillTable("SELECT p.auftragsnummer, p.artikelnummer, p.bezeichnung, p.menge FROM lieferscheine l, lspositionen p WHERE l.inx = p.lsindex AND l.lsnummer = :lsnummer ORDER BY p.artikelnummer");
+				DataTable positions = DeliveryNotePositions(dbConn, request.deliveryNoteNumber);
 				if (positions.Rows.Count == 0)
 					return new CreatePdfDeliveryNoteResponse(null, "Lieferschein " + request.deliveryNoteNumber + " nicht gefunden");
 				return new CreatePdfDeliveryNoteResponse(Pdf("DeliveryNote.rpx", "Lieferschein", request.deliveryNoteNumber, positions), string.Empty);
@@ -73,6 +71,20 @@ namespace OutsideServers
 			{
 				dbConn?.CloseConnection();
 			}
+		}
+
+		/// <summary>The positions of the invoice of the number (none when there is no such invoice).</summary>
+		internal static DataTable InvoicePositions(DBConnect dbConn, double invoiceNumber)
+		{
+			dbConn.AddParameter("renummer", GarletixDBType.Number, invoiceNumber);
+			return dbConn.FillTable("SELECT p.auftragsnummer, p.artikelnummer, p.bezeichnung, p.menge FROM rechnungen r, repositionen p WHERE r.inx = p.inx AND r.renummer = :renummer ORDER BY p.artikelnummer");
+		}
+
+		/// <summary>The positions of the delivery note of the number (none when there is no such delivery note).</summary>
+		internal static DataTable DeliveryNotePositions(DBConnect dbConn, double deliveryNoteNumber)
+		{
+			dbConn.AddParameter("lsnummer", GarletixDBType.Number, deliveryNoteNumber);
+			return dbConn.FillTable("SELECT p.auftragsnummer, p.artikelnummer, p.bezeichnung, p.menge FROM lieferscheine l, lspositionen p WHERE l.inx = p.lsindex AND l.lsnummer = :lsnummer ORDER BY p.artikelnummer");
 		}
 
 		/// <summary>The document's positions laid out by the layout (a file in Layouts/ or a full path), with its title and number.</summary>

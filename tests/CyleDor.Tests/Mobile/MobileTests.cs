@@ -409,5 +409,95 @@ namespace CyleDor.Tests.Mobile
 				Assert.Equal("A-01", suggested.SuggestedStockLocationName);
 			});
 		}
+
+		/// <summary>The texts of the PDFs printed on the printer (its folder is removed).</summary>
+		private static string[] Printed(string printer)
+		{
+			string folder = global::OutsideServers.PrintServerStandIn.PrinterFolder(printer);
+			string[] texts = Directory.GetFiles(folder, "*.pdf").Select(x => System.Text.Encoding.UTF8.GetString(File.ReadAllBytes(x))).ToArray();
+			Directory.Delete(folder, true);
+			return texts;
+		}
+
+		/// <summary>
+		/// The label of stock location b-01 is printed as a PDF naming B-01. A consignment (2 of
+		/// M12-A picked) made into notes, with invoices and printers in the settings, prints its
+		/// delivery note and its invoice with the position.
+		/// </summary>
+		[Fact]
+		public void StockLocationLabelAndConsignmentNotesArePrinted()
+		{
+			string[] cleanUp =
+			{
+				"delete from grundlagen_werte where name in ('Printing.DeliveryNotePrinterName', 'Printing.InvoicePrinterName', 'Documents.InvoiceWithDeliveryNote')",
+				"delete from repositionen where auftragsnummer = 881701",
+				"delete from rechnungen where lsnummer in (select lsnummer from lieferscheine where kundennummer = 881701)",
+				"delete from lspositionen where auftragsnummer = 881701",
+				"delete from lieferscheine where kundennummer = 881701",
+				"delete from kommpositionen where kommnr = 881701",
+				"delete from kommissionen where kommnr = 881701",
+				"delete from angebotspositionen where nummer = 881701",
+				"delete from angebote where nummer = 881701"
+			};
+			Action reloadSettings = () =>
+			{
+				var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
+				try
+				{
+					LCServiceBase.Cache.GetErpSystemSettings(this, dbConn, true);
+				}
+				finally
+				{
+					dbConn.CloseConnection();
+				}
+			};
+			WithStock(connection =>
+			{
+				string printer = "M12-" + Guid.NewGuid().ToString("N");
+				PrintStockLocationLabelResponse label = Post<CyleDor.TC.Mobile.StockManagement.StockLocations, PrintStockLocationLabelResponse>("PrintStockLocationLabel", new PrintStockLocationLabelRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01", PrinterName = printer });
+				Assert.Null(label.Messages);
+				Assert.Contains("B-01", Printed(printer).Single());
+
+				Execute(cleanUp);
+				try
+				{
+					Execute("insert into grundlagen_werte (name, wert) values ('Printing.DeliveryNotePrinterName', '" + printer + "')",
+						"insert into grundlagen_werte (name, wert) values ('Printing.InvoicePrinterName', '" + printer + "')",
+						"insert into grundlagen_werte (name, wert) values ('Documents.InvoiceWithDeliveryNote', '1')",
+						"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (812, 0, 'M12-A', 10, 0)",
+						"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (881701, 881701, 881701, 1)",
+						"insert into angebotspositionen (aposinx, nummer, artikelnummer, bezeichnung, vk_stueck, kommissioniert) values (881701, 881701, 'M12-A', 'Ventil', 2, 2)",
+						"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (881701, 881701, sysdate, 1)",
+						"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager, gepickt) values (881701, 881701, 'M12-A', 2, 812, 2)");
+					reloadSettings();
+					var notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, global::TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment.CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal",
+						new global::TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment.CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 881701 });
+					Assert.True(notes.IsNotePrinted && notes.IsInvoicePrinted, notes.PrintDeliveryNoteErrorMessage?.Text + notes.PrintInvoiceErrorMessage?.Text);
+					string[] printed = Printed(printer);
+					Assert.Equal(2, printed.Length);
+					Assert.Contains(printed, x => x.Contains("Lieferschein") && x.Contains(notes.NoteNumber.ToString()) && x.Contains("M12-A"));
+					Assert.Contains(printed, x => x.Contains("Rechnung") && x.Contains(notes.InvoiceNumber.ToString()) && x.Contains("M12-A"));
+				}
+				finally
+				{
+					Execute(cleanUp);
+					reloadSettings();
+				}
+			});
+		}
+
+		/// <summary>
+		/// A complete transfer out of a stock location that stock 812 does not have answers message
+		/// 7787 of the language file, naming the stock and the location.
+		/// </summary>
+		[Fact]
+		public void TransferFromUnknownLocationNamesStockAndLocation()
+		{
+			WithStock(connection =>
+			{
+				ExecuteCompleteStockTransferResponse answer = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, ExecuteCompleteStockTransferResponse>("ExecuteCompleteStockTransfer", new ExecuteCompleteStockTransferRequest { Connection = connection, SourceStockNumber = 812, SourceStockLocationName = "X-99", TargetStockNumber = 812, TargetStockLocationName = "B-01" });
+				Assert.Equal("Der Lagerort X-99 existiert im Lager 812 nicht!", answer.Messages.Single().Text);
+			});
+		}
 	}
 }
