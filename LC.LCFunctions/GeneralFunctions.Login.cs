@@ -5,10 +5,10 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using LC.LCFunctions.DTO;
+using LC.LCFunctions.Global;
 using WELROFEN.DBAccess;
 using WELROFEN.DBAccess.Configuration;
 using WELROFEN.SharedObjects.Global.LogInOff;
-using WELROFEN.SmartMethods;
 
 namespace LC.LCFunctions
 {
@@ -32,11 +32,13 @@ namespace LC.LCFunctions
         }
 
         /// <summary>
-        /// Logs the user in to the database of the given name: finds it in the database list, checks
-        /// user and password against the user table (USERRECHTE) and returns the connection.
+        /// Logs the user in to the database of the given name: finds it in the database list and
+        /// connects to it as the user (the database checks the password). Without a session it opens
+        /// one (SESSIONS; with DeleteUserSession the user's older sessions of the application end
+        /// first). Returns the connection of the user and the session.
         /// </summary>
         /// <param name="loginInfo">The decrypted login; the user name as stored (upper case).</param>
-        /// <param name="sessionId">The session the connection belongs to; null for none.</param>
+        /// <param name="sessionId">The session the connection belongs to; null to open a new one.</param>
         /// <param name="baseDirectory">The folder of the web service, where the database list is.</param>
         /// <exception cref="GarletixException">The database is not in the list, the user is unknown or the password wrong.</exception>
         public static DbConnectionInfo Login(DbLoginInfo loginInfo, double? sessionId, string baseDirectory)
@@ -52,28 +54,45 @@ namespace LC.LCFunctions
 
             string dbType = database.DbType == WELROFEN.DBAccess.Configuration.DbType.SqlServer ? "sql" : "ora";
             string connString = dbType == "sql"
-                ? "Data Source=" + database.Server + ";Initial Catalog=" + database.Name + ";User Id=" + (database.SysadmUser ?? "SYSADM") + ";Password=" + database.SysadmPassword
-                : "Data Source=" + database.Name + ";User Id=" + (database.SysadmUser ?? "SYSADM") + ";Password=" + database.SysadmPassword;
+                ? "Data Source=" + database.Server + ";Initial Catalog=" + database.Name + ";user id=" + loginInfo.Username + ";password=" + loginInfo.Password
+                : "Data Source=" + database.Name + ";user id=" + loginInfo.Username + ";password=" + loginInfo.Password;
             Version applicationVersion;
             Version.TryParse(loginInfo.ApplicationVersion ?? string.Empty, out applicationVersion);
-            string fullConnectionInfo = DBConnect.GenerateFullConnectionInfo(connString, dbType, sessionId ?? double.NaN, loginInfo.ApplicationName, applicationVersion, loginInfo.MachineName, loginInfo.WindowsUsername, null, null);
+            double session = sessionId ?? double.NaN;
 
             DBConnect dbConn = null;
             try
             {
-                dbConn = new DBConnect(fullConnectionInfo);
-                dbConn.CreateCommand();
-                dbConn.AddParameter("username", GarletixDBType.Varchar, loginInfo.Username);
-                string password = Converter.ParseStringN(dbConn.ExecuteScalar("select passwort from userrechte where username = :username"));
-                if (password == null || password != loginInfo.Password)
+                dbConn = new DBConnect(connString, dbType, loginInfo.Username);
+                if (sessionId == null)
                 {
-                    throw new GarletixException("Garletix Login error! Unknown user or wrong password.");
+                    if (loginInfo.DeleteUserSession)
+                    {
+                        foreach (Session older in Session.GetSessionsByAppAndUser(dbConn, loginInfo.ApplicationName, loginInfo.Username))
+                        {
+                            Session.DeleteCleanUp(dbConn, older.SessionId.Value);
+                        }
+                    }
+                    session = dbConn.NeuerIndex("SESSIONID", true);
+                    dbConn.CreateCommand();
+                    dbConn.AddParameter("sessionid", GarletixDBType.Number, session);
+                    dbConn.AddParameter("application", GarletixDBType.Varchar, loginInfo.ApplicationName);
+                    dbConn.AddParameter("username", GarletixDBType.Varchar, loginInfo.Username);
+                    dbConn.AddParameter("last_action", GarletixDBType.Date, DateTime.Now);
+                    dbConn.ExecuteCommand("INSERT INTO sessions (sessionid, application, username, last_action) VALUES (:sessionid, :application, :username, :last_action)");
+                    dbConn.ClearCommand();
                 }
+            }
+            catch (SqlCommandException ex) when (ex.ErrorCode == SqlCommandErrorCode.UsernameOrPasswordInvalid)
+            {
+                throw new GarletixException("Garletix Login error! Unknown user or wrong password.");
             }
             finally
             {
                 dbConn?.CloseConnection();
             }
+
+            string fullConnectionInfo = DBConnect.GenerateFullConnectionInfo(connString, dbType, session, loginInfo.ApplicationName, applicationVersion, loginInfo.MachineName, loginInfo.WindowsUsername, null, null);
 
             return new DbConnectionInfo()
             {
@@ -81,7 +100,7 @@ namespace LC.LCFunctions
                 DbType = dbType,
                 Username = loginInfo.Username,
                 DbName = database.Name,
-                SessionId = sessionId ?? double.NaN
+                SessionId = session
             };
         }
 

@@ -117,11 +117,10 @@ CREATE OR REPLACE VIEW all_col_comments AS
   FROM information_schema.columns WHERE table_schema = database();
 
 -- 006 Global/Main, login (LC.LCFunctions.GeneralFunctions) and final discounts
--- The users that may log in (GeneralFunctions.Login checks USERNAME and PASSWORT).
+-- The rights of the users; a user logs in as the database account of the same name.
 DROP TABLE IF EXISTS userrechte;
 CREATE TABLE userrechte (
   username varchar2(30) NOT NULL PRIMARY KEY,
-  passwort varchar2(100),
   mnr number(10),
   administrator number(1),
   std_zuordnung varchar2(30)
@@ -946,6 +945,8 @@ CREATE TABLE sessions (
   username varchar2(30),
   last_action date
 );
+-- Counter of the session numbers (GeneralFunctions.Login).
+ALTER TABLE indizes ADD COLUMN IF NOT EXISTS sessionid number(15);
 -- Employees (Account.GetUser: names, organizational unit, superiors; KZ: their login).
 DROP TABLE IF EXISTS personalstamm;
 CREATE TABLE personalstamm (

@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Stand-in for the ERP's Oracle server: MariaDB in Oracle mode on 127.0.0.1, in its own data
 # folder, at the port CYLEDOR_DB_PORT. It creates the database SYSADM and the user that the
-# connection strings name, and loads db/schema.sql. Run again, it restarts the server and loads the
-# schema anew (the schema script drops what it creates).
+# connection strings name, drops the anonymous accounts (they would take the logins of users made
+# with a plain CREATE USER NAME) and loads db/schema.sql. Run again, it restarts the server and
+# loads the schema anew (the schema script drops what it creates).
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 port="${CYLEDOR_DB_PORT:-3307}"
@@ -30,6 +31,7 @@ CREATE USER IF NOT EXISTS '$user'@'127.0.0.1' IDENTIFIED BY '$password';
 CREATE USER IF NOT EXISTS '$user'@'localhost' IDENTIFIED BY '$password';
 GRANT ALL ON *.* TO '$user'@'127.0.0.1' WITH GRANT OPTION;
 GRANT ALL ON *.* TO '$user'@'localhost' WITH GRANT OPTION;
+DROP USER IF EXISTS ''@'localhost', ''@'$(hostname)';
 SQL
 "${client[@]}" SYSADM < "$root/db/schema.sql"
 echo "database stand-in on 127.0.0.1:$port (user $user, database SYSADM)"

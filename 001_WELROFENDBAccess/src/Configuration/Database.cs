@@ -24,11 +24,6 @@ namespace WELROFEN.DBAccess.Configuration
         public string MainServer { get; set; }
 
         /// <summary>
-        /// Gets or sets the login of the SYSADM schema that the services connect with; SYSADM when not set
-        /// </summary>
-        public string SysadmUser { get; set; }
-
-        /// <summary>
         /// Gets or sets the password for SYS.ADM
         /// </summary>
         public string SysadmPassword { get; set; }

@@ -54,28 +54,31 @@ namespace CyleDor.Tests.Global
 		}
 
 		/// <summary>
-		/// Runs the calls on a client of Global/Main, with the user G8USER (password secret) in the user table.
+		/// Runs the calls on a client of Global/Main, with the user G8USER (password secret) as a
+		/// database account and in the user table.
 		/// </summary>
 		private static void WithService(Action<IMain> calls)
 		{
 			var factory = new ChannelFactory<IMain>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:8810/Global/Main.svc");
 			DBConnect dbConn = Connect();
+			string[] cleanUp = { "drop user if exists G8USER", "delete from userrechte where username = 'G8USER'", "delete from sessions where username = 'G8USER'" };
 			try
 			{
-				Execute(dbConn, "insert into userrechte (username, passwort) values ('G8USER', 'secret')");
+				Execute(dbConn, cleanUp);
+				Execute(dbConn, "create user G8USER identified by 'secret'", "grant all on SYSADM.* to G8USER", "insert into userrechte (username) values ('G8USER')");
 				calls(factory.CreateChannel());
 			}
 			finally
 			{
-				Execute(dbConn, "delete from userrechte where username = 'G8USER'");
+				Execute(dbConn, cleanUp);
 				dbConn.CloseConnection();
 				factory.Abort();
 			}
 		}
 
 		/// <summary>
-		/// Connect with an encrypted login gives a connection; with it the master data calls answer
-		/// from the rows of the stand-in.
+		/// Connect with an encrypted login gives a connection of the user and his new session; with it
+		/// the master data calls answer from the rows of the stand-in.
 		/// </summary>
 		[Fact]
 		public void ConnectGivesConnectionThatReadsMasterData()
@@ -94,7 +97,10 @@ namespace CyleDor.Tests.Global
 				WithService(main =>
 				{
 					string connection = main.Connect(Login("secret"));
-					Assert.False(string.IsNullOrEmpty(connection));
+					var user = new DBConnect(connection);
+					user.CreateCommand();
+					Assert.Equal("G8USER G8USER", user.DbUser + " " + user.ExecuteScalar("select username from sessions where sessionid = " + user.SessionId.ToString("0")));
+					user.CloseConnection();
 
 					var payment = main.GetPaymentMethods(new GetPaymentMethodsRequest { Connection = connection }).PaymentMethods.Single(x => x.Name == "G8NN");
 					Assert.True(payment.IsCOD);

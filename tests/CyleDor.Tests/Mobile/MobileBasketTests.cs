@@ -39,7 +39,9 @@ namespace CyleDor.Tests.Mobile
 
 		private static readonly string[] CleanUp =
 		{
+			"drop user if exists M47USER",
 			"delete from userrechte where username = 'M47USER'",
+			"delete from sessions where username = 'M47USER'",
 			"delete from kunden where nummer = 884701",
 			"delete from artikelstamm where artikelnummer like 'M47-%'",
 			"delete from lagerorte where lager = 847",
@@ -55,7 +57,9 @@ namespace CyleDor.Tests.Mobile
 		{
 			_Hosts = fixture.Hosts;
 			Execute(CleanUp);
-			Execute("insert into userrechte (username, passwort) values ('M47USER', 'geheim')",
+			Execute("create user M47USER identified by 'geheim'",
+				"grant all on SYSADM.* to M47USER",
+				"insert into userrechte (username) values ('M47USER')",
 				"insert into kunden (nummer, name1) values (884701, 'M47 Werkstatt')",
 				"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, artikelart, mengeneinheit, vk, ustcode) values (884701, 'M47-A', 'Ventil', 'A', 'ST', 12.5, 1)",
 				"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, artikelart, mengeneinheit, vk, ustcode) values (884702, 'M47-B', 'Dichtung', 'A', 'ST', 3, 1)",

@@ -129,14 +129,17 @@ namespace CyleDor.Tests.Mobile
 		}
 
 		/// <summary>
-		/// Runs the calls with a connection to the stand-in, with user M12USER, item M12-A and the stock
+		/// Runs the calls with a connection to the stand-in, with user M12USER (a database account with
+		/// password geheim, language ENGLISCH), item M12-A and the stock
 		/// locations A-01 (10 of M12-A) and B-01 of stock 812 in the stand-in.
 		/// </summary>
 		private void WithStock(Action<string> calls)
 		{
 			string[] cleanUp =
 			{
+				"drop user if exists M12USER",
 				"delete from userrechte where username = 'M12USER'",
+				"delete from sessions where username = 'M12USER'",
 				"delete from artikelstamm where artikelnummer like 'M12-%'",
 				"delete from lagerorte where lager = 812",
 				"delete from lagerbestand where lager = 812",
@@ -163,7 +166,9 @@ namespace CyleDor.Tests.Mobile
 			Execute(cleanUp);
 			try
 			{
-				Execute("insert into userrechte (username, passwort) values ('M12USER', 'geheim')",
+				Execute("create user M12USER identified by 'geheim'",
+					"grant all on SYSADM.* to M12USER",
+					"insert into userrechte (username, sprache) values ('M12USER', 'ENGLISCH')",
 					"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, mengeneinheit) values (881201, 'M12-A', 'Ventil', 'ST')",
 					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 1, 'A-01')",
 					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 2, 'B-01')",
@@ -177,8 +182,9 @@ namespace CyleDor.Tests.Mobile
 		}
 
 		/// <summary>
-		/// A login with the user's password gives the connection the other calls run on; a wrong
-		/// password gets none but the login error (status Fatal).
+		/// A login with the user's password gives the connection the other calls run on, the user's
+		/// language and a session that is valid until Logoff; a wrong password gets none but the
+		/// login error (status Fatal).
 		/// </summary>
 		[Fact]
 		public void LoginGivesConnectionOnlyWithRightPassword()
@@ -189,11 +195,15 @@ namespace CyleDor.Tests.Mobile
 				Assert.Equal(ResponseStatus.Success, right.Status);
 				GetItemStockQuantitiesResponse stock = Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = right.ConnectionString, ItemNumber = "M12-A" });
 				Assert.Equal(10, stock.ItemStockQuantities.Single(x => x.StockNumber == 812).Quantity);
+				Assert.Equal("ENGLISCH", right.UserLanguage);
+				Assert.True(Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
+				Assert.True(Post<CyleDor.TC.Mobile.Account, LogoffResponse>("Logoff", new LogoffRequest { Connection = right.ConnectionString }).IsLoggedOff);
+				Assert.False(Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
 
 				LoginResponse login = Login("falsch");
 				Assert.Equal(ResponseStatus.Fatal, login.Status);
 				Assert.Null(login.ConnectionString);
-				Assert.Contains("wrong password", login.Messages.Single().Text);
+				Assert.Equal("Garletix Login error! Unknown user or wrong password.", login.Messages.Single().Text);
 			});
 		}
 
@@ -337,20 +347,22 @@ namespace CyleDor.Tests.Mobile
 		}
 	
 		/// <summary>
-		/// The MDE queue (SOAP) hands its task out once; finishing it twice is refused.
+		/// The MDE queue (SOAP) hands its task out once, to the user logged in; finishing it twice is
+		/// refused.
 		/// </summary>
 		[Fact]
 		public void QueueTaskIsTakenOnce()
 		{
-			WithStock(connection =>
+			WithStock(_ =>
 			{
+				string connection = Login("geheim").ConnectionString;
 				Execute("insert into queue_mde (inx, queue, daten, status, angelegt) values (881201, 'M12', 'Kommissionierung 7', 0, sysdate)");
 				var factory = new ChannelFactory<CyleDor.TC.Mobile.Workflow.IQueueMde>(new BasicHttpBinding(), _Fixture.Hosts.Single(h => h.Description.ServiceType == typeof(CyleDor.TC.Mobile.Workflow.QueueMde)).BaseAddresses[0].ToString());
 				try
 				{
 					var queue = factory.CreateChannel();
 					GetNextTaskFromQueueMdeResponse task = queue.GetNextTaskFromQueueMde(new GetNextTaskFromQueueMdeRequest { Connection = connection, QueueName = "M12" });
-					Assert.Equal("881201:Kommissionierung 7", task.TaskInx + ":" + task.TaskData);
+					Assert.Equal("881201:Kommissionierung 7:M12USER", task.TaskInx + ":" + task.TaskData + ":" + Scalar("select username from queue_mde where inx = 881201"));
 					Assert.Null(queue.GetNextTaskFromQueueMde(new GetNextTaskFromQueueMdeRequest { Connection = connection, QueueName = "M12" }).TaskInx);
 					Assert.Null(queue.FinishQueueMdeTask(new FinishQueueMdeTaskRequest { Connection = connection, TaskInx = 881201 }).Messages);
 					Assert.Contains("nicht in Arbeit", queue.FinishQueueMdeTask(new FinishQueueMdeTaskRequest { Connection = connection, TaskInx = 881201 }).Messages.Single().Text);
