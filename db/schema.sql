@@ -1307,14 +1307,16 @@ CREATE TABLE lokalisierung (
   viewname varchar2(100)
 );
 -- Shipments of delivery notes: the delivery note's customer, address, shipping type and shipment
--- (VERSENDET 1: shipped); shipping types' label printers; packing units of documents (BELEGART 1
--- delivery note, 2 delivery proposal) and what is packed into them; NVE numbers (SSCC) of packages;
+-- (VERSENDET 1: shipped); shipping types' label printers and carriers (DIENSTLEISTER: key of
+-- VERSANDDIENSTLEISTER); packing units of documents (BELEGART 1 delivery note, 2 delivery
+-- proposal) and what is packed into them; NVE numbers (SSCC) of packages;
 -- shipments and their packages.
 ALTER TABLE lieferscheine ADD COLUMN IF NOT EXISTS kundennummer number(12), ADD COLUMN IF NOT EXISTS name1 varchar2(60),
   ADD COLUMN IF NOT EXISTS strasse varchar2(60), ADD COLUMN IF NOT EXISTS plz varchar2(10), ADD COLUMN IF NOT EXISTS ort varchar2(60),
   ADD COLUMN IF NOT EXISTS land varchar2(5), ADD COLUMN IF NOT EXISTS versandart varchar2(30), ADD COLUMN IF NOT EXISTS versandnummer number(15),
   ADD COLUMN IF NOT EXISTS versendet number(1);
-ALTER TABLE versandarten ADD COLUMN IF NOT EXISTS auto_split_gewicht number(1), ADD COLUMN IF NOT EXISTS etikettendrucker varchar2(100);
+ALTER TABLE versandarten ADD COLUMN IF NOT EXISTS auto_split_gewicht number(1), ADD COLUMN IF NOT EXISTS etikettendrucker varchar2(100),
+  ADD COLUMN IF NOT EXISTS dienstleister number(3);
 DROP TABLE IF EXISTS versandarten_drucker;
 CREATE TABLE versandarten_drucker (versandart varchar2(30) NOT NULL, username varchar2(30) NOT NULL, drucker varchar2(100));
 DROP TABLE IF EXISTS packliste_leergut;

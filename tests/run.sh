@@ -3,6 +3,8 @@
 # bash stubs/start-db.sh). Prints the counts as "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")/.."
+# The print spooler's lp stand-in, which the shipping labels are printed through.
+export PATH="$PWD/stubs/PrintSpooler:$PATH"
 dotnet build CyleDor.slnx -nologo -v q
 # The console runner, with its config telling Mono to keep running when one of its WCF listener
 # threads throws while a test's hosts are aborted.

@@ -5,6 +5,7 @@ using System.Linq;
 
 using LC.Globals;
 using LC.LCFunctions.MasterData.ShippingTypes;
+using LC.LCFunctions.Shipment.ShippingAgencies;
 using WELROFEN.DBAccess;
 using WELROFEN.Globals.Data;
 using WELROFEN.SmartMethods;
@@ -127,9 +128,11 @@ namespace LC.LCFunctions.Shipment
         /// <summary>
         /// Closes the open shipment: its delivery notes (those given, which must be in it) are
         /// shipped, one package per NVE of the shipment is written (numbered by the NVE with
-        /// AmazonNVECode, else running), and the tracking number and date are kept. Shipping labels
-        /// come from a shipping agency; a shipping type without one gets none, which the messages
-        /// tell.
+        /// AmazonNVECode, else running), and the tracking number and date are kept. The shipping
+        /// labels, one per package with its NVE as reference and the address of its delivery note,
+        /// come from the label service of the shipping type's carrier (VERSANDARTEN.DIENSTLEISTER)
+        /// for the delivery note's organisational unit (MDTNR); a label the service refuses is told
+        /// by an error message, a shipping type without a carrier gets none (message 8314).
         /// </summary>
         public static FinishShipmentResult FinishShipment(DBConnect dbConn, LC.Globals.DTO.SystemSettings systemSettings, long shipmentNumber, List<long> deliveryNoteNumbers, string trackingNumber, DateTime? shippingDate, PlugIn plugIn)
         {
@@ -149,7 +152,7 @@ namespace LC.LCFunctions.Shipment
 
             dbConn.CreateCommand();
             dbConn.AddParameter("versandnummer", GarletixDBType.Long, shipmentNumber);
-            DataTable nves = dbConn.FillTable("SELECT nve, gewicht FROM nve WHERE versandnummer = :versandnummer ORDER BY inx");
+            DataTable nves = dbConn.FillTable("SELECT n.nve, n.gewicht, l.name1, l.strasse, l.plz, l.ort, l.land, l.mdtnr FROM nve n LEFT JOIN lieferscheine l ON l.inx = n.lsinx WHERE n.versandnummer = :versandnummer ORDER BY n.inx");
             dbConn.ClearCommand();
             int packageNumber = 0;
             foreach (DataRow nve in nves.Rows)
@@ -172,6 +175,28 @@ namespace LC.LCFunctions.Shipment
             dbConn.ClearCommand();
 
             var result = new FinishShipmentResult { ShippingLabelsPrinterName = ShippingType.GetShippingLabelsPrinter(dbConn, shippingType, dbConn.DbUser) };
+            dbConn.CreateCommand();
+            dbConn.AddParameter("versandart", GarletixDBType.Varchar, shippingType);
+            int? carrier = dbConn.ExecuteScalar("SELECT dienstleister FROM versandarten WHERE versandart = :versandart").ParseIntN();
+            dbConn.ClearCommand();
+            if (carrier.HasValue)
+            {
+                ShippingAgency agency = ShippingAgency.Create((ShippingTypeCarrier)carrier.Value);
+                foreach (DataRow nve in nves.Rows)
+                {
+                    var address = new AddressInfo { Name1 = nve["NAME1"].ParseStringN(), Street = nve["STRASSE"].ParseStringN(), PostCode = nve["PLZ"].ParseStringN(), City = nve["ORT"].ParseStringN(), IsoCountryCode = nve["LAND"].ParseStringN() };
+                    LabelResult label = agency.CreateLabel(dbConn, address, nve["MDTNR"].ParseInt(), nve["NVE"].ToString());
+                    if (label.LabelContent != null && string.IsNullOrWhiteSpace(label.ErrorMessage))
+                    {
+                        result.LabelsContents.Add(new FileContent { FileName = nve["NVE"] + ".pdf", Content = label.LabelContent });
+                    }
+                    else
+                    {
+                        result.Messages.Add(new Message(null, label.ErrorMessage, MessageType.Error, null));
+                    }
+                }
+                return result;
+            }
             result.Messages.Add(new Message(8314, "Zur Versandart <YYY> ist kein Versanddienstleister hinterlegt; für den Versand <XXX> wurden keine Versandetiketten erstellt.", MessageType.Info,
                 new[] { new Replacement("XXX", shipmentNumber), new Replacement("YYY", shippingType) }));
             return result;

@@ -32,14 +32,24 @@ namespace LC.LCFunctions.Shipment.ShippingAgencies
 
         /// <summary>
         /// Asks the carrier's service for a return label for a parcel from the address to the
-        /// organisational unit: posts the address (form fields) and returns the label it sends.
-        /// An error message when the carrier has no service configured for the unit or the
-        /// service fails.
+        /// organisational unit (see CreateLabel; the reference, or else the order number, goes
+        /// on the label).
         /// </summary>
         public LabelResult CreateReturnLabel(DBConnect dbConn, LC.Globals.DTO.SystemSettings systemSettings, AddressInfo sender, int ouNumber, string reference, long? orderNumber)
         {
+            return CreateLabel(dbConn, sender, ouNumber, reference ?? orderNumber?.ToString());
+        }
+
+        /// <summary>
+        /// Asks the carrier's service of the organisational unit for the label of a parcel with
+        /// the address and reference: posts them (form fields) and returns the label it sends.
+        /// An error message when the carrier has no service configured for the unit or the
+        /// service fails.
+        /// </summary>
+        public LabelResult CreateLabel(DBConnect dbConn, AddressInfo address, int ouNumber, string reference)
+        {
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
-            _ = sender ?? throw new ArgumentNullException(nameof(sender));
+            _ = address ?? throw new ArgumentNullException(nameof(address));
             LabelResult result = new LabelResult();
             dbConn.CreateCommand();
             dbConn.AddParameter("dienstleister", GarletixDBType.Number, (int)_carrier);
@@ -47,7 +57,7 @@ namespace LC.LCFunctions.Shipment.ShippingAgencies
             DataTable account = dbConn.FillTable("SELECT url, benutzer, passwort FROM versanddienstleister WHERE dienstleister = :dienstleister AND oenr = :oenr");
             if (account == null || account.Rows.Count == 0 || string.IsNullOrWhiteSpace(Converter.ParseStringN(account.Rows[0]["URL"])))
             {
-                result.ErrorMessage = "No return label service of " + _carrier + " is configured for organisational unit " + ouNumber + ".";
+                result.ErrorMessage = "No label service of " + _carrier + " is configured for organisational unit " + ouNumber + ".";
                 return result;
             }
             DataRow row = account.Rows[0];
@@ -58,8 +68,8 @@ namespace LC.LCFunctions.Shipment.ShippingAgencies
                     client.Credentials = new NetworkCredential(Converter.ParseStringN(row["BENUTZER"]), Converter.ParseStringN(row["PASSWORT"]));
                     System.Collections.Specialized.NameValueCollection form = new System.Collections.Specialized.NameValueCollection()
                     {
-                        { "name", sender.Name1 }, { "street", sender.Street }, { "postCode", sender.PostCode }, { "city", sender.City },
-                        { "country", sender.IsoCountryCode }, { "email", sender.EMail }, { "reference", reference ?? orderNumber?.ToString() }
+                        { "name", address.Name1 }, { "street", address.Street }, { "postCode", address.PostCode }, { "city", address.City },
+                        { "country", address.IsoCountryCode }, { "email", address.EMail }, { "reference", reference }
                     };
                     result.LabelContent = client.UploadValues(Converter.ParseStringN(row["URL"]), form);
                 }

@@ -8,6 +8,7 @@ using System.ServiceModel;
 
 using TC.Mobile.ConnectionModels.Models;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment;
+using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Shipment;
 using TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders;
 using WELROFEN.DBAccess;
 using Xunit;
@@ -15,8 +16,9 @@ using Xunit;
 namespace CyleDor.Tests.Mobile
 {
 	/// <summary>
-	/// Assembly orders and consignment of the mobile services in the host (port 8845), called with
-	/// JSON posts against the database stand-in; rows of items M12P-…, stock 845, order 884501.
+	/// Assembly orders, consignment and shipment of the mobile services in the host (port 8845),
+	/// called with JSON posts against the database stand-in; rows of items M12P-…, stock 845, order
+	/// 884501, delivery note 884701.
 	/// </summary>
 	public class MobileProductionTests : IClassFixture<MobileProductionTests.HostFixture>
 	{
@@ -116,7 +118,14 @@ namespace CyleDor.Tests.Mobile
 				"delete from kommissionen where kommnr = 884601",
 				"delete from kommpositionen where kommnr = 884601",
 				"delete from lspositionen where auftragsnummer = 884601",
-				"delete from lieferscheine where kundennummer = 884601"
+				"delete from lieferscheine where kundennummer = 884601",
+				"delete from versand_pakete where versandnummer in (select versandnummer from lieferscheine where lsnummer = 884701)",
+				"delete from versand where versandnummer in (select versandnummer from lieferscheine where lsnummer = 884701)",
+				"delete from nve where lsinx = 884701",
+				"delete from packliste_leergut where beleg_inx = 884701",
+				"delete from lieferscheine where lsnummer = 884701",
+				"delete from versandarten where versandart = 'M12PDPD'",
+				"delete from versanddienstleister where oenr = 845"
 			};
 			Execute(cleanUp);
 			try
@@ -193,6 +202,38 @@ namespace CyleDor.Tests.Mobile
 				Assert.Equal(3, Convert.ToDecimal(Scalar("select sum(p.menge) from lspositionen p, lieferscheine l where l.inx = p.lsindex and l.lsnummer = " + notes.NoteNumber)));
 				Assert.Equal(3, Convert.ToDecimal(Scalar("select geliefert from angebotspositionen where aposinx = 884601")));
 				Assert.Equal(7, Stock("M12P-C", 0));
+			});
+		}
+
+		/// <summary>
+		/// A delivery note with two pallets whose shipping type goes with a carrier gets one label
+		/// per pallet from the carrier's label service (port 8922), printed through lp on the
+		/// labels printer (none named: the default one): each shows the delivery address and its
+		/// pallet's NVE.
+		/// </summary>
+		[Fact]
+		public void ShipmentLabelsArePrintedPerPallet()
+		{
+			WithRows(connection =>
+			{
+				string printers = Path.Combine(Path.GetTempPath(), "M12P-" + Guid.NewGuid().ToString("N"));
+				Environment.SetEnvironmentVariable("CYLEDOR_PRINTER_FOLDER", printers);
+				Execute("insert into versandarten (versandart, dienstleister) values ('M12PDPD', 1)",
+					"insert into versanddienstleister (dienstleister, oenr, url, benutzer, passwort) values (1, 845, 'http://127.0.0.1:8922/labels', 'm12p', 'geheim')",
+					"insert into lieferscheine (inx, lsnummer, versandart, name1, strasse, plz, ort, land, mdtnr) values (884701, 884701, 'M12PDPD', 'M12P Bäckerei', 'Mühlgasse 7', '8010', 'Graz', 'AT', 845)",
+					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (884701, 884701, 1, 12.5)",
+					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (884702, 884701, 1, 7.5)");
+				using (new LabelService.LabelServiceStandIn("http://127.0.0.1:8922/", "m12p", "geheim"))
+				{
+					CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 884701 });
+					AssertSuccess(shipped);
+					Assert.True(shipped.ShippingLabelsPrinted);
+				}
+				string[] labels = Directory.GetFiles(Path.Combine(printers, "Default")).OrderBy(f => f).Select(f => CyleDor.Tests.Stubs.ReportRendererTests.PdfToText(File.ReadAllBytes(f))).ToArray();
+				Directory.Delete(printers, true);
+				Assert.Equal(2, labels.Length);
+				Assert.Contains("M12P Bäckerei\nMühlgasse 7\n8010 Graz\nAT\nRef. " + Scalar("select min(nve) from nve where lsinx = 884701"), labels[0]);
+				Assert.Contains("M12P Bäckerei\nMühlgasse 7\n8010 Graz\nAT\nRef. " + Scalar("select max(nve) from nve where lsinx = 884701"), labels[1]);
 			});
 		}
 	}

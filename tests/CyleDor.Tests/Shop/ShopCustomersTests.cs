@@ -331,5 +331,43 @@ namespace CyleDor.Tests.Shop
 					"delete from vorgabewerte_user where code = 69 and kz = 'SB-PKW'");
 			}
 		}
+
+		/// <summary>
+		/// A parcel return label of a unit with an account at the carrier's label service (port
+		/// 8920) is the service's PDF showing the sender and the order; a unit whose login the
+		/// service refuses gets the service's error and no label.
+		/// </summary>
+		[Fact]
+		public void ReturnLabelComesFromCarrierService()
+		{
+			Execute("delete from versanddienstleister where oenr in (8918, 8919)",
+				"insert into versanddienstleister (dienstleister, oenr, url, benutzer, passwort) values (1, 8918, 'http://127.0.0.1:8920/labels', 'sb-user', 'sb-geheim')",
+				"insert into versanddienstleister (dienstleister, oenr, url, benutzer, passwort) values (1, 8919, 'http://127.0.0.1:8920/labels', 'sb-user', 'falsch')");
+			try
+			{
+				using (new LabelService.LabelServiceStandIn("http://127.0.0.1:8920/", "sb-user", "sb-geheim"))
+				{
+					With<ICustomers>("Shop/Customers.svc", customers =>
+					{
+						Func<int, GetParcelReturnLabelResponse> label = ou => customers.GetParcelReturnLabel(new GetParcelReturnLabelRequest
+						{
+							Connection = Connection(), Email = "anna@example.org", Name = "Anna Rückläufer", Street = "Hauptplatz 18", PostCode = "8700",
+							City = "Leoben", CountryISOCode = "at", OUNumber = ou, OrderNumber = 891801
+						});
+						string text = CyleDor.Tests.Stubs.ReportRendererTests.PdfToText(label(8918).Data);
+						Assert.Contains("Anna Rückläufer\nHauptplatz 18\n8700 Leoben\nAT\nRef. 891801", text);
+
+						GetParcelReturnLabelResponse refused = label(8919);
+						Assert.Equal(ResponseStatusType.ErrorNotClassified, refused.Status);
+						Assert.Null(refused.Data);
+						Assert.Contains("(401) Unauthorized", refused.ErrorMessage);
+					});
+				}
+			}
+			finally
+			{
+				Execute("delete from versanddienstleister where oenr in (8918, 8919)");
+			}
+		}
 	}
 }

@@ -52,7 +52,7 @@ namespace CyleDor.Tests.Stubs
 		}
 
 		/// <summary>The text of a PDF as poppler's pdftotext reads it.</summary>
-		private static string PdfToText(byte[] pdf)
+		internal static string PdfToText(byte[] pdf)
 		{
 			string file = Path.GetTempFileName();
 			try
