@@ -393,7 +393,8 @@ namespace CyleDor.Tests.Mobile
 	
 		/// <summary>
 		/// A delivery note with two pallets goes into a closed shipment with one NVE (SSCC, 18
-		/// digits) per pallet; without a shipping agency there are no labels, which the answer says.
+		/// digits) per pallet; without a shipping agency there are no labels, which the answer says,
+		/// naming the shipping type and the shipment.
 		/// </summary>
 		[Fact]
 		public void DeliveryNoteIsShippedWithNvePerPallet()
@@ -406,7 +407,8 @@ namespace CyleDor.Tests.Mobile
 					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8812602, 8812601, 1, 7.5)");
 				CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8812601 });
 				Assert.False(shipped.ShippingLabelsPrinted);
-				Assert.Contains("keine Versandetiketten", shipped.Messages.Single().Text);
+				Assert.Equal("Zur Versandart M12POST ist kein Versanddienstleister hinterlegt; für den Versand " + Converter.ParseLong(Scalar("select versandnummer from lieferscheine where lsnummer = 8812601"))
+					+ " wurden keine Versandetiketten erstellt.", shipped.Messages.Single().Text);
 				Assert.Equal("1:1:2:18", Scalar("select l.versendet || ':' || v.abgeschlossen || ':' || count(*) || ':' || min(length(n.nve)) from lieferscheine l, versand v, nve n, packliste_leergut p where v.versandnummer = l.versandnummer and p.beleg_inx = l.inx and n.inx = p.bex_nve_inx and l.lsnummer = 8812601 group by l.versendet, v.abgeschlossen"));
 			});
 		}
@@ -436,22 +438,6 @@ namespace CyleDor.Tests.Mobile
 			});
 		}
 
-		/// <summary>Without a shipping agency, the answer names the delivery note's shipping type and its shipment.</summary>
-		[Fact]
-		public void ShipmentMessageNamesShippingTypeAndShipment()
-		{
-			WithStock(new[] { "delete from versand_pakete where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8817601)", "delete from versand where versandnummer in (select versandnummer from lieferscheine where lsnummer = 8817601)",
-				"delete from nve where lsinx = 8817601", "delete from packliste_leergut where beleg_inx = 8817601", "delete from lieferscheine where lsnummer = 8817601", "delete from versandarten where versandart = 'M17POST'" }, connection =>
-			{
-				Execute("insert into versandarten (versandart) values ('M17POST')",
-					"insert into lieferscheine (inx, lsnummer, versandart) values (8817601, 8817601, 'M17POST')",
-					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8817601, 8817601, 1, 5)");
-				CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8817601 });
-				Assert.Equal("Zur Versandart M17POST ist kein Versanddienstleister hinterlegt; für den Versand " + Converter.ParseLong(Scalar("select versandnummer from lieferscheine where lsnummer = 8817601"))
-					+ " wurden keine Versandetiketten erstellt.", shipped.Messages.Single().Text);
-			});
-		}
-	
 		/// <summary>A select list comes in its order; an order found alone by its keyword comes with its head data.</summary>
 		[Fact]
 		public void SelectListAndOrderAreLookedUp()
