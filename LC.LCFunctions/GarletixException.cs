@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 using LC.Globals;
 
@@ -48,22 +47,8 @@ namespace LC.LCFunctions
         /// <summary>
         /// The German text of the number, with &lt;KEY&gt; of each replacement replaced by its value.
         /// </summary>
-        public GarletixException(string message, int dllNr, params Replacement[] replacements) : base(Replace(message, replacements))
+        public GarletixException(string message, int dllNr, params Replacement[] replacements) : this(LC.Globals.Message.Create(message, dllNr, replacements))
         {
-            DllNr = dllNr;
-            StringBuilder translatable = new StringBuilder();
-            translatable.Append(dllNr).Append(LanguageDictionary.TranslatableTextSeparator).Append(message);
-            foreach (Replacement replacement in replacements ?? new Replacement[0])
-                translatable.Append(LanguageDictionary.TranslatableTextSeparator).Append(replacement.Key).Append(LanguageDictionary.TranslatableTextSeparator).Append(replacement.Value);
-            TranslateableMessage = translatable.ToString();
-        }
-
-        private static string Replace(string message, Replacement[] replacements)
-        {
-            string result = message ?? string.Empty;
-            foreach (Replacement replacement in replacements ?? new Replacement[0])
-                result = result.Replace("<" + replacement.Key + ">", replacement.Value);
-            return result;
         }
     }
 }

@@ -18,30 +18,25 @@ namespace LC.LCFunctions.Common
     /// </summary>
     public class PollingInterface
     {
-        private readonly Action<string, PollingData> _SetAsyncInfo;
         private readonly Func<string, bool> _GetCancel;
 
         /// <summary>The key the state is kept under.</summary>
         public string AppBase { get; private set; }
-
-        /// <summary>The number of steps of the whole job; 0 when unknown.</summary>
-        public int MaxTotalCount { get; private set; }
 
         public PollingInterface(string appBase, Action<string, PollingData> setAsyncInfo, Func<string, bool> getCancel)
             : this(appBase, 0, setAsyncInfo, getCancel)
         {
         }
 
+        /// <param name="maxTotalCount">The number of steps of the whole job; not kept, as the state reported has no progress.</param>
         public PollingInterface(string appBase, int maxTotalCount, Action<string, PollingData> setAsyncInfo, Func<string, bool> getCancel)
         {
             _ = appBase ?? throw new ArgumentNullException(nameof(appBase));
             _ = setAsyncInfo ?? throw new ArgumentNullException(nameof(setAsyncInfo));
             _ = getCancel ?? throw new ArgumentNullException(nameof(getCancel));
             AppBase = appBase;
-            MaxTotalCount = maxTotalCount;
-            _SetAsyncInfo = setAsyncInfo;
             _GetCancel = getCancel;
-            _SetAsyncInfo(AppBase, new PollingData());
+            setAsyncInfo(AppBase, new PollingData());
         }
 
         /// <summary>Whether the client asked to cancel the job.</summary>

@@ -145,7 +145,7 @@ namespace LC.LCFunctions.Print
 
         /// <summary>
         /// Prints labels of the item (one when no quantity is given) on the print server of the
-        /// call (request.Context.PrintServer). Added by TC/Mobile (issue 12).
+        /// call (request.Context.PrintServer).
         /// </summary>
         /// <exception cref="GarletixException">6001: the item does not exist; or the print server's error.</exception>
         public static PrintItemLabelsResponse PrintItemLables(PrintItemLabelsRequest request)

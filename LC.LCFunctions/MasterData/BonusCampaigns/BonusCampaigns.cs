@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Text;
 
 using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
@@ -13,7 +12,7 @@ namespace LC.LCFunctions.MasterData.BonusCampaigns
     /// </summary>
     public static class BonusCampaigns
     {
-        private const string CurrentCampaign = "SELECT nummer, faktor FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC";
+        private const string CurrentCampaign = "SELECT nummer, faktor, punkte_je_einheit FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC";
 
         /// <summary>
         /// The points a position earns in the current campaign: its amount times the campaign's
@@ -27,14 +26,12 @@ namespace LC.LCFunctions.MasterData.BonusCampaigns
             _ = value ?? throw new ArgumentNullException(nameof(value));
             campaignNumber = null;
             dbConn.CreateCommand();
-            DataTable campaign = dbConn.FillTable("SELECT nummer, punkte_je_einheit FROM bonuskampagnen WHERE von <= sysdate AND (bis IS NULL OR bis >= sysdate) ORDER BY von DESC");
+            DataTable campaign = dbConn.FillTable(CurrentCampaign);
             if (campaign == null || campaign.Rows.Count == 0)
                 return 0m;
             campaignNumber = Converter.ParseLongN(campaign.Rows[0]["NUMMER"]);
 
-            dbConn.CreateCommand();
-            dbConn.AddParameter("nummer", GarletixDBType.Number, value.CustomerNumber);
-            if (Converter.ParseLong(dbConn.ExecuteScalar("SELECT COUNT(*) FROM kunden WHERE nummer = :nummer")) == 0)
+            if (!Customers.Customers.CustomerExists(dbConn, value.CustomerNumber))
                 return 0m;
             if (!string.IsNullOrEmpty(value.ItemNumber))
             {
@@ -88,22 +85,12 @@ namespace LC.LCFunctions.MasterData.BonusCampaigns
                 dbConn.AddParameter("oe", GarletixDBType.Number, ouNumber);
                 amount += amount * (Converter.ParseDecimalN(dbConn.ExecuteScalar("SELECT ustsatz FROM ustsaetze WHERE oe = :oe AND ustcode = 1")) ?? 0m) / 100m;
             }
-            string chars = (useDigits ? "0123456789" : string.Empty) + (useLowerCase ? "abcdefghijkmnopqrstuvwxyz" : string.Empty)
-                + (useUpperCase ? "ABCDEFGHJKLMNPQRSTUVWXYZ" : string.Empty) + (useSpecialCharacters ? "#+-*!?$%" : string.Empty);
-            if (chars.Length == 0)
-                chars = "0123456789";
+            Functions.RandomNumberOptions options = (useDigits ? Functions.RandomNumberOptions.Digits : 0) | (useLowerCase ? Functions.RandomNumberOptions.LowerCase : 0)
+                | (useUpperCase ? Functions.RandomNumberOptions.UpperCase : 0) | (useSpecialCharacters ? Functions.RandomNumberOptions.SpecialCharacters : 0);
             string number;
             do
             {
-                StringBuilder builder = new StringBuilder();
-                using (System.Security.Cryptography.RandomNumberGenerator random = System.Security.Cryptography.RandomNumberGenerator.Create())
-                {
-                    byte[] bytes = new byte[Math.Max(1, numberLength)];
-                    random.GetBytes(bytes);
-                    foreach (byte b in bytes)
-                        builder.Append(chars[b % chars.Length]);
-                }
-                number = builder.ToString();
+                number = Functions.GetRandomString(Math.Max(1, numberLength), options == 0 ? Functions.RandomNumberOptions.Digits : options);
                 dbConn.CreateCommand();
                 dbConn.AddParameter("nummer", GarletixDBType.Varchar, number);
             }

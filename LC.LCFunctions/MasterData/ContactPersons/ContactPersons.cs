@@ -42,44 +42,27 @@ namespace LC.LCFunctions.MasterData.ContactPersons
                 status = ContactPersonCreateStatus.NameMissing;
                 return false;
             }
-            if (contactPerson.CustomerNumber.HasValue)
+            if (contactPerson.CustomerNumber.HasValue && !Customers.Customers.CustomerExists(dbConn, contactPerson.CustomerNumber.Value))
             {
-                dbConn.CreateCommand();
-                dbConn.AddParameter("nummer", GarletixDBType.Number, contactPerson.CustomerNumber.Value);
-                if (!dbConn.Exists("SELECT nummer FROM kunden WHERE nummer = :nummer"))
-                {
-                    status = ContactPersonCreateStatus.CustomerNotFound;
-                    return false;
-                }
+                status = ContactPersonCreateStatus.CustomerNotFound;
+                return false;
             }
             if (companyProfile)
                 TakeCompanyAddress(dbConn, contactPerson);
             contactPerson.Index = dbConn.NeuerIndex("ANSPINX");
             dbConn.CreateCommand();
             dbConn.AddParameter("inx", GarletixDBType.Number, contactPerson.Index);
-            dbConn.AddParameter("kundennummer", GarletixDBType.Number, contactPerson.CustomerNumber);
-            dbConn.AddParameter("anrede", GarletixDBType.Varchar, contactPerson.Salutation.StringCut(30));
-            dbConn.AddParameter("vorname", GarletixDBType.Varchar, contactPerson.Firstname.StringCut(40));
-            dbConn.AddParameter("name", GarletixDBType.Varchar, contactPerson.Lastname.StringCut(40));
-            dbConn.AddParameter("grad", GarletixDBType.Varchar, contactPerson.AcademicDegree.StringCut(30));
-            dbConn.AddParameter("email", GarletixDBType.Varchar, contactPerson.EmailAddress.StringCut(100));
-            dbConn.AddParameter("durchwahl", GarletixDBType.Varchar, contactPerson.PhoneNumber.StringCut(30));
-            dbConn.AddParameter("strasse", GarletixDBType.Varchar, contactPerson.Street.StringCut(40));
-            dbConn.AddParameter("plz", GarletixDBType.Varchar, contactPerson.PostCode.StringCut(10));
-            dbConn.AddParameter("land", GarletixDBType.Varchar, contactPerson.CountryCode.StringCut(3));
-            dbConn.AddParameter("ort", GarletixDBType.Varchar, contactPerson.City.StringCut(40));
             dbConn.AddParameter("csi_eigene_aufgaben", GarletixDBType.Number, contactPerson.WebSupportOnlyOwnTasks ? 1 : 0);
             dbConn.AddParameter("csi_passwort", GarletixDBType.Varchar, contactPerson.WebSupportPassword);
-            AddFurtherParameters(dbConn, contactPerson);
-            dbConn.ExecuteCommand("INSERT INTO ansprechpartner (inx, kundennummer, anrede, vorname, name, grad, email, durchwahl, strasse, plz, land, ort, csi_eigene_aufgaben, csi_passwort, " + FurtherColumns + ") " +
-                "VALUES (:inx, :kundennummer, :anrede, :vorname, :name, :grad, :email, :durchwahl, :strasse, :plz, :land, :ort, :csi_eigene_aufgaben, :csi_passwort, :" + FurtherColumns.Replace(", ", ", :") + ")");
+            AddParameters(dbConn, contactPerson);
+            dbConn.ExecuteCommand("INSERT INTO ansprechpartner (inx, csi_eigene_aufgaben, csi_passwort, " + Columns + ") VALUES (:inx, :csi_eigene_aufgaben, :csi_passwort, :" + Columns.Replace(", ", ", :") + ")");
             contactPersonIndex = contactPerson.Index.Value;
             status = ContactPersonCreateStatus.Created;
             return true;
         }
 
-        /// <summary>Columns of ANSPRECHPARTNER beyond those of the web support.</summary>
-        private const string FurtherColumns = "telefax, handy, geschlecht, mailing_gesperrt, newsletter, suchbezeichnung, geburtsdatum";
+        /// <summary>Columns of ANSPRECHPARTNER beyond the index and those of the web support.</summary>
+        private const string Columns = "kundennummer, anrede, vorname, name, grad, email, durchwahl, strasse, plz, land, ort, telefax, handy, geschlecht, mailing_gesperrt, newsletter, suchbezeichnung, geburtsdatum";
 
         /// <summary>
         /// The contact person of the index; null when there is none.
@@ -89,7 +72,7 @@ namespace LC.LCFunctions.MasterData.ContactPersons
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             dbConn.CreateCommand();
             dbConn.AddParameter("inx", GarletixDBType.Number, contactPersonIndex);
-            DataTable table = dbConn.FillTable("SELECT inx, kundennummer, anrede, vorname, name, grad, email, durchwahl, strasse, plz, land, ort, csi_eigene_aufgaben, csi_passwort, " + FurtherColumns + " FROM ansprechpartner WHERE inx = :inx");
+            DataTable table = dbConn.FillTable("SELECT inx, csi_eigene_aufgaben, csi_passwort, " + Columns + " FROM ansprechpartner WHERE inx = :inx");
             if (table == null || table.Rows.Count == 0)
                 return null;
             DataRow row = table.Rows[0];
@@ -138,6 +121,15 @@ namespace LC.LCFunctions.MasterData.ContactPersons
                 TakeCompanyAddress(dbConn, contactPerson);
             dbConn.CreateCommand();
             dbConn.AddParameter("inx", GarletixDBType.Number, contactPerson.Index.Value);
+            AddParameters(dbConn, contactPerson);
+            string set = string.Empty;
+            foreach (string column in Columns.Split(new[] { ", " }, StringSplitOptions.None))
+                set += (set.Length > 0 ? ", " : string.Empty) + column + (overwriteWithEmpty ? " = :" + column : " = nvl(:" + column + ", " + column + ")");
+            return dbConn.ExecuteCommand("UPDATE ansprechpartner SET " + set + " WHERE inx = :inx") > 0;
+        }
+
+        private static void AddParameters(DBConnect dbConn, ContactPerson contactPerson)
+        {
             dbConn.AddParameter("kundennummer", GarletixDBType.Number, contactPerson.CustomerNumber);
             dbConn.AddParameter("anrede", GarletixDBType.Varchar, contactPerson.Salutation.StringCut(30));
             dbConn.AddParameter("vorname", GarletixDBType.Varchar, contactPerson.Firstname.StringCut(40));
@@ -149,15 +141,6 @@ namespace LC.LCFunctions.MasterData.ContactPersons
             dbConn.AddParameter("plz", GarletixDBType.Varchar, contactPerson.PostCode.StringCut(10));
             dbConn.AddParameter("land", GarletixDBType.Varchar, contactPerson.CountryCode.StringCut(3));
             dbConn.AddParameter("ort", GarletixDBType.Varchar, contactPerson.City.StringCut(40));
-            AddFurtherParameters(dbConn, contactPerson);
-            string set = string.Empty;
-            foreach (string column in ("kundennummer, anrede, vorname, name, grad, email, durchwahl, strasse, plz, land, ort, " + FurtherColumns).Split(new[] { ", " }, StringSplitOptions.None))
-                set += (set.Length > 0 ? ", " : string.Empty) + column + (overwriteWithEmpty ? " = :" + column : " = nvl(:" + column + ", " + column + ")");
-            return dbConn.ExecuteCommand("UPDATE ansprechpartner SET " + set + " WHERE inx = :inx") > 0;
-        }
-
-        private static void AddFurtherParameters(DBConnect dbConn, ContactPerson contactPerson)
-        {
             dbConn.AddParameter("telefax", GarletixDBType.Varchar, contactPerson.FaxNumber.StringCut(40));
             dbConn.AddParameter("handy", GarletixDBType.Varchar, contactPerson.MobilePhoneNumber.StringCut(40));
             dbConn.AddParameter("geschlecht", GarletixDBType.Number, (int)contactPerson.Gender);

@@ -83,6 +83,7 @@ namespace LC.LCFunctions.MasterData.Customers
         [DbField("KUNDEN", "INX")]
         public long? Index { get; set; }
 
+        [DbFieldSubClass]
         public RawAddress RawAddress { get; set; }
 
         [DbField("KUNDEN", "ZHD")]
@@ -109,6 +110,7 @@ namespace LC.LCFunctions.MasterData.Customers
         [DbField("KUNDEN", "NEWSLETTER")]
         public bool? IsNewsletter { get; set; }
 
+        [DbFieldSubClass]
         public VATID VATID { get; set; }
 
         [DbField("KUNDEN", "BAHNHOF")]
@@ -142,6 +144,7 @@ namespace LC.LCFunctions.MasterData.Customers
         public string Language { get; set; }
 
         /// <summary>The program the customer was created by (KUNDEN.ERSTELLPROGRAMM).</summary>
+        [DbField("KUNDEN", "ERSTELLPROGRAMM")]
         public APType CreateProgram { get; set; }
 
         [DbField("KUNDEN", "UST_PFLICHT")]
@@ -162,6 +165,7 @@ namespace LC.LCFunctions.MasterData.Customers
         [DbField("KUNDEN", "AKTIV")]
         public bool IsEnabled { get; set; }
 
+        [DbFieldSubClass]
         public BankAccount BankAccount1 { get; set; }
 
         /// <summary>
@@ -175,12 +179,15 @@ namespace LC.LCFunctions.MasterData.Customers
         }
 
         /// <summary>The kind of different address of the customer; null: none entered.</summary>
+        [DbField("KUNDEN", "ABW_ADRESSE")]
         public DifferentAddressType? DifferentInvoiceAddress { get; set; }
 
         /// <summary>The number of the different address (customer or address number).</summary>
+        [DbField("KUNDEN", "ABW_ADRESSNUMMER")]
         public long? DifferentInvoiceAddressNumber { get; set; }
 
         /// <summary>Whether documents take the terms of the different invoice address instead of the customer's.</summary>
+        [DbField("KUNDEN", "KOND_ABW_ADRESSE")]
         public bool? ConditionsFromInvoice { get; set; }
     }
 }

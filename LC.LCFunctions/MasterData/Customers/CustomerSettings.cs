@@ -39,16 +39,7 @@ namespace LC.LCFunctions.MasterData.Customers.EdifactSettings
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             dbConn.CreateCommand();
             dbConn.AddParameter("kundennummer", GarletixDBType.Number, customerNumber);
-            DataTable table = dbConn.FillTable("SELECT kundennummer, export_rechnung, kein_email_aviso, kein_telefon_aviso FROM kd_edifact WHERE kundennummer = :kundennummer");
-            if (table == null || table.Rows.Count == 0)
-                return null;
-            return new EdifactSetting()
-            {
-                CustomerNumber = Converter.ParseLong(table.Rows[0]["KUNDENNUMMER"]),
-                ExportInvoice = Converter.ParseBool(table.Rows[0]["EXPORT_RECHNUNG"]),
-                NoEmailAviso = Converter.ParseBool(table.Rows[0]["KEIN_EMAIL_AVISO"]),
-                NoTelephonicalAviso = Converter.ParseBool(table.Rows[0]["KEIN_TELEFON_AVISO"])
-            };
+            return dbConn.FillDTO<EdifactSetting>("SELECT kundennummer, export_rechnung, kein_email_aviso, kein_telefon_aviso FROM kd_edifact WHERE kundennummer = :kundennummer", "KD_EDIFACT");
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 
 using LC.LCFunctions.MasterData.Addresses;
 using LC.LCFunctions.MasterData.Banks;
@@ -26,60 +25,7 @@ namespace LC.LCFunctions.MasterData.Customers
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             dbConn.CreateCommand();
             dbConn.AddParameter("nummer", GarletixDBType.Number, customerNumber);
-            DataTable table = dbConn.FillTable("SELECT " + Columns + ", abw_adresse, abw_adressnummer, kond_abw_adresse FROM kunden WHERE nummer = :nummer");
-            if (table == null || table.Rows.Count == 0)
-                return null;
-            DataRow row = table.Rows[0];
-            return new Customer()
-            {
-                Number = Converter.ParseLongN(row["NUMMER"]),
-                Index = Converter.ParseLongN(row["INX"]),
-                RawAddress = new RawAddress()
-                {
-                    Name1 = Converter.ParseStringN(row["NAME1"]),
-                    Name2 = Converter.ParseStringN(row["NAME2"]),
-                    Street = Converter.ParseStringN(row["STRASSE"]),
-                    PostCode = Converter.ParseStringN(row["PLZ"]),
-                    City = Converter.ParseStringN(row["ORT"]),
-                    CountryCode = Converter.ParseStringN(row["LAND"])
-                },
-                AttentionOf = Converter.ParseStringN(row["ZHD"]),
-                SearchCode = Converter.ParseStringN(row["SUCHBEZEICHNUNG"]),
-                PhoneNumber = Converter.ParseStringN(row["TELEFON"]),
-                FaxNumber = Converter.ParseStringN(row["TELEFAX"]),
-                MobilePhoneNumber = Converter.ParseStringN(row["HANDY"]),
-                EmailAddress = Converter.ParseStringN(row["EMAIL"]),
-                IsCompany = Converter.ParseBool(row["BETRIEB"]),
-                IsNewsletter = row["NEWSLETTER"] == DBNull.Value ? (bool?)null : Converter.ParseBool(row["NEWSLETTER"]),
-                VATID = new VATID() { VATIDCode = Converter.ParseStringN(row["UID_CODE"]), VATIDCountry = Converter.ParseStringN(row["UID_LAND"]) },
-                Station = Converter.ParseStringN(row["BAHNHOF"]),
-                OUNumber = row["OENR"] == DBNull.Value ? (int?)null : Converter.ParseInt(row["OENR"]),
-                FreeDefaultValue1 = Converter.ParseStringN(row["FREI1"]),
-                FreeDefaultValue2 = Converter.ParseStringN(row["FREI2"]),
-                FreeDefaultValue3 = Converter.ParseStringN(row["FREI3"]),
-                Attribute1 = Converter.ParseStringN(row["ATTRIBUT1"]),
-                Attribute2 = Converter.ParseStringN(row["ATTRIBUT2"]),
-                Attribute3 = Converter.ParseStringN(row["ATTRIBUT3"]),
-                ExternalText = Converter.ParseStringN(row["EXTERNER_TEXT"]),
-                Language = Converter.ParseStringN(row["SPRACHE"]),
-                CreateProgram = (LC.Globals.Enumerations.APType)Converter.ParseInt(row["ERSTELLPROGRAMM"]),
-                IsVATMandatory = row["UST_PFLICHT"] == DBNull.Value ? (bool?)null : Converter.ParseBool(row["UST_PFLICHT"]),
-                IsEUCustomer = row["EU_KUNDE"] == DBNull.Value ? (bool?)null : Converter.ParseBool(row["EU_KUNDE"]),
-                ContactPersonIndex = Converter.ParseLongN(row["ANSPINX"]),
-                PriceClass = row["PREISKLASSE"] == DBNull.Value ? (int?)null : Converter.ParseInt(row["PREISKLASSE"]),
-                SalesRepNumber = Converter.ParseLongN(row["VERTRETER"]),
-                IsEnabled = Converter.ParseBool(row["AKTIV"]),
-                DifferentInvoiceAddress = row["ABW_ADRESSE"] == DBNull.Value ? (Customer.DifferentAddressType?)null : (Customer.DifferentAddressType)Converter.ParseInt(row["ABW_ADRESSE"]),
-                DifferentInvoiceAddressNumber = Converter.ParseLongN(row["ABW_ADRESSNUMMER"]),
-                ConditionsFromInvoice = row["KOND_ABW_ADRESSE"] == DBNull.Value ? (bool?)null : Converter.ParseBool(row["KOND_ABW_ADRESSE"]),
-                BankAccount1 = new BankAccount()
-                {
-                    IBAN = Converter.ParseStringN(row["IBAN"]),
-                    Swift = Converter.ParseStringN(row["SWIFT"]),
-                    MandateNumber = Converter.ParseStringN(row["MANDATSNUMMER"]),
-                    MandateDate = Converter.ParseDateTimeN(row["MANDATSDATUM"])
-                }
-            };
+            return dbConn.FillDTO<Customer>("SELECT " + Columns + ", abw_adresse, abw_adressnummer, kond_abw_adresse FROM kunden WHERE nummer = :nummer", "KUNDEN");
         }
 
         /// <summary>

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 
 using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
+using LC.LCFunctions.DTO;
 
 namespace LC.LCFunctions.OrderProcessing.Orders
 {
@@ -27,20 +27,20 @@ namespace LC.LCFunctions.OrderProcessing.Orders
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             dbConn.CreateCommand();
             dbConn.AddParameter("angebotsnummer", GarletixDBType.Number, orderNumber);
-            DataTable positions = dbConn.FillTable("SELECT p.aposinx, p.artikelnummer, p.lager, NVL(p.vk_stueck, 0) - NVL(p.geliefert, 0) - NVL(p.kommissioniert, 0) AS offen FROM angebote a, angebotspositionen p WHERE a.nummer = p.nummer AND a.angebotsnummer = :angebotsnummer AND a.auftrag = 1 AND NVL(p.code, 'A') = 'A' AND NVL(p.bg, 0) != 2 ORDER BY p.zeilennummer, p.aposinx");
+            List<GlobalItemPosition> positions = dbConn.FillDTOs<GlobalItemPosition>("SELECT p.* FROM angebote a, angebotspositionen p WHERE a.nummer = p.nummer AND a.angebotsnummer = :angebotsnummer AND a.auftrag = 1 AND NVL(p.code, 'A') = 'A' AND NVL(p.bg, 0) != 2 ORDER BY p.zeilennummer, p.aposinx", "ANGEBOTSPOSITIONEN");
 
-            List<Tuple<DataRow, decimal>> consign = new List<Tuple<DataRow, decimal>>();
-            foreach (DataRow position in positions.Rows)
+            List<Tuple<GlobalItemPosition, decimal>> consign = new List<Tuple<GlobalItemPosition, decimal>>();
+            foreach (GlobalItemPosition position in positions)
             {
-                decimal open = Converter.ParseDecimalNvl(position["OFFEN"]);
+                decimal open = (position.VkStueck ?? 0) - (position.Geliefert ?? 0) - (position.Kommissioniert ?? 0);
                 if (open <= 0)
                     continue;
                 decimal quantity = open;
                 if (checkStock)
                 {
                     dbConn.CreateCommand();
-                    dbConn.AddParameter("artnr", GarletixDBType.Varchar, position["ARTIKELNUMMER"]);
-                    dbConn.AddParameter("lager", GarletixDBType.Number, position["LAGER"]);
+                    dbConn.AddParameter("artnr", GarletixDBType.Varchar, position.Artikelnummer);
+                    dbConn.AddParameter("lager", GarletixDBType.Number, position.Lager);
                     decimal free = Converter.ParseDecimalNvl(dbConn.ExecuteScalar("SELECT SUM(NVL(bestand, 0) - NVL(reserviert, 0)) FROM lagerbestand WHERE artnr = :artnr AND lager = :lager"));
                     quantity = Math.Max(0, Math.Min(open, free));
                 }
@@ -51,27 +51,33 @@ namespace LC.LCFunctions.OrderProcessing.Orders
             }
             if (consign.Count == 0)
                 return null;
+            return WriteConsignmentNote(dbConn, orderNumber, DateTime.Now, consign.Count == positions.Count, consign);
+        }
 
+        /// <summary>
+        /// Writes a consignment note of the order dated date (KOMMISSIONEN, counter KOMMNR;
+        /// VOLLSTAENDIG when complete) with a position (KOMMPOSITIONEN) per item and its quantity,
+        /// and adds the quantities to the positions' consigned quantity. Returns the note's number.
+        /// </summary>
+        private static long WriteConsignmentNote(DBConnect dbConn, long orderNumber, DateTime date, bool complete, List<Tuple<GlobalItemPosition, decimal>> items)
+        {
             long number = dbConn.NeuerIndex("KOMMNR", true);
             dbConn.CreateCommand();
             dbConn.AddParameter("kommnr", GarletixDBType.Number, number);
             dbConn.AddParameter("auftragsnummer", GarletixDBType.Number, orderNumber);
-            dbConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
-            dbConn.AddParameter("vollstaendig", GarletixDBType.Number, consign.Count == positions.Rows.Count ? 1 : 0);
+            dbConn.AddParameter("datum", GarletixDBType.Date, date);
+            dbConn.AddParameter("vollstaendig", GarletixDBType.Number, complete ? 1 : 0);
             dbConn.ExecuteCommand("INSERT INTO kommissionen (kommnr, auftragsnummer, datum, vollstaendig) VALUES (:kommnr, :auftragsnummer, :datum, :vollstaendig)");
-            foreach (Tuple<DataRow, decimal> item in consign)
+            foreach (Tuple<GlobalItemPosition, decimal> item in items)
             {
                 dbConn.CreateCommand();
                 dbConn.AddParameter("kommnr", GarletixDBType.Number, number);
-                dbConn.AddParameter("aposinx", GarletixDBType.Number, item.Item1["APOSINX"]);
-                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.Item1["ARTIKELNUMMER"]);
+                dbConn.AddParameter("aposinx", GarletixDBType.Number, item.Item1.Aposinx);
+                dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.Item1.Artikelnummer);
                 dbConn.AddParameter("menge", GarletixDBType.Number, item.Item2);
-                dbConn.AddParameter("lager", GarletixDBType.Number, item.Item1["LAGER"]);
+                dbConn.AddParameter("lager", GarletixDBType.Number, item.Item1.Lager);
                 dbConn.ExecuteCommand("INSERT INTO kommpositionen (kommnr, aposinx, artikelnummer, menge, lager) VALUES (:kommnr, :aposinx, :artikelnummer, :menge, :lager)");
-                dbConn.CreateCommand();
-                dbConn.AddParameter("menge", GarletixDBType.Number, item.Item2);
-                dbConn.AddParameter("aposinx", GarletixDBType.Number, item.Item1["APOSINX"]);
-                dbConn.ExecuteCommand("UPDATE angebotspositionen SET kommissioniert = NVL(kommissioniert, 0) + :menge WHERE aposinx = :aposinx");
+                AddToPosition(dbConn, "kommissioniert", item.Item1.Aposinx, item.Item2);
             }
             return number;
         }

@@ -86,24 +86,7 @@ namespace LC.LCFunctions.OrderProcessing.Orders
 
             if (request.CreateConsignmentNote)
             {
-                long consignmentNumber = dbConn.NeuerIndex("KOMMNR", true);
-                dbConn.CreateCommand();
-                dbConn.AddParameter("kommnr", GarletixDBType.Number, consignmentNumber);
-                dbConn.AddParameter("auftragsnummer", GarletixDBType.Number, request.OrderNumber.Value);
-                dbConn.AddParameter("datum", GarletixDBType.Date, date);
-                dbConn.AddParameter("vollstaendig", GarletixDBType.Number, 0);
-                dbConn.ExecuteCommand("INSERT INTO kommissionen (kommnr, auftragsnummer, datum, vollstaendig) VALUES (:kommnr, :auftragsnummer, :datum, :vollstaendig)");
-                foreach (Tuple<GlobalItemPosition, decimal> item in open)
-                {
-                    dbConn.CreateCommand();
-                    dbConn.AddParameter("kommnr", GarletixDBType.Number, consignmentNumber);
-                    dbConn.AddParameter("aposinx", GarletixDBType.Number, item.Item1.Aposinx);
-                    dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, item.Item1.Artikelnummer);
-                    dbConn.AddParameter("menge", GarletixDBType.Number, item.Item2);
-                    dbConn.AddParameter("lager", GarletixDBType.Number, item.Item1.Lager);
-                    dbConn.ExecuteCommand("INSERT INTO kommpositionen (kommnr, aposinx, artikelnummer, menge, lager) VALUES (:kommnr, :aposinx, :artikelnummer, :menge, :lager)");
-                    AddToPosition(dbConn, "kommissioniert", item.Item1.Aposinx, item.Item2);
-                }
+                long consignmentNumber = WriteConsignmentNote(dbConn, request.OrderNumber.Value, date, false, open);
                 response.DeliveryNote = new GlobalHeadData { DokumentNummer = consignmentNumber, Kundennummer = order["KUNDENNUMMER"].ParseDouble(), LieferDatum = date, IstKommissionsschein = true };
                 return response;
             }
