@@ -14,7 +14,8 @@ namespace LC.LCFunctions.Shipment
     /// </summary>
     public class NVENumber
     {
-        public double Inx { get; set; }
+        /// <summary>The row in NVE; null while the NVE is not stored.</summary>
+        public long? Inx { get; set; }
         public string NVE { get; set; }
         public long ShipmentNumber { get; set; }
         public long DeliveryNoteIndex { get; set; }
@@ -36,13 +37,13 @@ namespace LC.LCFunctions.Shipment
                 dbConn.AddParameter("lsinx", GarletixDBType.Long, deliveryNoteIndex);
                 DataTable dt = dbConn.FillTable("SELECT inx, nve, gewicht FROM nve WHERE lsinx = :lsinx ORDER BY inx");
                 dbConn.ClearCommand();
-                result.AddRange(dt.Rows.Cast<DataRow>().Take(count).Select(x => new NVENumber { Inx = x["INX"].ParseDouble(), NVE = x["NVE"].ToString(), Weight = x["GEWICHT"].ParseDecimalN(), ShipmentNumber = shipmentNumber, DeliveryNoteIndex = deliveryNoteIndex }));
+                result.AddRange(dt.Rows.Cast<DataRow>().Take(count).Select(x => new NVENumber { Inx = x["INX"].ParseLongN(), NVE = x["NVE"].ToString(), Weight = x["GEWICHT"].ParseDecimalN(), ShipmentNumber = shipmentNumber, DeliveryNoteIndex = deliveryNoteIndex }));
             }
             while (result.Count < count)
             {
                 long serial = dbConn.NeuerIndex("nve");
                 string code = "0" + serial.ToString().PadLeft(16, '0');
-                result.Add(new NVENumber { Inx = double.NaN, NVE = code + CheckDigit(code), ShipmentNumber = shipmentNumber, DeliveryNoteIndex = deliveryNoteIndex });
+                result.Add(new NVENumber { NVE = code + CheckDigit(code), ShipmentNumber = shipmentNumber, DeliveryNoteIndex = deliveryNoteIndex });
             }
             return result;
         }
@@ -63,13 +64,13 @@ namespace LC.LCFunctions.Shipment
         {
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             _ = nve ?? throw new ArgumentNullException(nameof(nve));
-            bool isNew = double.IsNaN(nve.Inx) || nve.Inx <= 0;
+            bool isNew = !nve.Inx.HasValue;
             if (isNew)
             {
                 nve.Inx = dbConn.NeuerIndex("nve_inx");
             }
             dbConn.CreateCommand();
-            dbConn.AddParameter("inx", GarletixDBType.Number, nve.Inx);
+            dbConn.AddParameter("inx", GarletixDBType.Long, nve.Inx.Value);
             dbConn.AddParameter("nve", GarletixDBType.Varchar, nve.NVE);
             dbConn.AddParameter("versandnummer", GarletixDBType.Long, nve.ShipmentNumber);
             dbConn.AddParameter("lsinx", GarletixDBType.Long, nve.DeliveryNoteIndex);

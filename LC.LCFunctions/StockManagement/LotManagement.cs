@@ -19,18 +19,8 @@ namespace LC.LCFunctions.StockManagement
             dbConn.CreateCommand();
             dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
             dbConn.AddParameter("chargennummer", GarletixDBType.Varchar, lotNumber);
-            string sql = "select nvl(sum(menge), 0) as menge, count(*) as anzahl from chargen where artikelnummer = :artikelnummer and chargennummer = :chargennummer";
-            if (stockNumber.HasValue)
-            {
-                sql += " and lager = :lager";
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber.Value);
-            }
-            if (stockLocationNumber.HasValue)
-            {
-                sql += " and lagerort = :lagerort";
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber.Value);
-            }
-            var row = dbConn.FillTable(sql).Rows[0];
+            var row = dbConn.FillTable("select nvl(sum(menge), 0) as menge, count(*) as anzahl from chargen where artikelnummer = :artikelnummer and chargennummer = :chargennummer"
+                + StockLevel.StockCondition(dbConn, stockNumber, stockLocationNumber)).Rows[0];
             if (row["ANZAHL"].ParseLong() == 0)
             {
                 return false;

@@ -25,18 +25,8 @@ namespace LC.LCFunctions.StockManagement
             dbConn.CreateCommand();
             dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
             dbConn.AddParameter("seriennummer", GarletixDBType.Varchar, serialNumber);
-            string sql = "select artikelnummer, seriennummer, lager, lagerort from seriennummern where artikelnummer = :artikelnummer and seriennummer = :seriennummer and nvl(verfuegbar, 1) = 1";
-            if (stockNumber.HasValue)
-            {
-                sql += " and lager = :lager";
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber.Value);
-            }
-            if (stockLocationNumber.HasValue)
-            {
-                sql += " and lagerort = :lagerort";
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber.Value);
-            }
-            DataTable dt = dbConn.FillTable(sql);
+            DataTable dt = dbConn.FillTable("select artikelnummer, seriennummer, lager, lagerort from seriennummern where artikelnummer = :artikelnummer and seriennummer = :seriennummer and nvl(verfuegbar, 1) = 1"
+                + StockLevel.StockCondition(dbConn, stockNumber, stockLocationNumber));
             if (dt.Rows.Count == 0)
             {
                 return null;

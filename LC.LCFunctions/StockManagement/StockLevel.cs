@@ -16,18 +16,45 @@ namespace LC.LCFunctions.StockManagement
         /// </summary>
         public static decimal GetAvailableStockLevel(DBConnect dbConn, LC.Globals.DTO.SystemSettings systemSettings, string itemNumber, long stockNumber, long? stockLocationNumber)
         {
+            return Sum(dbConn, "nvl(bestand, 0) - nvl(reserviert, 0)", itemNumber, stockNumber, stockLocationNumber);
+        }
+
+        /// <summary>
+        /// The stock (BESTAND) of the item in the stock, at the stock location when one is given,
+        /// else at all locations of the stock; 0 when it has none.
+        /// </summary>
+        public static decimal GetStockLevel(DBConnect dbConn, string itemNumber, long stockNumber, long? stockLocationNumber)
+        {
+            return Sum(dbConn, "nvl(bestand, 0)", itemNumber, stockNumber, stockLocationNumber);
+        }
+
+        private static decimal Sum(DBConnect dbConn, string quantity, string itemNumber, long stockNumber, long? stockLocationNumber)
+        {
             _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
             _ = itemNumber ?? throw new ArgumentNullException(nameof(itemNumber));
             dbConn.CreateCommand();
             dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Number, stockNumber);
-            string sql = "SELECT sum(nvl(bestand, 0) - nvl(reserviert, 0)) FROM lagerbestand WHERE artnr = :artnr AND lager = :lager";
+            return dbConn.ExecuteScalar("SELECT sum(" + quantity + ") FROM lagerbestand WHERE artnr = :artnr" + StockCondition(dbConn, stockNumber, stockLocationNumber)).ParseDecimalNvl();
+        }
+
+        /// <summary>
+        /// The condition " and lager = :lager and lagerort = :lagerort" on the stock and stock
+        /// location that are given (their parameters added to the prepared command).
+        /// </summary>
+        internal static string StockCondition(DBConnect dbConn, long? stockNumber, long? stockLocationNumber)
+        {
+            string sql = string.Empty;
+            if (stockNumber.HasValue)
+            {
+                sql += " and lager = :lager";
+                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber.Value);
+            }
             if (stockLocationNumber.HasValue)
             {
-                dbConn.AddParameter("lagerort", GarletixDBType.Number, stockLocationNumber.Value);
-                sql += " AND lagerort = :lagerort";
+                sql += " and lagerort = :lagerort";
+                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber.Value);
             }
-            return dbConn.ExecuteScalar(sql).ParseDecimalNvl();
+            return sql;
         }
     }
 }

@@ -46,19 +46,10 @@ namespace LC.LCFunctions.StockManagement
                 }
             }
 
-            if (quantity < 0)
+            if (quantity < 0 && StockLevel.GetStockLevel(dbConn, itemNumber, stockNumber, location) + quantity < 0)
             {
-                dbConn.CreateCommand();
-                dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, location);
-                dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-                decimal stock = dbConn.ExecuteScalar("SELECT nvl(sum(bestand), 0) FROM lagerbestand WHERE lager = :lager AND lagerort = :lagerort AND artnr = :artnr").ParseDecimalNvl();
-                dbConn.ClearCommand();
-                if (stock + quantity < 0)
-                {
-                    message = Message.Create("Bestand reicht für Artikel <XXX> nicht aus!", 6446, new Replacement("XXX", itemNumber));
-                    return false;
-                }
+                message = Message.Create("Bestand reicht für Artikel <XXX> nicht aus!", 6446, new Replacement("XXX", itemNumber));
+                return false;
             }
             return true;
         }

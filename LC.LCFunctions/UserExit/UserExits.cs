@@ -35,10 +35,7 @@ namespace LC.LCFunctions.UserExit
         /// </summary>
         public static DoAfterInsertResult DoAfterInsert(DBConnect dbConn, UserExitType type, CalvaRenData data)
         {
-            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
-            if (type != UserExitType.CalvaRen || data == null)
-                return null;
-            DataRow rim = FindRim(dbConn, data);
+            DataRow rim = FindRim(dbConn, type, data);
             return rim == null ? null : new DoAfterInsertResult() { CalvaRenResult = ToResult(rim) };
         }
 
@@ -47,10 +44,7 @@ namespace LC.LCFunctions.UserExit
         /// </summary>
         public static DoAfterItemBrowseResult DoAfterItemBrowse(DBConnect dbConn, UserExitType type, CalvaRenData data)
         {
-            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
-            if (type != UserExitType.CalvaRen || data == null)
-                return null;
-            DataRow rim = FindRim(dbConn, data);
+            DataRow rim = FindRim(dbConn, type, data);
             return rim == null ? null : new DoAfterItemBrowseResult() { CalvaRenResult = ToResult(rim) };
         }
 
@@ -59,10 +53,7 @@ namespace LC.LCFunctions.UserExit
         /// </summary>
         public static DoBeforeCompleteWheelSelectionResult DoBeforeCompleteWheelSelection(DBConnect dbConn, UserExitType type, CalvaRenData data)
         {
-            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
-            if (type != UserExitType.CalvaRen || data == null)
-                return null;
-            DataRow rim = FindRim(dbConn, data);
+            DataRow rim = FindRim(dbConn, type, data);
             return rim == null ? null : new DoBeforeCompleteWheelSelectionResult() { TyreDimensions = Converter.ParseStringN(rim["REIFENDIMENSIONEN"]) };
         }
 
@@ -101,10 +92,13 @@ namespace LC.LCFunctions.UserExit
 
         /// <summary>
         /// The rim row: by item index when given, else by manufacturer, model, type and diameter
-        /// (case-insensitive); null when none fits.
+        /// (case-insensitive); null when none fits, or when the exit is not CalvaRen or has no data.
         /// </summary>
-        private static DataRow FindRim(DBConnect dbConn, CalvaRenData data)
+        private static DataRow FindRim(DBConnect dbConn, UserExitType type, CalvaRenData data)
         {
+            _ = dbConn ?? throw new ArgumentNullException(nameof(dbConn));
+            if (type != UserExitType.CalvaRen || data == null)
+                return null;
             dbConn.CreateCommand();
             string sql = "SELECT preis, bezeichnung, bemerkung, pdf, reifendimensionen FROM my$felgen WHERE ";
             if (data.ItemID > 0)

@@ -154,17 +154,5 @@ namespace WELROFEN.LCFunctions.StockManagement
                 dbConn.ExecuteCommand("update seriennummern set lager = :nach_lager, lagerort = :nach_lagerort where artikelnummer = :artikelnummer and seriennummer = :seriennummer");
             }
         }
-
-        /// <summary>
-        /// The stock of the item at the location; 0 when it has none.
-        /// </summary>
-        internal static decimal GetStock(DBConnect dbConn, string itemNumber, long stockNumber, long stockLocationNumber)
-        {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-            dbConn.AddParameter("lager", GarletixDBType.Long, stockNumber);
-            dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocationNumber);
-            return dbConn.ExecuteScalar("select bestand from lagerbestand where artnr = :artnr and lager = :lager and lagerort = :lagerort").ParseDecimalNvl();
-        }
     }
 }

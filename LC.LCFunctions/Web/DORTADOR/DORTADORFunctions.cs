@@ -26,9 +26,9 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         /// <summary>Length of a slot in minutes when neither type nor meeting point tells one.</summary>
         public const int DefaultTimingRate = 30;
 
-        private const string MeetingPointSelect = "SELECT t.inx, t.name, t.beschreibung, t.oenr, t.aktiv, t.gesperrt, t.web, t.typen, t.prioritaet, t.sortierung, t.dauer, t.kundennummer FROM dortador_treffpunkt t ";
+        private const string MeetingPointSelect = "SELECT t.inx, t.name, t.beschreibung, t.oenr, t.aktiv, t.gesperrt, t.web, t.typen, t.prioritaet, t.sortierung, t.dauer FROM dortador_treffpunkt t ";
 
-        private const string AppointmentSelect = "SELECT z.inx, z.treffpunkt_inx, t.name treffpunkt_name, t.oenr, z.von, z.bis, z.kundennummer, z.ansprechpartner_inx, z.kennzeichen, z.betreff, z.information, z.typ, z.anzeige, z.wiederholung, " +
+        private const string AppointmentSelect = "SELECT z.inx, z.treffpunkt_inx, t.name treffpunkt_name, t.oenr, z.von, z.bis, z.kundennummer, z.ansprechpartner_inx, z.betreff, z.information, z.typ, z.anzeige, z.wiederholung, " +
                                                  "z.nummer, z.referenznummer, z.email, z.email_erinnerung, z.telefon, z.sms_erinnerung, z.web, z.reservierung FROM dortador_zeitplan z, dortador_treffpunkt t WHERE t.inx = z.treffpunkt_inx ";
 
         private const string SettingsColumns = "oenr, aktiv, bedingung, beginn_so, ende_so, beginn_mo, ende_mo, beginn_di, ende_di, beginn_mi, ende_mi, beginn_do, ende_do, beginn_fr, ende_fr, beginn_sa, ende_sa, nur_kernzeit, mobilnummer";
@@ -53,8 +53,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             using (SHA256 sha = SHA256.Create())
                 return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(password ?? string.Empty)).Select(b => b.ToString("X2")));
         }
-
-        private static string Text(DataRow row, string column) => row.Table.Columns.Contains(column) ? row[column].ParseStringN() : null;
 
         #endregion
 
@@ -146,21 +144,19 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             DataRow row = customer.Rows.Count > 0 ? customer.Rows[0] : null;
             return new CustomerData
             {
-                ID = user != null ? user["kennung"].ParseStringN() : null,
                 CustomerNumber = number,
                 ContactPersonIndex = user != null ? user["ansprechpartner_inx"].ParseLongN() : contactPersonIndex,
-                Firstname = row != null ? Text(row, "vorname") : null,
-                Lastname = row != null ? Text(row, "name1") : null,
-                CompanyName = row != null ? Text(row, "firma") : null,
-                Street = row != null ? Text(row, "strasse") : null,
-                PostCode = row != null ? Text(row, "plz") : null,
-                City = row != null ? Text(row, "ort") : null,
-                CountryCode = row != null ? Text(row, "land") : null,
-                EMailAddress = (user != null ? user["email"].ParseStringN() : null) ?? (row != null ? Text(row, "email") : null),
-                PhoneNumber = (user != null ? user["telefon"].ParseStringN() : null) ?? (row != null ? Text(row, "telefon") : null),
-                MobilePhoneNumber = (user != null ? user["mobiltelefon"].ParseStringN() : null) ?? (row != null ? Text(row, "mobiltelefon") : null),
-                FaxNumber = row != null ? Text(row, "telefax") : null,
-                LicenseNumbers = GetVehicles(dbConn, number.Value).Select(v => v.LicenseNumber).ToList()
+                Firstname = row?["vorname"].ParseStringN(),
+                Lastname = row?["name1"].ParseStringN(),
+                CompanyName = row?["firma"].ParseStringN(),
+                Street = row?["strasse"].ParseStringN(),
+                PostCode = row?["plz"].ParseStringN(),
+                City = row?["ort"].ParseStringN(),
+                CountryCode = row?["land"].ParseStringN(),
+                EMailAddress = user?["email"].ParseStringN() ?? row?["email"].ParseStringN(),
+                PhoneNumber = user?["telefon"].ParseStringN() ?? row?["telefon"].ParseStringN(),
+                MobilePhoneNumber = user?["mobiltelefon"].ParseStringN() ?? row?["mobiltelefon"].ParseStringN(),
+                FaxNumber = row?["telefax"].ParseStringN()
             };
         }
 
@@ -347,7 +343,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 Priority = row["prioritaet"].ParseInt(),
                 Sort = row["sortierung"].ParseIntN(),
                 DefaultDuration = row["dauer"].ParseDecimalN(),
-                CustomerNumber = row["kundennummer"].ParseLongN(),
                 Types = types == null ? new List<MeetingPointType>() : types.Split(';').Select(t => t.Trim()).Where(t => t.Length > 0).Select(t => new MeetingPointType { Symbol = t }).ToList()
             };
         }
@@ -412,7 +407,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                     DateTime stop = start.AddMinutes(minutes);
                     if (start < from || stop > to || start < DateTime.Now || busy.Any(b => b.Item1 < stop && b.Item2 > start))
                         continue;
-                    slots.Add(new Appointment { MeetingPointIndex = meetingPoint.Index, MeetingPointName = meetingPoint.Name, OUNumber = meetingPoint.OUNumber, FromDate = start, ToDate = stop, Availability = 1 });
+                    slots.Add(new Appointment { MeetingPointIndex = meetingPoint.Index, MeetingPointName = meetingPoint.Name, OUNumber = meetingPoint.OUNumber, FromDate = start, ToDate = stop });
                 }
             }
             return slots;
@@ -434,13 +429,11 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
                 ToDate = row["bis"].ParseDateTime(),
                 CustomerNumber = row["kundennummer"].ParseLongN(),
                 ContactPersonIndex = row["ansprechpartner_inx"].ParseLongN(),
-                LicensePlateNumber = row["kennzeichen"].ParseStringN(),
                 Subject = row["betreff"].ParseStringN(),
                 Information = row["information"].ParseStringN(),
                 Type = row["typ"].ParseInt(),
                 DisplayType = row["reservierung"].ParseBool() ? 1 : (row["anzeige"].ParseIntN() ?? 2),
                 RepetitiveType = row["wiederholung"].ParseInt(),
-                Availability = 3,
                 Number = row["nummer"].ParseLongN(),
                 ReferenceNumber = row["referenznummer"].ParseLongN(),
                 EmailAddress = row["email"].ParseStringN(),
@@ -814,8 +807,7 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
             CreateVehicleResponse response = new CreateVehicleResponse { LicenseNumber = request.LicenseNumber, Status = VehicleCreateStatus.Rejected };
             if (string.IsNullOrWhiteSpace(request.LicenseNumber))
                 return response;
-            Command(dbConn, "kn", request.CustomerNumber);
-            if (!dbConn.Exists("SELECT nummer FROM kunden WHERE nummer = :kn"))
+            if (!LC.LCFunctions.MasterData.Customers.Customers.CustomerExists(dbConn, request.CustomerNumber))
             {
                 response.Status = VehicleCreateStatus.CustomerNotFound;
                 return response;

@@ -42,7 +42,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
     /// <summary>Account and address data of a DORTADOR user (customer).</summary>
     public class CustomerData
     {
-        public string ID { get; set; }
         public long? CustomerNumber { get; set; }
         public long? ContactPersonIndex { get; set; }
         public string Firstname { get; set; }
@@ -56,7 +55,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public string PhoneNumber { get; set; }
         public string MobilePhoneNumber { get; set; }
         public string FaxNumber { get; set; }
-        public List<string> LicenseNumbers { get; set; }
     }
 
     /// <summary>A meeting point (table DORTADOR_TREFFPUNKT).</summary>
@@ -75,8 +73,6 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public List<WELROFEN.SharedObjects.Scheduling.MeetingPointType> Types { get; set; }
         /// <summary>Default length of an appointment in minutes.</summary>
         public decimal? DefaultDuration { get; set; }
-        /// <summary>Only this customer may book the meeting point (null: everybody).</summary>
-        public long? CustomerNumber { get; set; }
     }
 
     /// <summary>An appointment (table DORTADOR_ZEITPLAN) or, with Index null, a free slot.</summary>
@@ -90,13 +86,11 @@ namespace WELROFEN.LCFunctions.Web.DORTADOR
         public DateTime ToDate { get; set; }
         public long? CustomerNumber { get; set; }
         public long? ContactPersonIndex { get; set; }
-        public string LicensePlateNumber { get; set; }
         public string Subject { get; set; }
         public string Information { get; set; }
         public int Type { get; set; }
         public int DisplayType { get; set; }
         public int RepetitiveType { get; set; }
-        public int Availability { get; set; }
         public long? Number { get; set; }
         public long? ReferenceNumber { get; set; }
         public string EmailAddress { get; set; }

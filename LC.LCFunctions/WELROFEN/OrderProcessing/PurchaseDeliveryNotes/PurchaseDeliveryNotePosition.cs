@@ -61,7 +61,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
 
             if (!item.Weposinx.HasValue)
             {
-                item.Weposinx = Insert(dbConn, weInx, item, 0);
+                item.Weposinx = Insert(dbConn, weInx, item);
             }
 
             dbConn.CreateCommand();
@@ -113,7 +113,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
         }
 
         /// <summary>Writes a new, unbooked position of the purchase delivery note; returns its index.</summary>
-        internal static long Insert(DBConnect dbConn, long weInx, PurchaseDeliveryNoteItem item, decimal booked)
+        internal static long Insert(DBConnect dbConn, long weInx, PurchaseDeliveryNoteItem item)
         {
             long weposinx = dbConn.NeuerIndex("ls_wepositionen");
             dbConn.CreateCommand();
@@ -126,9 +126,8 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
             dbConn.AddParameter("mengeneinheit", GarletixDBType.Varchar, item.QuantityUnit);
             dbConn.AddParameter("lager", GarletixDBType.Long, item.StockNumber);
             dbConn.AddParameter("lagerortname", GarletixDBType.Varchar, item.StockLocationName);
-            dbConn.AddParameter("gebucht", GarletixDBType.Number, booked);
             dbConn.ExecuteCommand("INSERT INTO ls_wepositionen (weposinx, weindex, beposinx, artikelnummer, bezeichnung, stueck, mengeneinheit, lager, lagerortname, tfg, gebucht) " +
-                "VALUES (:weposinx, :weindex, :beposinx, :artikelnummer, nvl(:bezeichnung, (SELECT max(bezeichnung1) FROM artikelstamm WHERE artikelnummer = :artikelnummer)), :stueck, :mengeneinheit, :lager, :lagerortname, 0, :gebucht)");
+                "VALUES (:weposinx, :weindex, :beposinx, :artikelnummer, nvl(:bezeichnung, (SELECT max(bezeichnung1) FROM artikelstamm WHERE artikelnummer = :artikelnummer)), :stueck, :mengeneinheit, :lager, :lagerortname, 0, 0)");
             dbConn.ClearCommand();
             return weposinx;
         }
@@ -139,10 +138,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseDeliveryNotes
         /// </summary>
         private static void BookSerialLot(DBConnect dbConn, string itemNumber, long stockNumber, long stockLocation, SerialLotQuantity serialLot)
         {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-            bool isSerial = dbConn.ExecuteScalar("SELECT nvl(max(seriennummernpflicht), 0) FROM artikelstamm WHERE artikelnummer = :artikelnummer").ParseBool();
-            dbConn.ClearCommand();
+            bool isSerial = MasterDataFunctions.Items.Select(dbConn, itemNumber, null).bSA;
 
             // ExecuteCommand drops the parameters after each statement: each statement gets its own.
             void AddKeys()

@@ -46,7 +46,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders
         {
             _ = request ?? throw new ArgumentNullException(nameof(request));
             _ = request.PurchaseOrderNumber ?? throw new ArgumentNullException("request.PurchaseOrderNumber");
-            return new GetPurchaseDeliveryNotePositionsFromPurchaseOrderResponse { Positions = GetOpenPositions(request.Context.DbConn, request.PurchaseOrderNumber.Value) };
+            return new GetPurchaseDeliveryNotePositionsFromPurchaseOrderResponse { Positions = GetOpenPositions(request.Context.DbConn, PurchaseOrder.GetOpenIndex(request.Context.DbConn, request.PurchaseOrderNumber.Value)) };
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders
             {
                 throw new GarletixException("Der Eingangslieferschein <NR> existiert bereits!", 7812, new Replacement("NR", request.PurchaseDeliveryNoteNumber));
             }
-            List<PurchaseDeliveryNoteItem> positions = GetOpenPositions(dbConn, request.PurchaseOrderNumber.Value);
+            List<PurchaseDeliveryNoteItem> positions = GetOpenPositions(dbConn, orderInx);
             if (positions.Count == 0)
             {
                 throw new GarletixException("Die Bestellung <NR> hat keine offenen Positionen!", 7813, new Replacement("NR", request.PurchaseOrderNumber));
@@ -86,7 +86,7 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders
                 dbConn.ClearCommand();
                 foreach (PurchaseDeliveryNoteItem position in positions)
                 {
-                    PurchaseDeliveryNotePosition.Insert(dbConn, weInx, position, 0);
+                    PurchaseDeliveryNotePosition.Insert(dbConn, weInx, position);
                 }
                 dbConn.Commit();
             }
@@ -98,10 +98,9 @@ namespace WELROFEN.LCFunctions.OrderProcessing.PurchaseOrders
             return new CreatePurchaseDeliveryNoteFromPurchaseOrderResponse();
         }
 
-        /// <summary>The open positions of the open purchase order, as positions of a purchase delivery note.</summary>
-        private static List<PurchaseDeliveryNoteItem> GetOpenPositions(DBConnect dbConn, long purchaseOrderNumber)
+        /// <summary>The open positions of the purchase order of the index, as positions of a purchase delivery note.</summary>
+        private static List<PurchaseDeliveryNoteItem> GetOpenPositions(DBConnect dbConn, long orderInx)
         {
-            long orderInx = PurchaseOrder.GetOpenIndex(dbConn, purchaseOrderNumber);
             dbConn.CreateCommand();
             dbConn.AddParameter("bestellinx", GarletixDBType.Long, orderInx);
             DataTable table = dbConn.FillTable("SELECT inx, artikelnummer, bezeichnung, nvl(stueck, 0) - nvl(geliefert, 0) AS offen, mengeneinheit, lager FROM bestellpositionen WHERE bestellinx = :bestellinx AND nvl(stueck, 0) > nvl(geliefert, 0) ORDER BY inx");

@@ -232,7 +232,7 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
             var parts = serialLotQuantities != null && serialLotQuantities.Count > 0
                 ? serialLotQuantities.ConvertAll(x => Tuple.Create(x.Quantity, x.SerialLotNumber))
                 : new List<Tuple<decimal, string>> { Tuple.Create(quantity.Value, (string)null) };
-            bool serial = serialLotQuantities != null && serialLotQuantities.Count > 0 && serialLotQuantities.All(x => x.Quantity == 1) && IsSerialItem(dbConn, order.ItemNumber);
+            bool serial = serialLotQuantities != null && serialLotQuantities.Count > 0 && serialLotQuantities.All(x => x.Quantity == 1) && MasterDataFunctions.Items.Select(dbConn, order.ItemNumber, systemSettings).bSA;
             long? first = null;
             foreach (var part in parts)
             {
@@ -339,15 +339,6 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
             if (!quantity.HasValue || quantity.Value <= 0)
                 throw new ArgumentOutOfRangeException(nameof(quantity));
             return order;
-        }
-
-        private static bool IsSerialItem(DBConnect dbConn, string itemNumber)
-        {
-            dbConn.CreateCommand();
-            dbConn.AddParameter("artikelnummer", GarletixDBType.Varchar, itemNumber);
-            bool result = dbConn.ExecuteScalar("SELECT count(*) FROM seriennummern WHERE artikelnummer = :artikelnummer").ParseLong() > 0;
-            dbConn.ClearCommand();
-            return result;
         }
 
         private static long InsertProductionLine(DBConnect dbConn, AssemblyOrderHeader order, decimal quantity, long? stockNumber, long? stockLocationNumber, string serialNumber, string lotNumber, long? costCenter = null, string bookingInfo = null)

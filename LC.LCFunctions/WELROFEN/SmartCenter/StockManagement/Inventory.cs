@@ -85,12 +85,7 @@ namespace WELROFEN.LCFunctions.SmartCenter.StockManagement
                     inx = InventoryHeader.GetOpenInx(dbConn, inventoryNumber.Value);
                     result.InventoryNumber = inventoryNumber;
                 }
-                dbConn.CreateCommand();
-                dbConn.AddParameter("lager", GarletixDBType.Long, stock.Value);
-                dbConn.AddParameter("lagerort", GarletixDBType.Long, stockLocation);
-                dbConn.AddParameter("artnr", GarletixDBType.Varchar, itemNumber);
-                decimal bookStock = dbConn.ExecuteScalar("SELECT nvl(sum(bestand), 0) FROM lagerbestand WHERE lager = :lager AND (:lagerort IS NULL OR lagerort = :lagerort) AND artnr = :artnr").ParseDecimalNvl();
-                dbConn.ClearCommand();
+                decimal bookStock = LC.LCFunctions.StockManagement.StockLevel.GetStockLevel(dbConn, itemNumber, stock.Value, stockLocation);
                 foreach (var entry in entries)
                 {
                     Enter(dbConn, allowMultipleEntries, "invpositionen", "invindex", inx, "artikelnummer", "ist", itemNumber, stock.Value, locationName, entry.Item1, entry.Item2, bookStock);

@@ -61,7 +61,7 @@ namespace WELROFEN.LCFunctions.SmartCenter.StockManagement
                 foreach (var group in resolved.GroupBy(x => new { x.Item1.ItemNumber, Stock = x.Item2, Location = x.Item3 }))
                 {
                     decimal quantity = group.Sum(x => x.Item1.Quantity.GetValueOrDefault());
-                    decimal stock = QuickTransferFunctions.GetStock(dbConn, group.Key.ItemNumber, group.Key.Stock, group.Key.Location);
+                    decimal stock = LC.LCFunctions.StockManagement.StockLevel.GetStockLevel(dbConn, group.Key.ItemNumber, group.Key.Stock, group.Key.Location);
                     if (stock < quantity)
                     {
                         throw new GarletixException("Der Bestand von Artikel <ITEM> am Lagerort <LOCATION> im Lager <STOCK> (<STOCKLEVEL>) reicht für die Umlagerung von <QUANTITY> nicht aus!", 7789,
