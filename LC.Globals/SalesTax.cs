@@ -18,18 +18,12 @@ namespace LC.Globals
         public Dictionary<int, double> salesTax { get; private set; }
 
         /// <summary>
-        /// The kind of document the rates are taken for.
-        /// </summary>
-        public DocumentTypes DocumentType { get; private set; }
-
-        /// <summary>
-        /// Takes the rates of the organisational unit. A fixedRate other than NaN is used for
-        /// every VAT code instead.
+        /// Takes the rates of the organisational unit (the same for every document type). A
+        /// fixedRate other than NaN is used for every VAT code instead.
         /// </summary>
         public SalesTax(DocumentTypes documentType, double fixedRate, int ouNumber, SystemSettings systemSettings)
         {
             _ = systemSettings ?? throw new ArgumentNullException(nameof(systemSettings));
-            DocumentType = documentType;
             Dictionary<int, double> rates;
             salesTax = systemSettings.UstSatzOE.TryGetValue(ouNumber, out rates) ? new Dictionary<int, double>(rates) : new Dictionary<int, double>();
             if (!double.IsNaN(fixedRate))

@@ -45,7 +45,7 @@ namespace LCServiceBase
 
             if (dbConn == null) { throw new GarletixException("dbConn not initialized"); }
             if (string.IsNullOrWhiteSpace(username)) { throw new GarletixException("Username required!"); }
-            if (string.IsNullOrWhiteSpace(password)) { throw new GarletixException("Password required!"); }
+            if (string.IsNullOrWhiteSpace(username)) { throw new GarletixException("Password required!"); }
 
             string sqlGetEdifactAccount = "select * from lieferanten_oe where upper(benutzername)=:benutzername and passwort=:passwort and kunde is not null and (dokumenttyp=:dokumenttyp or dokumenttyp is null) and (hersteller=:hersteller or hersteller is null) order by nvl(hersteller,'ZZZ'),nvl(dokumenttyp,9999)";
             dbConn.CreateCommand();

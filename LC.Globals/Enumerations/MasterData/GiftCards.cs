@@ -47,9 +47,6 @@ namespace LC.Globals.Enumerations.MasterData.GiftCards
         /// <summary>The card is created.</summary>
         Success,
 
-        /// <summary>The order position has a gift card already.</summary>
-        AlreadyExists,
-
         /// <summary>No free number of the requested length and characters was found.</summary>
         NoFreeNumber
     }

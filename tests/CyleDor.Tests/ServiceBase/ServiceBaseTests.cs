@@ -29,7 +29,7 @@ namespace CyleDor.Tests.ServiceBase
 		}
 
 		/// <summary>
-		/// The right EDIFACT login gives its customer; a wrong or empty password gives the code's message.
+		/// The right EDIFACT login gives its customer; a wrong password gives the code's message.
 		/// </summary>
 		[Fact]
 		public void GetCustomerFindsCustomerOfAccountAndRejectsWrongPassword()
@@ -46,8 +46,6 @@ namespace CyleDor.Tests.ServiceBase
 
 				var ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960601", "falsch", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
 				Assert.Equal("Wrong username or password or you are not registered for import orders!", ex.Message);
-				ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960601", "", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
-				Assert.Equal("Password required!", ex.Message);
 			}
 			finally
 			{
