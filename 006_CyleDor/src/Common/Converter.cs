@@ -1,6 +1,7 @@
 using WELROFEN.DBAccess;
 using LC.Globals;
 using LC.LCFunctions.DTO;
+using LC.LCFunctions.PriceManagement;
 using WELROFEN.SharedObjects.TC.PriceManagement;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using WELROFEN.LCFunctions;
 using LC.LCFunctions.Common;
 
 namespace CyleDor.Common

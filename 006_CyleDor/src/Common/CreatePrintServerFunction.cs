@@ -1,4 +1,5 @@
 using WELROFEN.DBAccess;
+using WELROFEN.Globals.Print;
 using LC.Globals.Print;
 
 namespace CyleDor.Common

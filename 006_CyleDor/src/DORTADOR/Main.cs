@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WELROFEN.Globals.DTO;
 using SystemSettings = LC.Globals.DTO.SystemSettings;
 using DORTADORSettings = WELROFEN.SharedObjects.Scheduling.DORTADORSettings;
 using WELROFEN.LCFunctions.Scheduling;

@@ -1,3 +1,4 @@
+using WELROFEN.Globals;
 using LC.Globals;
 using CyleDor.Common;
 using System;

@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
+using WELROFEN.Globals;
 using LC.Globals;
 using CyleDor.Common;
 using TC.Mobile;

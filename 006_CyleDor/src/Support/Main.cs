@@ -1,6 +1,8 @@
 using WELROFEN.DBAccess;
 using WELROFEN.DBAccess.DTO;
 using LC.Globals;
+using LC.Globals.DTO;
+using LC.Globals.Enumerations;
 using SystemSettings = LC.Globals.DTO.SystemSettings;
 using APType = WELROFEN.Globals.Enumerations.APType;
 using WELROFEN.Globals.OrderProcessing.Crm;

@@ -3,6 +3,7 @@ using CM = TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment;
 using DP = WELROFEN.LCFunctions.OrderProcessing.Consignment;
 using System.Collections.Generic;
 using cf = WELROFEN.LCFunctions;
+using WELROFEN.Globals.Print;
 using LC.Globals.Print;
 using WELROFEN.LCFunctions.Common;
 using WELROFEN.LCFunctions.OrderProcessing.DeliveryNotes;

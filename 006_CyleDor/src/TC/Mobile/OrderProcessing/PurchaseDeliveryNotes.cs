@@ -6,6 +6,7 @@ using WELROFEN.Globals;
 using WELROFEN.Globals.DTO;
 using WELROFEN.Globals.OrderProcessing.Crm;
 using WELROFEN.LCFunctions;
+using WELROFEN.LCFunctions.DTO;
 using LC.LCFunctions.DTO;
 using WELROFEN.LCFunctions.DTO.Enums;
 using LC.LCFunctions.OrderProcessing.Crm;
