@@ -304,7 +304,7 @@ CREATE TABLE dortador_zeiteinstellungen (
 -- Meeting point types (services / vehicle types) and the minutes an appointment of them takes.
 DROP TABLE IF EXISTS dortador_treffpunkttypen;
 CREATE TABLE dortador_treffpunkttypen (
-  symbol varchar2(20) NOT NULL PRIMARY KEY, bezeichnung varchar2(80), zeitvorgabe number(5)
+  symbol varchar2(20) NOT NULL PRIMARY KEY, zeitvorgabe number(5)
 );
 -- Meeting points (TYPEN: symbols separated by ';', empty: every type; KUNDENNUMMER: kept for one customer).
 DROP TABLE IF EXISTS dortador_treffpunkt;
@@ -818,8 +818,7 @@ CREATE TABLE sonderpreise (
   code number(3),
   artikelnummer varchar2(40),
   oe number(10),
-  sonderpreis_inkl number(15,4),
-  pkz varchar2(5)
+  sonderpreis_inkl number(15,4)
 );
 DROP TABLE IF EXISTS staffelrabatte;
 CREATE TABLE staffelrabatte (
@@ -911,10 +910,10 @@ CREATE TABLE kunden_adressen (
 );
 -- Countries (LAND: the ERP's code, ISO: the ISO code; EU 1: member state).
 DROP TABLE IF EXISTS p_code;
-CREATE TABLE p_code (land varchar2(3) NOT NULL PRIMARY KEY, iso varchar2(2), bezeichnung varchar2(60), eu number(1));
+CREATE TABLE p_code (land varchar2(3) NOT NULL PRIMARY KEY, iso varchar2(2), eu number(1));
 -- Languages (KZ: the ERP's code, ISO: the ISO code).
 DROP TABLE IF EXISTS sprachen;
-CREATE TABLE sprachen (kz varchar2(10) NOT NULL PRIMARY KEY, iso varchar2(5), bezeichnung varchar2(60));
+CREATE TABLE sprachen (kz varchar2(10) NOT NULL PRIMARY KEY, iso varchar2(5));
 -- Agents (sales representatives; KENNUNG: the code a shop sends).
 DROP TABLE IF EXISTS vertreter;
 CREATE TABLE vertreter (inx number(15), nummer number(10) NOT NULL PRIMARY KEY, name varchar2(60), kennung varchar2(30));
@@ -930,7 +929,7 @@ DROP TABLE IF EXISTS kd_edifact;
 CREATE TABLE kd_edifact (kundennummer number(12) NOT NULL PRIMARY KEY, export_rechnung number(1), kein_email_aviso number(1), kein_telefon_aviso number(1));
 -- Direct debits drawn (a customer with one may no longer change its IBAN).
 DROP TABLE IF EXISTS lastschriften;
-CREATE TABLE lastschriften (inx number(15), kundennummer number(12), betrag number(14,2), datum date);
+CREATE TABLE lastschriften (kundennummer number(12));
 -- Bonus campaigns (FAKTOR: value of a point), the points booked, gift cards.
 DROP TABLE IF EXISTS bonuskampagnen;
 CREATE TABLE bonuskampagnen (nummer number(10) NOT NULL PRIMARY KEY, von date, bis date, faktor number(10,4));
@@ -1014,7 +1013,6 @@ CREATE TABLE bestellpositionen (
   stueck number(15,4),
   geliefert number(15,4),
   mengeneinheit varchar2(10),
-  ek number(15,4),
   lager number(10),
   erledigt number(1),
   bes_erledigt number(1),
@@ -1213,7 +1211,7 @@ DROP TABLE IF EXISTS auf_profkrit;
 CREATE TABLE auf_profkrit (inx number(15) NOT NULL PRIMARY KEY, auftragsnummer number(12), kriterium varchar2(60), wert varchar2(2000));
 -- Locks of documents by module (MODUL 9: order in the deposit dialogue).
 DROP TABLE IF EXISTS sperren;
-CREATE TABLE sperren (modul number(3), dokument number(15), username varchar2(30));
+CREATE TABLE sperren (modul number(3), dokument number(15));
 -- Parcels of delivery notes with the carrier's tracking link (NVE: serial shipping container code).
 DROP TABLE IF EXISTS bex_nve;
 CREATE TABLE bex_nve (inx number(15) NOT NULL PRIMARY KEY, lsindex number(12), gewicht number(10,3), status varchar2(40), trackinglink varchar2(500), nve varchar2(40));
@@ -1425,7 +1423,7 @@ DROP TABLE IF EXISTS maschinenzeiten;
 CREATE TABLE maschinenzeiten (inx number(15) NOT NULL PRIMARY KEY, fainx number(15), kostenstelle number(10), mitarbeiter number(10), von date, bis date, dauer number(12,2));
 -- Values recorded for the quality criteria of positions (POSINX: the work step).
 DROP TABLE IF EXISTS qm_pos_profkrit;
-CREATE TABLE qm_pos_profkrit (inx number(15) NOT NULL PRIMARY KEY, posinx number(15), pruefauftrag_inx number(15), kriterium varchar2(60), wert varchar2(2000), typ number(3), pflicht number(1));
+CREATE TABLE qm_pos_profkrit (inx number(15) NOT NULL PRIMARY KEY, posinx number(15), kriterium varchar2(60), wert varchar2(2000), pflicht number(1));
 -- Rejected (scrapped) items booked out of stock onto a cost centre.
 DROP TABLE IF EXISTS ausschuss;
 CREATE TABLE ausschuss (inx number(15) NOT NULL PRIMARY KEY, artikelnummer varchar2(40), menge number(14,4), lager number(10), lagerort number(10),

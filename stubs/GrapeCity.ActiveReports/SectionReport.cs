@@ -160,9 +160,6 @@ namespace GrapeCity.ActiveReports
 	/// <summary>A named value of a report.</summary>
 	public class Field
 	{
-		/// <summary>The field's name.</summary>
-		public string Name { get; internal set; }
-
 		/// <summary>The field's value.</summary>
 		public object Value { get; set; }
 	}
@@ -177,7 +174,7 @@ namespace GrapeCity.ActiveReports
 		{
 			_ = name ?? throw new ArgumentNullException(nameof(name));
 			if (!_fields.TryGetValue(name, out Field field))
-				_fields[name] = field = new Field { Name = name };
+				_fields[name] = field = new Field();
 			return field;
 		}
 

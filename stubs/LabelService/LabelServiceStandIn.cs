@@ -5,12 +5,13 @@
 // the client only sends it when asked), and answers a one-page PDF label showing the posted
 // fields, written by the report renderer stand-in's PdfExport; a missing field gets 400.
 using System;
+using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Export.Pdf.Section;
+using StandIns;
 
 namespace LabelService
 {
@@ -18,74 +19,47 @@ namespace LabelService
 	/// Listens at a prefix (e.g. http://127.0.0.1:8743/) and answers every form post below it that
 	/// carries the account's login with a PDF label.
 	/// </summary>
-	public sealed class LabelServiceStandIn : IDisposable
+	public sealed class LabelServiceStandIn : FormPostListener
 	{
-		private readonly HttpListener listener = new HttpListener();
 		private readonly string user;
 		private readonly string password;
 
 		/// <summary>Starts listening at the prefix, accepting the login of user and password.</summary>
 		public LabelServiceStandIn(string prefix, string user, string password)
 		{
-			_ = prefix ?? throw new ArgumentNullException(nameof(prefix));
 			this.user = user ?? throw new ArgumentNullException(nameof(user));
 			this.password = password ?? throw new ArgumentNullException(nameof(password));
-			listener.Prefixes.Add(prefix.EndsWith("/") ? prefix : prefix + "/");
-			listener.Start();
-			listener.BeginGetContext(OnRequest, null);
+			Listen(prefix);
 		}
 
 		/// <summary>
 		/// Answers a request: 401 without the account's login, 400 without the address, else the label.
 		/// </summary>
-		private void OnRequest(IAsyncResult result)
+		protected override byte[] Answer(HttpListenerContext context, NameValueCollection form)
 		{
-			HttpListenerContext context;
-			try
-			{
-				context = listener.EndGetContext(result);
-				listener.BeginGetContext(OnRequest, null);
-			}
-			catch (Exception exc) when (exc is HttpListenerException || exc is ObjectDisposedException)
-			{
-				return;
-			}
-			var form = HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd(), Encoding.UTF8);
-			byte[] answer;
 			string authorization = context.Request.Headers["Authorization"] ?? string.Empty;
 			if (authorization != "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password)))
 			{
 				context.Response.StatusCode = 401;
 				context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"labels\"");
-				answer = Encoding.UTF8.GetBytes("ERROR login required");
+				return Text("ERROR login required");
 			}
-			else if (context.Request.HttpMethod != "POST" || Array.Exists(new[] { form["name"], form["street"], form["postCode"], form["city"], form["country"] }, string.IsNullOrWhiteSpace))
+			if (context.Request.HttpMethod != "POST" || Array.Exists(new[] { form["name"], form["street"], form["postCode"], form["city"], form["country"] }, string.IsNullOrWhiteSpace))
 			{
 				context.Response.StatusCode = 400;
-				answer = Encoding.UTF8.GetBytes("ERROR a POST with the fields name, street, postCode, city and country is expected");
+				return Text("ERROR a POST with the fields name, street, postCode, city and country is expected");
 			}
-			else
+			var page = new Page();
+			page.Lines.AddRange(new[] { form["name"], form["street"], form["postCode"] + " " + form["city"], form["country"], "Ref. " + form["reference"] });
+			var document = new SectionDocument();
+			document.Pages.Add(page);
+			context.Response.ContentType = "application/pdf";
+			using (var pdfExport = new PdfExport())
+			using (var ms = new MemoryStream())
 			{
-				var page = new Page();
-				page.Lines.AddRange(new[] { form["name"], form["street"], form["postCode"] + " " + form["city"], form["country"], "Ref. " + form["reference"] });
-				var document = new SectionDocument();
-				document.Pages.Add(page);
-				using (var pdfExport = new PdfExport())
-				using (var ms = new MemoryStream())
-				{
-					pdfExport.Export(document, ms);
-					answer = ms.ToArray();
-				}
-				context.Response.ContentType = "application/pdf";
+				pdfExport.Export(document, ms);
+				return ms.ToArray();
 			}
-			context.Response.OutputStream.Write(answer, 0, answer.Length);
-			context.Response.Close();
-		}
-
-		/// <summary>Stops listening.</summary>
-		public void Dispose()
-		{
-			listener.Close();
 		}
 	}
 }

@@ -2,7 +2,7 @@
 // Listens at http://<Host>:<Port>/ from App.config and accepts the account User/Password until stopped.
 using System;
 using System.Configuration;
-using System.Threading;
+using StandIns;
 
 namespace LabelService
 {
@@ -11,14 +11,11 @@ namespace LabelService
 	{
 		public static void Main(string[] args)
 		{
-			string prefix = "http://" + (ConfigurationManager.AppSettings["Host"] ?? "127.0.0.1") + ":" + (ConfigurationManager.AppSettings["Port"] ?? "8743") + "/";
+			string prefix = StandInRunner.Address("8743");
 			using (new LabelServiceStandIn(prefix, ConfigurationManager.AppSettings["User"], ConfigurationManager.AppSettings["Password"]))
 			{
 				Console.WriteLine("{0} (carrier label service stand-in)", prefix);
-				var stop = new ManualResetEvent(false);
-				Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-				AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
-				stop.WaitOne();
+				StandInRunner.WaitUntilStopped();
 			}
 		}
 	}

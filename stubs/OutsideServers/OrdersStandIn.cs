@@ -1,8 +1,10 @@
 // Stand-in for the outside Orders server (see Program.cs): creates the delivery note of an order
-// from the order's positions in the database.
+// from the order's open positions in the database.
 using System;
 using System.Data;
 using System.ServiceModel;
+using LC.Globals.Enumerations;
+using LC.LCFunctions.DTO;
 using WELROFEN.DBAccess;
 using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.TC.OrderProcessing.Orders;
@@ -22,9 +24,9 @@ namespace OutsideServers
 	}
 
 	/// <summary>
-	/// Creates one delivery note (lieferscheine) with all positions of the order (angebote, angebotspositionen)
-	/// as its positions (lspositionen), numbered from the counter LSNUMMER. An order without
-	/// positions gets no delivery note: Status Error and the reason in ErrorMessage.
+	/// Creates one delivery note of all that is open of the order, as the mobile services do
+	/// (LC.LCFunctions.OrderProcessing.Orders.Functions.CreateDeliveryNote). An order with nothing
+	/// open gets no delivery note: Status Error and the reason in ErrorMessage.
 	/// </summary>
 	public class OrdersStandIn : IOrdersStandIn
 	{
@@ -38,25 +40,15 @@ namespace OutsideServers
 			{
 				dbConn = new DBConnect(request.Connection);
 				dbConn.BeginTransaction(IsolationLevel.ReadCommitted);
-				dbConn.CreateCommand();
-				long inx = dbConn.NeuerIndex("LSINX", true);
-				long deliveryNoteNumber = (long)dbConn.NewDocumentNo("LSNUMMER", false, false, null);
-				dbConn.AddParameter("inx", GarletixDBType.Number, inx);
-				dbConn.AddParameter("lsnummer", GarletixDBType.Number, deliveryNoteNumber);
-				dbConn.AddParameter("datum", GarletixDBType.Date, DateTime.Now);
-				dbConn.ExecuteCommand("INSERT INTO lieferscheine (inx, lsnummer, datum) VALUES (:inx, :lsnummer, :datum)");
-				dbConn.ClearCommand();
-				dbConn.AddParameter("lsindex", GarletixDBType.Number, inx);
-				dbConn.AddParameter("angebotsnummer", GarletixDBType.Number, request.OrderNumber.Value);
-				int positions = dbConn.ExecuteCommand("INSERT INTO lspositionen (lsindex, auftragsnummer, artikelnummer, bezeichnung, menge) SELECT :lsindex, a.angebotsnummer, p.artikelnummer, p.bezeichnung, p.stueck FROM angebote a, angebotspositionen p WHERE a.nummer = p.nummer AND a.angebotsnummer = :angebotsnummer");
-				dbConn.ClearCommand();
-				if (positions == 0)
+				var create = new LC.LCFunctions.OrderProcessing.Orders.CreateDeliveryNoteRequest { OrderNumber = (long)request.OrderNumber.Value, CreatingProgramm = APType.CallFromSystem, CreatingUser = dbConn.DbUser };
+				GlobalHeadData deliveryNote = LC.LCFunctions.OrderProcessing.Orders.Functions.CreateDeliveryNote(dbConn, create, null, null, true).DeliveryNote;
+				if (deliveryNote == null)
 				{
 					dbConn.Rollback();
-					return new CreateDeliveryNoteResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "Auftrag " + request.OrderNumber.Value + " hat keine Positionen" };
+					return new CreateDeliveryNoteResponse { Status = ServiceResponseStatus.Error, ErrorMessage = "Auftrag " + request.OrderNumber.Value + " hat keine offenen Positionen" };
 				}
 				dbConn.Commit();
-				return new CreateDeliveryNoteResponse { DeliveryNoteNumber = deliveryNoteNumber, DeliveryNoteInx = inx, OrderFinished = true };
+				return new CreateDeliveryNoteResponse { DeliveryNoteNumber = (long)deliveryNote.DokumentNummer, DeliveryNoteInx = (long)deliveryNote.Inx, OrderFinished = true };
 			}
 			finally
 			{

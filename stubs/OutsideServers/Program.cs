@@ -5,11 +5,10 @@
 // receive and from the database stand-in.
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using System.Threading;
+using StandIns;
 
 namespace OutsideServers
 {
@@ -21,12 +20,8 @@ namespace OutsideServers
 	{
 		public static void Main(string[] args)
 		{
-			string baseAddress = "http://" + (ConfigurationManager.AppSettings["Host"] ?? "127.0.0.1") + ":" + (ConfigurationManager.AppSettings["Port"] ?? "8741") + "/";
-			List<ServiceHost> hosts = Open(baseAddress);
-			var stop = new ManualResetEvent(false);
-			Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-			AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
-			stop.WaitOne();
+			List<ServiceHost> hosts = Open(StandInRunner.Address("8741"));
+			StandInRunner.WaitUntilStopped();
 			foreach (ServiceHost host in hosts)
 				host.Abort();
 		}

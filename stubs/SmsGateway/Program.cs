@@ -3,7 +3,7 @@
 using System;
 using System.Configuration;
 using System.IO;
-using System.Threading;
+using StandIns;
 
 namespace SmsGateway
 {
@@ -12,15 +12,12 @@ namespace SmsGateway
 	{
 		public static void Main(string[] args)
 		{
-			string prefix = "http://" + (ConfigurationManager.AppSettings["Host"] ?? "127.0.0.1") + ":" + (ConfigurationManager.AppSettings["Port"] ?? "8742") + "/";
+			string prefix = StandInRunner.Address("8742");
 			string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["LogFile"] ?? "sms.log");
 			using (new SmsGatewayStandIn(prefix, logFile))
 			{
 				Console.WriteLine("{0} (SMS gateway stand-in, log {1})", prefix, logFile);
-				var stop = new ManualResetEvent(false);
-				Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-				AppDomain.CurrentDomain.ProcessExit += (s, e) => stop.Set();
-				stop.WaitOne();
+				StandInRunner.WaitUntilStopped();
 			}
 		}
 	}

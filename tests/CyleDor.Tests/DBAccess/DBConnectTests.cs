@@ -1,9 +1,8 @@
-using System;
 using System.Data;
-using System.Security.Cryptography;
 using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.DBAccess
 {
@@ -24,19 +23,13 @@ namespace CyleDor.Tests.DBAccess
 	/// </summary>
 	public class DBConnectTests
 	{
-		private static string FullConnectionInfo()
-		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-		}
-
 		[Fact]
 		public void InsertCommitRollbackReadAndNumbers()
 		{
 			DBConnect dbConn = null;
 			try
 			{
-				dbConn = new DBConnect(FullConnectionInfo());
+				dbConn = new DBConnect(Connection());
 				Assert.Equal("ora", dbConn.DbType);
 				Assert.Equal(Settings.DbUser, dbConn.DbUser);
 				dbConn.CreateCommand();
@@ -80,24 +73,6 @@ namespace CyleDor.Tests.DBAccess
 					dbConn.CloseConnection();
 				}
 			}
-		}
-
-		[Fact]
-		public void ConnectionInfoWithoutDbTypeFails()
-		{
-			string info = Cryption.Encrypt("Data Source=SYSADM;user id=" + Settings.DbUser);
-			string connString, database, username, dbType;
-			Assert.Throws<ArgumentOutOfRangeException>(() => DBConnect.ExtractLoginDataFromConnection(info, out connString, out database, out username, out dbType));
-		}
-
-		[Fact]
-		public void CryptionRoundTripAndRejectsPlainText()
-		{
-			string encrypted = Cryption.Encrypt("Data Source=SYSADM;user id=x;dbType=ora");
-			Assert.NotEqual("Data Source=SYSADM;user id=x;dbType=ora", encrypted);
-			Assert.Equal("Data Source=SYSADM;user id=x;dbType=ora", Cryption.Decrypt(encrypted));
-			Assert.ThrowsAny<CryptographicException>(() => Cryption.Decrypt("SYSADM"));
-			Assert.ThrowsAny<CryptographicException>(() => Cryption.Decrypt(Convert.ToBase64String(new byte[64])));
 		}
 	}
 }

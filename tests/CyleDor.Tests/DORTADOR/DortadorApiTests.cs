@@ -4,8 +4,8 @@ using System.Linq;
 using System.ServiceModel;
 using CyleDor.DORTADOR.API;
 using SmsGateway;
-using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.DORTADOR
 {
@@ -36,9 +36,8 @@ namespace CyleDor.Tests.DORTADOR
 
 			public ApiHost()
 			{
-				string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-				Connection = DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-				PrepareRows(Connection);
+				Connection = Settings.Connection();
+				PrepareRows();
 				hosts = CyleDor.Host.Program.Open("http://127.0.0.1:8825/");
 				factory = new ChannelFactory<IAPI>(new BasicHttpBinding(), new EndpointAddress(hosts.Single(h => h.Description.ServiceType == typeof(API)).BaseAddresses[0]));
 				Api = factory.CreateChannel();
@@ -52,36 +51,22 @@ namespace CyleDor.Tests.DORTADOR
 		}
 
 		/// <summary>Opening hours 08:00-17:00 every day, one meeting point without appointments; an active token with four rights, an inactive one with all.</summary>
-		private static void PrepareRows(string connection)
+		private static void PrepareRows()
 		{
-			var dbConn = new DBConnect(connection);
-			try
-			{
-				foreach (string sql in new[]
-				{
-					"DELETE FROM dortador_zeitplan_pakete WHERE zeitplan_inx IN (SELECT inx FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint + ")",
-					"DELETE FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint,
-					"DELETE FROM dortador_treffpunkt WHERE inx = " + MeetingPoint,
-					"DELETE FROM dortador_einstellungen WHERE oenr = " + OU,
-					"DELETE FROM dortador_api_rechte WHERE token LIKE 'api-8825%'",
-					"DELETE FROM dortador_api_benutzer WHERE token LIKE 'api-8825%'",
-					"INSERT INTO dortador_einstellungen (oenr, aktiv, beginn_so, ende_so, beginn_mo, ende_mo, beginn_di, ende_di, beginn_mi, ende_mi, beginn_do, ende_do, beginn_fr, ende_fr, beginn_sa, ende_sa) " +
-					"VALUES (" + OU + ", 1, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020)",
-					"INSERT INTO dortador_treffpunkt (inx, name, oenr, aktiv, gesperrt, web, dauer) VALUES (" + MeetingPoint + ", 'Bay 1', " + OU + ", 1, 0, 1, 60)",
-					"INSERT INTO dortador_api_benutzer (token, name, aktiv) VALUES ('" + Token + "', 'Partner', 1)",
-					"INSERT INTO dortador_api_benutzer (token, name, aktiv) VALUES ('" + InactiveToken + "', 'Former partner', 0)",
-					"INSERT INTO dortador_api_rechte (token, methode) SELECT '" + Token + "', 'AddOrUpdateAppointment' FROM dual UNION ALL SELECT '" + Token + "', 'GetAppointmentsByDate' FROM dual " +
-					"UNION ALL SELECT '" + Token + "', 'GetAppointmentDetails' FROM dual UNION ALL SELECT '" + Token + "', 'SendSMS' FROM dual UNION ALL SELECT '" + InactiveToken + "', '*' FROM dual"
-				})
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
+			Execute(
+				"DELETE FROM dortador_zeitplan_pakete WHERE zeitplan_inx IN (SELECT inx FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint + ")",
+				"DELETE FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint,
+				"DELETE FROM dortador_treffpunkt WHERE inx = " + MeetingPoint,
+				"DELETE FROM dortador_einstellungen WHERE oenr = " + OU,
+				"DELETE FROM dortador_api_rechte WHERE token LIKE 'api-8825%'",
+				"DELETE FROM dortador_api_benutzer WHERE token LIKE 'api-8825%'",
+				"INSERT INTO dortador_einstellungen (oenr, aktiv, beginn_so, ende_so, beginn_mo, ende_mo, beginn_di, ende_di, beginn_mi, ende_mi, beginn_do, ende_do, beginn_fr, ende_fr, beginn_sa, ende_sa) " +
+				"VALUES (" + OU + ", 1, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020)",
+				"INSERT INTO dortador_treffpunkt (inx, name, oenr, aktiv, gesperrt, web, dauer) VALUES (" + MeetingPoint + ", 'Bay 1', " + OU + ", 1, 0, 1, 60)",
+				"INSERT INTO dortador_api_benutzer (token, name, aktiv) VALUES ('" + Token + "', 'Partner', 1)",
+				"INSERT INTO dortador_api_benutzer (token, name, aktiv) VALUES ('" + InactiveToken + "', 'Former partner', 0)",
+				"INSERT INTO dortador_api_rechte (token, methode) SELECT '" + Token + "', 'AddOrUpdateAppointment' FROM dual UNION ALL SELECT '" + Token + "', 'GetAppointmentsByDate' FROM dual " +
+				"UNION ALL SELECT '" + Token + "', 'GetAppointmentDetails' FROM dual UNION ALL SELECT '" + Token + "', 'SendSMS' FROM dual UNION ALL SELECT '" + InactiveToken + "', '*' FROM dual");
 		}
 
 		[Fact]

@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.ServiceModel;
 using CyleDor.DORTADOR;
-using WELROFEN.DBAccess;
 using WELROFEN.SharedObjects.Scheduling;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.DORTADOR
 {
@@ -16,42 +16,22 @@ namespace CyleDor.Tests.DORTADOR
 	{
 		private const long OU = 8820, MeetingPoint = 882001;
 
-		private static string Connection()
-		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-		}
-
-		private static void Execute(DBConnect dbConn, string sql)
-		{
-			dbConn.CreateCommand();
-			dbConn.ExecuteCommand(sql);
-		}
-
 		/// <summary>Opening hours 08:00-17:00 every day, one enabled web meeting point; no appointments.</summary>
-		private static void PrepareRows(string connection)
+		private static void PrepareRows()
 		{
-			var dbConn = new DBConnect(connection);
-			try
-			{
-				Execute(dbConn, "DELETE FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint);
-				Execute(dbConn, "DELETE FROM dortador_treffpunkt WHERE inx = " + MeetingPoint);
-				Execute(dbConn, "DELETE FROM dortador_einstellungen WHERE oenr = " + OU);
-				Execute(dbConn, "INSERT INTO dortador_einstellungen (oenr, aktiv, beginn_so, ende_so, beginn_mo, ende_mo, beginn_di, ende_di, beginn_mi, ende_mi, beginn_do, ende_do, beginn_fr, ende_fr, beginn_sa, ende_sa) " +
-				                "VALUES (" + OU + ", 1, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020)");
-				Execute(dbConn, "INSERT INTO dortador_treffpunkt (inx, name, oenr, aktiv, gesperrt, web, dauer) VALUES (" + MeetingPoint + ", 'Bay 1', " + OU + ", 1, 0, 1, 60)");
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
+			Execute("DELETE FROM dortador_zeitplan WHERE treffpunkt_inx = " + MeetingPoint,
+				"DELETE FROM dortador_treffpunkt WHERE inx = " + MeetingPoint,
+				"DELETE FROM dortador_einstellungen WHERE oenr = " + OU,
+				"INSERT INTO dortador_einstellungen (oenr, aktiv, beginn_so, ende_so, beginn_mo, ende_mo, beginn_di, ende_di, beginn_mi, ende_mi, beginn_do, ende_do, beginn_fr, ende_fr, beginn_sa, ende_sa) " +
+				"VALUES (" + OU + ", 1, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020, 480, 1020)",
+				"INSERT INTO dortador_treffpunkt (inx, name, oenr, aktiv, gesperrt, web, dauer) VALUES (" + MeetingPoint + ", 'Bay 1', " + OU + ", 1, 0, 1, 60)");
 		}
 
 		[Fact]
 		public void CustomerBooksFindsMovesAndDeletesAnAppointment()
 		{
 			string connection = Connection();
-			PrepareRows(connection);
+			PrepareRows();
 			var hosts = CyleDor.Host.Program.Open("http://127.0.0.1:8820/");
 			var factory = new ChannelFactory<IMain>(new BasicHttpBinding(), "http://127.0.0.1:8820/DORTADOR/Main.svc");
 			try

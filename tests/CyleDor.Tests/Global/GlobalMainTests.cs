@@ -8,6 +8,7 @@ using WELROFEN.DBAccess;
 using WELROFEN.SharedObjects.TC.PriceManagement.FinalDiscounts;
 using WELROFEN.SmartMethods;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Global
 {
@@ -16,22 +17,8 @@ namespace CyleDor.Tests.Global
 	/// and the database list beside the host; each test inserts its own rows (keys G8…, 8810xx)
 	/// and removes them again.
 	/// </summary>
-	public class GlobalMainTests : IClassFixture<GlobalMainTests.HostFixture>
+	public class GlobalMainTests : IClassFixture<GlobalMainTests.Host>
 	{
-		private static DBConnect Connect()
-		{
-			return new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-		}
-
-		private static void Execute(DBConnect dbConn, params string[] sqls)
-		{
-			foreach (string sql in sqls)
-			{
-				dbConn.CreateCommand();
-				dbConn.ExecuteCommand(sql);
-			}
-		}
-
 		private static LoginInfo Login(string password, bool encrypt = true)
 		{
 			Func<string, string> e = x => encrypt ? Cryption.Encrypt(x) : x;
@@ -41,15 +28,10 @@ namespace CyleDor.Tests.Global
 		/// <summary>
 		/// The host, opened once for the tests of this class.
 		/// </summary>
-		public sealed class HostFixture : IDisposable
+		public sealed class Host : HostFixture
 		{
-			// Opened on another thread: under Mono, opening leaves an ambient transaction on the
-			// opening thread, which the rows the tests insert would join uncommitted.
-			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() => CyleDor.Host.Program.Open("http://127.0.0.1:8810/")).Result;
-
-			public void Dispose()
+			public Host() : base("http://127.0.0.1:8810/")
 			{
-				Hosts.ForEach(h => h.Close());
 			}
 		}
 
@@ -60,18 +42,16 @@ namespace CyleDor.Tests.Global
 		private static void WithService(Action<IMain> calls)
 		{
 			var factory = new ChannelFactory<IMain>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:8810/Global/Main.svc");
-			DBConnect dbConn = Connect();
 			string[] cleanUp = { "drop user if exists G8USER", "delete from userrechte where username = 'G8USER'", "delete from sessions where username = 'G8USER'" };
 			try
 			{
-				Execute(dbConn, cleanUp);
-				Execute(dbConn, "create user G8USER identified by 'secret'", "grant all on SYSADM.* to G8USER", "insert into userrechte (username) values ('G8USER')");
+				Execute(cleanUp);
+				Execute("create user G8USER identified by 'secret'", "grant all on SYSADM.* to G8USER", "insert into userrechte (username) values ('G8USER')");
 				calls(factory.CreateChannel());
 			}
 			finally
 			{
-				Execute(dbConn, cleanUp);
-				dbConn.CloseConnection();
+				Execute(cleanUp);
 				factory.Abort();
 			}
 		}
@@ -84,10 +64,9 @@ namespace CyleDor.Tests.Global
 		[Fact]
 		public void ConnectGivesConnectionThatReadsMasterData()
 		{
-			DBConnect dbConn = Connect();
 			try
 			{
-				Execute(dbConn,
+				Execute(
 					"insert into zbedingungen (zbedingung, nachnahme, skt1, skp1, text) values ('G8NN', 1, 10, 2.5, 'cash on delivery')",
 					"insert into versandarten (versandart, web) values ('G8WEB', 1)",
 					"insert into versandarten (versandart, web) values ('G8SHOP', 0)",
@@ -125,14 +104,13 @@ namespace CyleDor.Tests.Global
 			}
 			finally
 			{
-				Execute(dbConn,
+				Execute(
 					"delete from zbedingungen where zbedingung = 'G8NN'",
 					"delete from versandarten where versandart in ('G8WEB', 'G8SHOP')",
 					"delete from lbedingungen where lbedingung = 'G8FH'",
 					"delete from waehrung where kuerzel = 'G8X'",
 					"delete from mengeneinheiten where mengeneinheit = 'G8ST'",
 					"delete from filialen where nummer = 881001");
-				dbConn.CloseConnection();
 			}
 		}
 
@@ -143,10 +121,9 @@ namespace CyleDor.Tests.Global
 		[Fact]
 		public void CalculateFinalDiscountTakesHighestReachedDiscount()
 		{
-			DBConnect dbConn = Connect();
 			try
 			{
-				Execute(dbConn,
+				Execute(
 					"insert into kunden (nummer, krg) values (881001, 881)",
 					"insert into schlussrabatt (inx, ab_wert, schlussrabatt, web_auftrag, kundennummer) values (881001, 100, 2, 1, 881001)",
 					"insert into schlussrabatt (inx, ab_wert, schlussrabatt, web_auftrag, krg) values (881002, 250, 3, 1, 881)",
@@ -165,8 +142,7 @@ namespace CyleDor.Tests.Global
 			}
 			finally
 			{
-				Execute(dbConn, "delete from schlussrabatt where inx between 881001 and 881004", "delete from kunden where nummer = 881001");
-				dbConn.CloseConnection();
+				Execute("delete from schlussrabatt where inx between 881001 and 881004", "delete from kunden where nummer = 881001");
 			}
 		}
 

@@ -1,18 +1,15 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Runtime.Serialization.Json;
-using System.ServiceModel;
 using System.Collections.Generic;
 
 using TC.Mobile.ConnectionModels.Models;
 using TC.Mobile.ConnectionModels.Models.Account;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Basket;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Basket.DTO;
-using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
 using Xunit;
+using static CyleDor.Tests.HostFixture;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Mobile
 {
@@ -21,21 +18,17 @@ namespace CyleDor.Tests.Mobile
 	/// the database stand-in: user M47USER, customer 884701, items M47-A/M47-B and stock 847 (location
 	/// A-01 holds 10 of M47-A and 5 of M47-B); the rows are removed again.
 	/// </summary>
-	public class MobileBasketTests : IClassFixture<MobileBasketTests.HostFixture>, IDisposable
+	public class MobileBasketTests : IClassFixture<MobileBasketTests.Host>, IDisposable
 	{
 		/// <summary>The host, opened once for the tests of this class.</summary>
-		public sealed class HostFixture : IDisposable
+		public sealed class Host : HostFixture
 		{
-			// Opened on another thread: under Mono, opening leaves an ambient transaction on the opening thread.
-			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() => CyleDor.Host.Program.Open("http://127.0.0.1:8847/")).Result;
-
-			public void Dispose()
+			public Host() : base("http://127.0.0.1:8847/")
 			{
-				Hosts.ForEach(h => h.Abort());
 			}
 		}
 
-		private readonly List<ServiceHost> _Hosts;
+		private readonly Host _Fixture;
 
 		private static readonly string[] CleanUp =
 		{
@@ -53,9 +46,9 @@ namespace CyleDor.Tests.Mobile
 			"delete from angebote where kundennummer = 884701"
 		};
 
-		public MobileBasketTests(HostFixture fixture)
+		public MobileBasketTests(Host fixture)
 		{
-			_Hosts = fixture.Hosts;
+			_Fixture = fixture;
 			Execute(CleanUp);
 			Execute("create user M47USER identified by 'geheim'",
 				"grant all on SYSADM.* to M47USER",
@@ -73,67 +66,14 @@ namespace CyleDor.Tests.Mobile
 			Execute(CleanUp);
 		}
 
-		private static object Scalar(string sql)
-		{
-			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-			try
-			{
-				dbConn.CreateCommand();
-				return dbConn.ExecuteScalar(sql);
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private TResponse Post<TResponse>(string service, string operation, object request)
-		{
-			var web = (HttpWebRequest)WebRequest.Create(_Hosts.Single(h => h.Description.ServiceType.FullName == service).BaseAddresses[0] + "/" + operation);
-			web.Method = "POST";
-			web.ContentType = "application/json";
-			using (Stream body = web.GetRequestStream())
-			{
-				new DataContractJsonSerializer(request.GetType()).WriteObject(body, request);
-			}
-			using (var answer = (HttpWebResponse)web.GetResponse())
-			{
-				return (TResponse)new DataContractJsonSerializer(typeof(TResponse)).ReadObject(answer.GetResponseStream());
-			}
-		}
-
 		private TResponse Basket<TResponse>(string operation, object request)
 		{
-			return Post<TResponse>("CyleDor.TC.Mobile.OrderProcessing.Basket", operation, request);
-		}
-
-		/// <summary>A call that ran through leaves the status None (or Success); errors say why.</summary>
-		private static void AssertSuccess(ServiceResponse response)
-		{
-			Assert.True(response.Status == ResponseStatus.None || response.Status == ResponseStatus.Success, response.Status + ": " + string.Join(" / ", (response.Messages ?? new List<Message>()).Select(m => m.Text)));
+			return _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Basket, TResponse>(operation, request);
 		}
 
 		private string Login()
 		{
-			Func<string, string> e = Cryption.Encrypt;
-			LoginResponse login = Post<LoginResponse>("CyleDor.TC.Mobile.Account", "Login", new LoginRequest { LoginInfo = new LoginInfo { ApplicationName = e("tests"), ApplicationVersion = e("1.0"), DbName = e("SYSADM"), MachineName = e("machine"), Username = e("m47user"), Password = e("geheim"), WindowsUsername = e("tester") } });
+			LoginResponse login = _Fixture.Login("m47user", "geheim");
 			Assert.Equal(ResponseStatus.Success, login.Status);
 			return login.ConnectionString;
 		}
@@ -142,6 +82,7 @@ namespace CyleDor.Tests.Mobile
 		/// Two items put into a new basket at the customer's prices are read back with the
 		/// location's name; the order made of the basket carries both lines and their net total,
 		/// its delivery note both positions, the location's stock is booked down and the basket is gone.
+		/// Items for a customer that does not exist are refused and nothing is put into a basket.
 		/// </summary>
 		[Fact]
 		public void BasketBecomesOrderWithDeliveryNote()
@@ -174,20 +115,15 @@ namespace CyleDor.Tests.Mobile
 			Assert.Equal(2L, Converter.ParseLong(Scalar("select count(*) from lspositionen p, lieferscheine l where p.lsindex = l.inx and l.kundennummer = 884701 and l.lsnummer = " + order.DeliveryNoteNumber)));
 			Assert.Equal(8m, Converter.ParseDecimalNvl(Scalar("select bestand from lagerbestand where lager = 847 and lagerort = 1 and artnr = 'M47-A'")));
 			Assert.Null(Basket<GetBasketResponse>("GetBasket", new GetBasketRequest { Connection = connection, BasketNumber = added.BasketNumber }).Basket);
-		}
 
-		/// <summary>Items for a customer that does not exist are refused and nothing is put into a basket.</summary>
-		[Fact]
-		public void UnknownCustomerIsRefused()
-		{
-			AddBasketItemsResponse added = Basket<AddBasketItemsResponse>("AddBasketItems", new AddBasketItemsRequest
+			AddBasketItemsResponse unknown = Basket<AddBasketItemsResponse>("AddBasketItems", new AddBasketItemsRequest
 			{
-				Connection = Login(),
+				Connection = connection,
 				CustomerNumber = 884799,
 				Items = new List<BasketItem> { new BasketItem { ItemNumber = "M47-A", Quantity = 1, StockNumber = 847 } }
 			});
-			Assert.Equal(ResponseStatus.ProcessingError, added.Status);
-			Assert.Contains("884799 nicht vorhanden", added.Messages.Single().Text);
+			Assert.Equal(ResponseStatus.ProcessingError, unknown.Status);
+			Assert.Contains("884799 nicht vorhanden", unknown.Messages.Single().Text);
 			Assert.Equal(0L, Converter.ParseLong(Scalar("select count(*) from warenkorb where kundennummer = 884799")));
 		}
 	}

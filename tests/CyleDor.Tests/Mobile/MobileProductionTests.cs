@@ -2,16 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Runtime.Serialization.Json;
-using System.ServiceModel;
 
 using TC.Mobile.ConnectionModels.Models;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Shipment;
 using TC.Mobile.ConnectionModels.Models.Areas.Production.AssemblyOrders;
-using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.HostFixture;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Mobile
 {
@@ -20,82 +18,21 @@ namespace CyleDor.Tests.Mobile
 	/// called with JSON posts against the database stand-in; rows of items M12P-…, stock 845, order
 	/// 884501, delivery note 884701.
 	/// </summary>
-	public class MobileProductionTests : IClassFixture<MobileProductionTests.HostFixture>
+	public class MobileProductionTests : IClassFixture<MobileProductionTests.Host>
 	{
-		private readonly HostFixture _Fixture;
+		private readonly Host _Fixture;
 
-		public MobileProductionTests(HostFixture fixture)
+		public MobileProductionTests(Host fixture)
 		{
 			_Fixture = fixture;
 		}
 
-		/// <summary>The host, opened once (on another thread: see MobileTests.HostFixture).</summary>
-		public sealed class HostFixture : IDisposable
+		/// <summary>The host, opened once for the tests of this class.</summary>
+		public sealed class Host : HostFixture
 		{
-			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() => CyleDor.Host.Program.Open("http://127.0.0.1:8845/")).Result.ToList();
-
-			public void Dispose()
+			public Host() : base("http://127.0.0.1:8845/")
 			{
-				Hosts.ForEach(h => h.Abort());
 			}
-		}
-
-		private static DBConnect Connect()
-		{
-			return new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-		}
-
-		private static object Scalar(string sql)
-		{
-			var dbConn = Connect();
-			try
-			{
-				dbConn.CreateCommand();
-				return dbConn.ExecuteScalar(sql);
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			var dbConn = Connect();
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private TResponse Post<TService, TResponse>(string operation, object request)
-		{
-			var web = (HttpWebRequest)WebRequest.Create(_Fixture.Hosts.Single(h => h.Description.ServiceType == typeof(TService)).BaseAddresses[0] + "/" + operation);
-			web.Method = "POST";
-			web.ContentType = "application/json";
-			using (Stream body = web.GetRequestStream())
-			{
-				new DataContractJsonSerializer(request.GetType()).WriteObject(body, request);
-			}
-			using (var answer = (HttpWebResponse)web.GetResponse())
-			{
-				Assert.Contains("json", answer.ContentType);
-				return (TResponse)new DataContractJsonSerializer(typeof(TResponse)).ReadObject(answer.GetResponseStream());
-			}
-		}
-
-		/// <summary>A call that went through leaves the status unset (None) or Success.</summary>
-		private static void AssertSuccess(ServiceResponse response)
-		{
-			Assert.True(response.Status == ResponseStatus.None || response.Status == ResponseStatus.Success, response.Status + ": " + string.Join(" / ", (response.Messages ?? new List<Message>()).Select(x => x.Text)));
 		}
 
 		private static decimal Stock(string item, int location)
@@ -132,7 +69,7 @@ namespace CyleDor.Tests.Mobile
 			{
 				Execute("insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (845, 1, 'M12P-C', 10, 0)",
 					"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (845, 0, 'M12P-C', 10, 0)");
-				calls(DBConnect.GenerateFullConnectionInfo("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", double.NaN, "TESTS", new Version(1, 0), "machine", "tester", null, null));
+				calls(Connection());
 			}
 			finally
 			{
@@ -155,17 +92,17 @@ namespace CyleDor.Tests.Mobile
 					"insert into fapositionen (faposinx, fainx, pos, kb, ag_inx, artikelnummer, menge, gebucht, lager, lagerort, dispo_status) values (884512, 884501, 2, 1, 884511, 'M12P-X', 2, 0, 845, 1, 0)",
 					"insert into fapositionen (faposinx, fainx, pos, kb, ag_inx, artikelnummer, menge, gebucht, lager, lagerort, dispo_status) values (884513, 884501, 3, 2, 884511, 'M12P-C', 4, 0, 845, 1, 0)");
 
-				GetCurrentWorkStepPositionResponse step = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, GetCurrentWorkStepPositionResponse>("GetCurrentWorkStepPosition", new GetCurrentWorkStepPositionRequest { Connection = connection, AssemblyOrderInx = 884501 });
+				GetCurrentWorkStepPositionResponse step = _Fixture.Post<CyleDor.TC.Mobile.Production.AssemblyOrders, GetCurrentWorkStepPositionResponse>("GetCurrentWorkStepPosition", new GetCurrentWorkStepPositionRequest { Connection = connection, AssemblyOrderInx = 884501 });
 				Assert.Equal(884511, step.WorkStepPosition.Inx);
 
-				CompleteOrderResponse complete = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, CompleteOrderResponse>("CompleteOrder", new CompleteOrderRequest { Connection = connection, AssemblyOrderPositionInx = 884511 });
+				CompleteOrderResponse complete = _Fixture.Post<CyleDor.TC.Mobile.Production.AssemblyOrders, CompleteOrderResponse>("CompleteOrder", new CompleteOrderRequest { Connection = connection, AssemblyOrderPositionInx = 884511 });
 				AssertSuccess(complete);
 				Assert.True(complete.OrderCompleted);
 				Assert.Equal(2, Stock("M12P-X", 1));
 				Assert.Equal(6, Stock("M12P-C", 1));
 				Assert.Equal(1, Convert.ToInt32(Scalar("select erledigt from fertigungsauftraege where fainx = 884501")));
 
-				RejectItemsResponse reject = Post<CyleDor.TC.Mobile.Production.AssemblyOrders, RejectItemsResponse>("RejectItems", new RejectItemsRequest
+				RejectItemsResponse reject = _Fixture.Post<CyleDor.TC.Mobile.Production.AssemblyOrders, RejectItemsResponse>("RejectItems", new RejectItemsRequest
 				{
 					Connection = connection,
 					DeliveryNoteCostCenter = 7,
@@ -180,58 +117,32 @@ namespace CyleDor.Tests.Mobile
 		/// <summary>
 		/// Of an order's consignment (3 of M12P-C), picking 5 is refused; picking 3 and making the
 		/// notes writes a delivery note of 3, delivers them on the order and books them out of stock.
+		/// The note draws its index and number from the counters LSINX and LSNUMMER that the orders'
+		/// delivery notes draw from, not after the highest note (884699).
 		/// </summary>
 		[Fact]
 		public void PickedConsignmentBecomesDeliveryNote()
 		{
 			WithRows(connection =>
 			{
-				Execute("insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (884601, 884601, 884601, 1)",
+				Execute("insert into lieferscheine (inx, lsnummer, kundennummer) values (884699, 884699, 884601)",
+					"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (884601, 884601, 884601, 1)",
 					"insert into angebotspositionen (aposinx, nummer, artikelnummer, bezeichnung, vk_stueck, kommissioniert) values (884601, 884601, 'M12P-C', 'Schraube', 3, 3)",
 					"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (884601, 884601, sysdate, 1)",
 					"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager) values (884601, 884601, 'M12P-C', 3, 845)");
 
-				AddDeliveryProposalPickedItemResponse tooMany = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 5 });
+				AddDeliveryProposalPickedItemResponse tooMany = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 5 });
 				Assert.Equal(ResponseStatus.ProcessingError, tooMany.Status);
 				Assert.Contains("offene Menge", tooMany.Messages.First().Text);
-				AddDeliveryProposalPickedItemResponse picked = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 3 });
+				AddDeliveryProposalPickedItemResponse picked = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, AddDeliveryProposalPickedItemResponse>("AddDeliveryProposalPickedItem", new AddDeliveryProposalPickedItemRequest { Connection = connection, DeliveryProposalNumber = 884601, ItemNumber = "M12P-C", Quantity = 3 });
 				AssertSuccess(picked);
 
-				CreateNotesFromDeliveryProposalResponse notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal", new CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 884601 });
+				CreateNotesFromDeliveryProposalResponse notes = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal", new CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 884601 });
 				AssertSuccess(notes);
 				Assert.Equal(3, Convert.ToDecimal(Scalar("select sum(p.menge) from lspositionen p, lieferscheine l where l.inx = p.lsindex and l.lsnummer = " + notes.NoteNumber)));
+				Assert.Equal(Scalar("select lsinx || ':' || lsnummer from indizes"), Scalar("select inx || ':' || lsnummer from lieferscheine where lsnummer = " + notes.NoteNumber));
 				Assert.Equal(3, Convert.ToDecimal(Scalar("select geliefert from angebotspositionen where aposinx = 884601")));
 				Assert.Equal(7, Stock("M12P-C", 0));
-			});
-		}
-
-		/// <summary>
-		/// A consignment's delivery note draws its index and number from the counters LSINX and
-		/// LSNUMMER that the orders' delivery notes draw from, not after the highest note (884699).
-		/// </summary>
-		[Fact]
-		public void ConsignmentNoteIsNumberedFromCounters()
-		{
-			string[] cleanUp = { "delete from angebote where nummer = 884602", "delete from angebotspositionen where nummer = 884602", "delete from kommissionen where kommnr = 884602",
-				"delete from kommpositionen where kommnr = 884602", "delete from lspositionen where auftragsnummer = 884602", "delete from lieferscheine where kundennummer = 884602" };
-			WithRows(connection =>
-			{
-				Execute(cleanUp);
-				try
-				{
-					Execute("insert into lieferscheine (inx, lsnummer, kundennummer) values (884699, 884699, 884602)",
-						"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag) values (884602, 884602, 884602, 1)",
-						"insert into angebotspositionen (aposinx, nummer, artikelnummer, bezeichnung, vk_stueck, kommissioniert) values (884602, 884602, 'M12P-C', 'Schraube', 2, 2)",
-						"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (884602, 884602, sysdate, 1)",
-						"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager, gepickt) values (884602, 884602, 'M12P-C', 2, 845, 2)");
-					CreateNotesFromDeliveryProposalResponse notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal", new CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 884602 });
-					AssertSuccess(notes);
-					Assert.Equal(Scalar("select lsinx || ':' || lsnummer from indizes"), Scalar("select inx || ':' || lsnummer from lieferscheine where lsnummer = " + notes.NoteNumber));
-				}
-				finally
-				{
-					Execute(cleanUp);
-				}
 			});
 		}
 
@@ -255,11 +166,11 @@ namespace CyleDor.Tests.Mobile
 					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (884702, 884701, 1, 7.5)");
 				using (new LabelService.LabelServiceStandIn("http://127.0.0.1:8922/", "m12p", "geheim"))
 				{
-					CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 884701 });
+					CreateNewShipmentResponse shipped = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 884701 });
 					AssertSuccess(shipped);
 					Assert.True(shipped.ShippingLabelsPrinted);
 				}
-				string[] labels = Directory.GetFiles(Path.Combine(printers, "Default")).OrderBy(f => f).Select(f => CyleDor.Tests.Stubs.ReportRendererTests.PdfToText(File.ReadAllBytes(f))).ToArray();
+				string[] labels = Directory.GetFiles(Path.Combine(printers, "Default")).OrderBy(f => f).Select(f => PdfText(File.ReadAllBytes(f))).ToArray();
 				Directory.Delete(printers, true);
 				Assert.Equal(2, labels.Length);
 				Assert.Contains("M12P Bäckerei\nMühlgasse 7\n8010 Graz\nAT\nRef. " + Scalar("select min(nve) from nve where lsinx = 884701"), labels[0]);

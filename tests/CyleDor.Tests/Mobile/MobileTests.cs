@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 
 using TC.Mobile.ConnectionModels.Models;
@@ -26,9 +24,9 @@ using TC.Mobile.ConnectionModels.Models.Areas.StockManagement.StockTransfer;
 using TC.Mobile.ConnectionModels.Models.Areas.Workflow.QueueMde;
 using TC.Mobile.ConnectionModels.Models.Global;
 using TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Orders;
-using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Mobile
 {
@@ -37,95 +35,22 @@ namespace CyleDor.Tests.Mobile
 	/// database stand-in and the print server stand-in (port 8841); each test inserts its own rows
 	/// (user M12USER, items M12-…, stock 812) and removes them again.
 	/// </summary>
-	public class MobileTests : IClassFixture<MobileTests.HostFixture>
+	public class MobileTests : IClassFixture<MobileTests.Host>
 	{
-		private readonly HostFixture _Fixture;
+		private readonly Host _Fixture;
 
-		public MobileTests(HostFixture fixture)
+		public MobileTests(Host fixture)
 		{
 			_Fixture = fixture;
 		}
 
 		/// <summary>The host and the print server stand-in, opened once for the tests of this class.</summary>
-		public sealed class HostFixture : IDisposable
+		public sealed class Host : HostFixture
 		{
-			// Opened on another thread: under Mono, opening leaves an ambient transaction on the
-			// opening thread, which the rows the tests insert would join uncommitted.
-			public List<ServiceHost> Hosts { get; } = System.Threading.Tasks.Task.Run(() =>
-				CyleDor.Host.Program.Open("http://127.0.0.1:8840/").Concat(global::OutsideServers.Program.Open("http://127.0.0.1:8841/")).ToList()).Result;
-
-			public void Dispose()
+			public Host() : base("http://127.0.0.1:8840/")
 			{
-				Hosts.ForEach(h => h.Abort());
+				Hosts.AddRange(System.Threading.Tasks.Task.Run(() => global::OutsideServers.Program.Open("http://127.0.0.1:8841/")).Result);
 			}
-		}
-
-		private static object Scalar(string sql)
-		{
-			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-			try
-			{
-				dbConn.CreateCommand();
-				return dbConn.ExecuteScalar(sql);
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		/// <summary>Posts the request as JSON to the operation of the service class (at the address the host opened it) and reads the JSON answer.</summary>
-		private TResponse Post<TService, TResponse>(string operation, object request)
-		{
-			return Post<TResponse>(typeof(TService).FullName, operation, request);
-		}
-
-		private TResponse Post<TResponse>(string service, string operation, object request)
-		{
-			var web = (HttpWebRequest)WebRequest.Create(_Fixture.Hosts.Single(h => h.Description.ServiceType.FullName == service).BaseAddresses[0] + "/" + operation);
-			web.Method = "POST";
-			web.ContentType = "application/json";
-			using (Stream body = web.GetRequestStream())
-			{
-				new DataContractJsonSerializer(request.GetType()).WriteObject(body, request);
-			}
-			WebResponse response;
-			try
-			{
-				response = web.GetResponse();
-			}
-			catch (WebException e) when (e.Response != null)
-			{
-				throw new Exception(new StreamReader(e.Response.GetResponseStream()).ReadToEnd(), e);
-			}
-			using (var answer = (HttpWebResponse)response)
-			{
-				Assert.Contains("json", answer.ContentType);
-				return (TResponse)new DataContractJsonSerializer(typeof(TResponse)).ReadObject(answer.GetResponseStream());
-			}
-		}
-
-		private LoginResponse Login(string password)
-		{
-			Func<string, string> e = Cryption.Encrypt;
-			return Post<LoginResponse>("CyleDor.TC.Mobile.Account", "Login", new LoginRequest { LoginInfo = new LoginInfo { ApplicationName = e("tests"), ApplicationVersion = e("1.0"), DbName = e("SYSADM"), MachineName = e("machine"), Username = e("m12user"), Password = e(password), WindowsUsername = e("tester") } });
 		}
 
 		/// <summary>
@@ -173,7 +98,7 @@ namespace CyleDor.Tests.Mobile
 					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 1, 'A-01')",
 					"insert into lagerorte (lager, lagerort, lagerortname) values (812, 2, 'B-01')",
 					"insert into lagerbestand (lager, lagerort, artnr, bestand, reserviert) values (812, 1, 'M12-A', 10, 0)");
-				calls(DBConnect.GenerateFullConnectionInfo("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", double.NaN, "TESTS", new Version(1, 0), "machine", "tester", null, null));
+				calls(Connection());
 			}
 			finally
 			{
@@ -208,16 +133,16 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(connection =>
 			{
-				LoginResponse right = Login("geheim");
+				LoginResponse right = _Fixture.Login("m12user", "geheim");
 				Assert.Equal(ResponseStatus.Success, right.Status);
-				GetItemStockQuantitiesResponse stock = Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = right.ConnectionString, ItemNumber = "M12-A" });
+				GetItemStockQuantitiesResponse stock = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = right.ConnectionString, ItemNumber = "M12-A" });
 				Assert.Equal(10, stock.ItemStockQuantities.Single(x => x.StockNumber == 812).Quantity);
 				Assert.Equal("ENGLISCH", right.UserLanguage);
-				Assert.True(Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
-				Assert.True(Post<CyleDor.TC.Mobile.Account, LogoffResponse>("Logoff", new LogoffRequest { Connection = right.ConnectionString }).IsLoggedOff);
-				Assert.False(Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
+				Assert.True(_Fixture.Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
+				Assert.True(_Fixture.Post<CyleDor.TC.Mobile.Account, LogoffResponse>("Logoff", new LogoffRequest { Connection = right.ConnectionString }).IsLoggedOff);
+				Assert.False(_Fixture.Post<CyleDor.TC.Mobile.Account, CheckSessionValidResponse>("CheckSessionValid", new CheckSessionValidRequest { Connection = right.ConnectionString }).IsValid);
 
-				LoginResponse login = Login("falsch");
+				LoginResponse login = _Fixture.Login("m12user", "falsch");
 				Assert.Equal(ResponseStatus.Fatal, login.Status);
 				Assert.Null(login.ConnectionString);
 				Assert.Equal("Garletix Login error! Unknown user or wrong password.", login.Messages.Single().Text);
@@ -233,7 +158,7 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(connection =>
 			{
-				SearchItemsResponse search = Post<CyleDor.TC.Mobile.MasterData.Items, SearchItemsResponse>("SearchItems", new SearchItemsRequest { Connection = connection, ItemNumber = "M12-A" });
+				SearchItemsResponse search = _Fixture.Post<CyleDor.TC.Mobile.MasterData.Items, SearchItemsResponse>("SearchItems", new SearchItemsRequest { Connection = connection, ItemNumber = "M12-A" });
 				Assert.Equal("Ventil", search.Items.Single().Description1);
 
 				Func<QuickTransferRequest> transfer = () => new QuickTransferRequest
@@ -242,17 +167,17 @@ namespace CyleDor.Tests.Mobile
 					CheckItemStockLevel = true,
 					Items = new List<QuickTransferItem> { new QuickTransferItem { ItemNumber = "M12-A", Quantity = 4, SourceStockNumber = 812, SourceStockLocationName = "A-01", TargetStockNumber = 812, TargetStockLocationName = "B-01" } }
 				};
-				QuickTransferResponse moved = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", transfer());
+				QuickTransferResponse moved = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", transfer());
 				Assert.Null(moved.Messages);
 				Assert.NotNull(moved.StockTransferNoteNumber);
 
 				QuickTransferRequest tooMuch = transfer();
 				tooMuch.Items[0].Quantity = 7;
-				QuickTransferResponse refused = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", tooMuch);
+				QuickTransferResponse refused = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, QuickTransferResponse>("QuickTransfer", tooMuch);
 				Assert.Equal(ResponseStatus.ProcessingError, refused.Status);
 				Assert.Contains("reicht für die Umlagerung von 7 nicht aus", refused.Messages.Single().Text);
 
-				GetItemStockQuantitiesResponse stock = Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = connection, ItemNumber = "M12-A" });
+				GetItemStockQuantitiesResponse stock = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.Availability, GetItemStockQuantitiesResponse>("GetItemStockQuantities", new GetItemStockQuantitiesRequest { Connection = connection, ItemNumber = "M12-A" });
 				Assert.Equal(new[] { "A-01:6", "B-01:4" }, stock.ItemStockQuantities.Where(x => x.StockNumber == 812).Select(x => x.StockLocationName + ":" + x.Quantity.Value.ToString("0")).OrderBy(x => x));
 			});
 		}
@@ -267,7 +192,7 @@ namespace CyleDor.Tests.Mobile
 			WithStock(connection =>
 			{
 				string printer = "M12-" + Guid.NewGuid().ToString("N");
-				PrintStockSummaryResponse printed = Post<CyleDor.TC.Mobile.StockManagement.Stocks, PrintStockSummaryResponse>("PrintStockSummaryRequest", new PrintStockSummaryRequest { Connection = connection, StockNumber = 812, PrinterName = printer });
+				PrintStockSummaryResponse printed = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.Stocks, PrintStockSummaryResponse>("PrintStockSummaryRequest", new PrintStockSummaryRequest { Connection = connection, StockNumber = 812, PrinterName = printer });
 				Assert.Null(printed.Messages);
 				string pdf = Directory.GetFiles(global::OutsideServers.PrintServerStandIn.PrinterFolder(printer), "*.pdf").Single();
 				string text = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
@@ -275,7 +200,7 @@ namespace CyleDor.Tests.Mobile
 				Assert.Contains("M12-A", text);
 				Directory.Delete(Path.GetDirectoryName(pdf), true);
 
-				PrintItemLabelsResponse labels = Post<CyleDor.TC.Mobile.Print.Print, PrintItemLabelsResponse>("PrintItemLabels", new PrintItemLabelsRequest { Connection = connection, ItemNumber = "M12-A", Quantity = 2, PrinterName = printer });
+				PrintItemLabelsResponse labels = _Fixture.Post<CyleDor.TC.Mobile.Print.Print, PrintItemLabelsResponse>("PrintItemLabels", new PrintItemLabelsRequest { Connection = connection, ItemNumber = "M12-A", Quantity = 2, PrinterName = printer });
 				Assert.Null(labels.Messages);
 				pdf = Directory.GetFiles(global::OutsideServers.PrintServerStandIn.PrinterFolder(printer), "*.pdf").Single();
 				Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf)), "M12-A").Count);
@@ -297,17 +222,17 @@ namespace CyleDor.Tests.Mobile
 					"insert into bestellpositionen (inx, bestellinx, artikelnummer, bezeichnung, stueck, geliefert, lager) values (8812011, 881201, 'M12-A', 'Ventil', 5, 0, 812)",
 					"insert into bestellpositionen (inx, bestellinx, artikelnummer, bezeichnung, stueck, geliefert, lager) values (8812012, 881201, 'M12-B', 'Kappe', 3, 3, 812)");
 				var request = new CreatePurchaseDeliveryNoteFromPurchaseOrderRequest { Connection = connection, PurchaseOrderNumber = 8812001, PurchaseDeliveryNoteNumber = 8812501 };
-				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse created = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
+				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse created = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
 				Assert.Null(created.Messages);
 				Assert.Equal("M12-A:5:8812011:70001", Scalar("select p.artikelnummer || ':' || round(p.stueck) || ':' || p.beposinx || ':' || w.lieferantennummer from ls_wareneingang w, ls_wepositionen p where p.weindex = w.inx and w.nummer = 8812501"));
 
-				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse again = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
+				CreatePurchaseDeliveryNoteFromPurchaseOrderResponse again = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseOrders, CreatePurchaseDeliveryNoteFromPurchaseOrderResponse>("CreatePurchaseDeliveryNoteFromPurchaseOrder", request);
 				Assert.Equal(ResponseStatus.ProcessingError, again.Status);
 				Assert.Contains("8812501 existiert bereits", again.Messages.Single().Text);
-				Assert.Equal(8812001, Post<CyleDor.TC.Mobile.StockManagement.GoodsReceived, GetGoodsReceivedNoteResponse>("GetGoodsReceivedNote", new GetGoodsReceivedNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501 }).PurchaseOrderNumber);
+				Assert.Equal(8812001, _Fixture.Post<CyleDor.TC.Mobile.StockManagement.GoodsReceived, GetGoodsReceivedNoteResponse>("GetGoodsReceivedNote", new GetGoodsReceivedNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501 }).PurchaseOrderNumber);
 
 				var position = new PurchaseDeliveryNoteItem { Weposinx = Convert.ToInt64(Scalar("select p.weposinx from ls_wareneingang w, ls_wepositionen p where p.weindex = w.inx and w.nummer = 8812501")), ItemNumber = "M12-A", Quantity = 5, StockNumber = 812, StockLocationName = "B-01" };
-				FinishPurchaseDeliveryNoteResponse finished = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501, ItemList = new List<PurchaseDeliveryNoteItem> { position } });
+				FinishPurchaseDeliveryNoteResponse finished = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8812501, ItemList = new List<PurchaseDeliveryNoteItem> { position } });
 				Assert.Null(finished.Messages);
 				Assert.Equal("5:5", Scalar("select round(b.bestand) || ':' || round(p.geliefert) from lagerbestand b, bestellpositionen p where b.lager = 812 and b.lagerort = 2 and b.artnr = 'M12-A' and p.inx = 8812011"));
 			});
@@ -322,13 +247,13 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(connection =>
 			{
-				Func<decimal, long?, InventoryMode, AddInventoryItemResponse> count = (quantity, list, mode) => Post<CyleDor.TC.Mobile.StockManagement.Inventory, AddInventoryItemResponse>("AddInventoryItem",
+				Func<decimal, long?, InventoryMode, AddInventoryItemResponse> count = (quantity, list, mode) => _Fixture.Post<CyleDor.TC.Mobile.StockManagement.Inventory, AddInventoryItemResponse>("AddInventoryItem",
 					new AddInventoryItemRequest { Connection = connection, ItemNumber = "M12-A", StockNumber = 812, StockLocationName = "A-01", Quantity = quantity, SerialLotQuantities = new List<SerialLotQuantity>(), AllowMultipleEntries = true, InventoryMode = mode, CountListNumber = list });
 				AddInventoryItemResponse first = count(3, null, InventoryMode.Count);
 				Assert.Equal(5, count(2, first.CountListNumber, InventoryMode.Count).SumItemQuantity);
 
 				AddInventoryItemResponse waste = count(1, null, InventoryMode.WasteCount);
-				GetInventoryItemsResponse items = Post<CyleDor.TC.Mobile.StockManagement.Inventory, GetInventoryItemsResponse>("GetInventoryItems", new GetInventoryItemsRequest { Connection = connection, InventoryNumber = waste.InventoryNumber });
+				GetInventoryItemsResponse items = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.Inventory, GetInventoryItemsResponse>("GetInventoryItems", new GetInventoryItemsRequest { Connection = connection, InventoryNumber = waste.InventoryNumber });
 				Assert.Equal("M12-A:1", items.Items.Select(x => x.ItemNumber + ":" + x.Quantity.Value.ToString("0")).Single());
 			});
 		}
@@ -343,9 +268,9 @@ namespace CyleDor.Tests.Mobile
 			WithStock(connection =>
 			{
 				Func<string, InitSettingsRequest> init = value => new InitSettingsRequest { Connection = connection, Settings = new List<Setting> { new Setting { Section = "M12", Key = "Drucker", ValueType = SettingsValueType.String, StringValue = new StringSetting { Value = value } } } };
-				Assert.Null(Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P1")).Messages);
-				Assert.Null(Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P2")).Messages);
-				GetSettingsResponse settings = Post<CyleDor.TC.Mobile.Administration.Settings, GetSettingsResponse>("GetSettings", new GetSettingsRequest { Connection = connection });
+				Assert.Null(_Fixture.Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P1")).Messages);
+				Assert.Null(_Fixture.Post<CyleDor.TC.Mobile.Administration.Settings, InitSettingsResponse>("InitSettings", init("P2")).Messages);
+				GetSettingsResponse settings = _Fixture.Post<CyleDor.TC.Mobile.Administration.Settings, GetSettingsResponse>("GetSettings", new GetSettingsRequest { Connection = connection });
 				Assert.Equal("P1", settings.Settings.Single(x => x.Section == "M12").StringValue.Value);
 			});
 		}
@@ -357,7 +282,7 @@ namespace CyleDor.Tests.Mobile
 			WithStock(connection =>
 			{
 				Execute("insert into kunden (nummer, name1) values (881201, 'M12 Gartenbau')", "insert into kunden (nummer, name1) values (881202, 'M12 Bäckerei')");
-				SearchCustomerResponse found = Post<CyleDor.TC.Mobile.MasterData.Customers, SearchCustomerResponse>("SearchCustomer", new SearchCustomerRequest { Connection = connection, SearchText = "m12 garten" });
+				SearchCustomerResponse found = _Fixture.Post<CyleDor.TC.Mobile.MasterData.Customers, SearchCustomerResponse>("SearchCustomer", new SearchCustomerRequest { Connection = connection, SearchText = "m12 garten" });
 				Assert.Null(found.Customers);
 				Assert.Equal(881201, found.Customer.CustomerNumber);
 			});
@@ -372,9 +297,9 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(_ =>
 			{
-				string connection = Login("geheim").ConnectionString;
+				string connection = _Fixture.Login("m12user", "geheim").ConnectionString;
 				Execute("insert into queue_mde (inx, queue, daten, status, angelegt) values (881201, 'M12', 'Kommissionierung 7', 0, sysdate)");
-				var factory = new ChannelFactory<CyleDor.TC.Mobile.Workflow.IQueueMde>(new BasicHttpBinding(), _Fixture.Hosts.Single(h => h.Description.ServiceType == typeof(CyleDor.TC.Mobile.Workflow.QueueMde)).BaseAddresses[0].ToString());
+				var factory = new ChannelFactory<CyleDor.TC.Mobile.Workflow.IQueueMde>(new BasicHttpBinding(), _Fixture.Address(typeof(CyleDor.TC.Mobile.Workflow.QueueMde)).ToString());
 				try
 				{
 					var queue = factory.CreateChannel();
@@ -405,7 +330,7 @@ namespace CyleDor.Tests.Mobile
 					"insert into lieferscheine (inx, lsnummer, versandart) values (8812601, 8812601, 'M12POST')",
 					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8812601, 8812601, 1, 12.5)",
 					"insert into packliste_leergut (inx, beleg_inx, belegart, gewicht) values (8812602, 8812601, 1, 7.5)");
-				CreateNewShipmentResponse shipped = Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8812601 });
+				CreateNewShipmentResponse shipped = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Shipment, CreateNewShipmentResponse>("CreateNewShipment", new CreateNewShipmentRequest { Connection = connection, DeliveryNoteNumber = 8812601 });
 				Assert.False(shipped.ShippingLabelsPrinted);
 				Assert.Equal("Zur Versandart M12POST ist kein Versanddienstleister hinterlegt; für den Versand " + Converter.ParseLong(Scalar("select versandnummer from lieferscheine where lsnummer = 8812601"))
 					+ " wurden keine Versandetiketten erstellt.", shipped.Messages.Single().Text);
@@ -427,10 +352,10 @@ namespace CyleDor.Tests.Mobile
 					"insert into artikelstamm (nummer, artikelnummer, bezeichnung1, mengeneinheit) values (881702, 'M17-L', 'Kleber', 'ST')",
 					"insert into lagerorte (lager, lagerort, lagerortname) values (817, 1, 'L-01')",
 					"insert into ls_wareneingang (inx, nummer, lieferantennummer, abgeschlossen) values (881701, 8817001, 70001, 0)");
-				AddNewPurchaseDeliveryNoteItemResponse added = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, AddNewPurchaseDeliveryNoteItemResponse>("AddNewPurchaseDeliveryNoteItem", new AddNewPurchaseDeliveryNoteItemRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
+				AddNewPurchaseDeliveryNoteItemResponse added = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, AddNewPurchaseDeliveryNoteItemResponse>("AddNewPurchaseDeliveryNoteItem", new AddNewPurchaseDeliveryNoteItemRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
 					Item = new PurchaseDeliveryNoteItem { ItemNumber = "M17-S", Quantity = 1, StockNumber = 817, StockLocationName = "L-01", SerialLotQuantities = new List<SerialLotQuantity> { new SerialLotQuantity { SerialLotNumber = "SN-1701", Quantity = 1 } } } });
 				Assert.Null(added.Messages);
-				FinishPurchaseDeliveryNoteResponse finished = Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
+				FinishPurchaseDeliveryNoteResponse finished = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.PurchaseDeliveryNotes, FinishPurchaseDeliveryNoteResponse>("FinishPurchaseDeliveryNote", new FinishPurchaseDeliveryNoteRequest { Connection = connection, PurchaseDeliveryNoteNumber = 8817001,
 					ItemList = new List<PurchaseDeliveryNoteItem> { new PurchaseDeliveryNoteItem { ItemNumber = "M17-L", Quantity = 4, StockNumber = 817, StockLocationName = "L-01", SerialLotQuantities = new List<SerialLotQuantity> { new SerialLotQuantity { SerialLotNumber = "CH-1701", Quantity = 4 } } } } });
 				Assert.Null(finished.Messages);
 				Assert.Equal("1:4", Scalar("select round(s.bestand) || ':' || round(l.bestand) from lagerbestand s, lagerbestand l where s.lager = 817 and s.lagerort = 1 and s.artnr = 'M17-S' and l.lager = 817 and l.lagerort = 1 and l.artnr = 'M17-L'"));
@@ -446,9 +371,9 @@ namespace CyleDor.Tests.Mobile
 			{
 				Execute("insert into auswahllisten (typ, wert, text, sortierung) values ('M12', 'B', 'Bahn', 2)", "insert into auswahllisten (typ, wert, text, sortierung) values ('M12', 'L', 'LKW', 1)",
 					"insert into angebote (nummer, angebotsnummer, kundennummer, auftrag, kennwort, ort) values (8812701, 8812701, 70001, 1, 'M12 Umbau', 'Graz')");
-				GetSelectListResponse list = Post<GetSelectListResponse>("CyleDor.TC.Mobile.Global", "GetSelectList", new GetSelectListRequest { Connection = connection, Type = "M12" });
+				GetSelectListResponse list = _Fixture.Post<CyleDor.TC.Mobile.Global, GetSelectListResponse>("GetSelectList", new GetSelectListRequest { Connection = connection, Type = "M12" });
 				Assert.Equal("L:LKW B:Bahn", string.Join(" ", list.SelectList.Select(x => x.Value + ":" + x.Text)));
-				SearchOrderResponse order = Post<SearchOrderResponse>("CyleDor.TC.Mobile.OrderProcessing.Orders", "SearchOrder", new SearchOrderRequest { Connection = connection, SearchText = "m12 umbau" });
+				SearchOrderResponse order = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Orders, SearchOrderResponse>("SearchOrder", new SearchOrderRequest { Connection = connection, SearchText = "m12 umbau" });
 				Assert.Equal("8812701 Graz", order.Order.OrderNumber + " " + order.Order.City);
 			});
 		}
@@ -459,9 +384,9 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(connection =>
 			{
-				ExistsStockLocationResponse location = Post<CyleDor.TC.Mobile.StockManagement.StockLocations, ExistsStockLocationResponse>("ExistsStockLocation", new ExistsStockLocationRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01" });
+				ExistsStockLocationResponse location = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockLocations, ExistsStockLocationResponse>("ExistsStockLocation", new ExistsStockLocationRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01" });
 				Assert.Equal("True 2 B-01", location.IsStockLocationAvailable + " " + location.StockLocationNumber + " " + location.StockLocationName);
-				GetSuggestedItemStorageStockLocationResponse suggested = Post<CyleDor.TC.Mobile.StockManagement.StockInformation, GetSuggestedItemStorageStockLocationResponse>("GetSuggestedItemStorageStockLocation", new GetSuggestedItemStorageStockLocationRequest { Connection = connection, ItemNumber = "M12-A", StockNumber = 812 });
+				GetSuggestedItemStorageStockLocationResponse suggested = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockInformation, GetSuggestedItemStorageStockLocationResponse>("GetSuggestedItemStorageStockLocation", new GetSuggestedItemStorageStockLocationRequest { Connection = connection, ItemNumber = "M12-A", StockNumber = 812 });
 				Assert.Equal("A-01", suggested.SuggestedStockLocationName);
 			});
 		}
@@ -497,7 +422,7 @@ namespace CyleDor.Tests.Mobile
 			};
 			Action reloadSettings = () =>
 			{
-				var dbConn = new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
+				var dbConn = Connect();
 				try
 				{
 					LCServiceBase.Cache.GetErpSystemSettings(this, dbConn, true);
@@ -510,7 +435,7 @@ namespace CyleDor.Tests.Mobile
 			WithStock(connection =>
 			{
 				string printer = "M12-" + Guid.NewGuid().ToString("N");
-				PrintStockLocationLabelResponse label = Post<CyleDor.TC.Mobile.StockManagement.StockLocations, PrintStockLocationLabelResponse>("PrintStockLocationLabel", new PrintStockLocationLabelRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01", PrinterName = printer });
+				PrintStockLocationLabelResponse label = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockLocations, PrintStockLocationLabelResponse>("PrintStockLocationLabel", new PrintStockLocationLabelRequest { Connection = connection, StockNumber = 812, StockLocationName = "b-01", PrinterName = printer });
 				Assert.Null(label.Messages);
 				Assert.Contains("B-01", Printed(printer).Single());
 
@@ -526,7 +451,7 @@ namespace CyleDor.Tests.Mobile
 						"insert into kommissionen (kommnr, auftragsnummer, datum, vollstaendig) values (881701, 881701, sysdate, 1)",
 						"insert into kommpositionen (kommnr, aposinx, artikelnummer, menge, lager, gepickt) values (881701, 881701, 'M12-A', 2, 812, 2)");
 					reloadSettings();
-					var notes = Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, global::TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment.CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal",
+					var notes = _Fixture.Post<CyleDor.TC.Mobile.OrderProcessing.Consignment, global::TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment.CreateNotesFromDeliveryProposalResponse>("CreateNotesFromDeliveryProposal",
 						new global::TC.Mobile.ConnectionModels.Models.Areas.OrderProcessing.Consignment.CreateNotesFromDeliveryProposalRequest { Connection = connection, DeliveryProposalNumber = 881701 });
 					Assert.True(notes.IsNotePrinted && notes.IsInvoicePrinted, notes.PrintDeliveryNoteErrorMessage?.Text + notes.PrintInvoiceErrorMessage?.Text);
 					string[] printed = Printed(printer);
@@ -551,7 +476,7 @@ namespace CyleDor.Tests.Mobile
 		{
 			WithStock(connection =>
 			{
-				ExecuteCompleteStockTransferResponse answer = Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, ExecuteCompleteStockTransferResponse>("ExecuteCompleteStockTransfer", new ExecuteCompleteStockTransferRequest { Connection = connection, SourceStockNumber = 812, SourceStockLocationName = "X-99", TargetStockNumber = 812, TargetStockLocationName = "B-01" });
+				ExecuteCompleteStockTransferResponse answer = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockTransfer, ExecuteCompleteStockTransferResponse>("ExecuteCompleteStockTransfer", new ExecuteCompleteStockTransferRequest { Connection = connection, SourceStockNumber = 812, SourceStockLocationName = "X-99", TargetStockNumber = 812, TargetStockLocationName = "B-01" });
 				Assert.Equal("Der Lagerort X-99 existiert im Lager 812 nicht!", answer.Messages.Single().Text);
 			});
 		}

@@ -8,6 +8,7 @@ using LC.LCFunctions.AdditionalPrograms.Edifact;
 using LCServiceBase;
 using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.ServiceBase
 {
@@ -17,73 +18,39 @@ namespace CyleDor.Tests.ServiceBase
 	/// </summary>
 	public class ServiceBaseTests
 	{
-		private static DBConnect Connect()
-		{
-			return new DBConnect("Data Source=SYSADM;User Id=" + Settings.DbUser + ";Password=" + Settings.DbPassword, "ora", Settings.DbUser);
-		}
-
-		private static void Execute(DBConnect dbConn, string sql)
-		{
-			dbConn.CreateCommand();
-			dbConn.ExecuteCommand(sql);
-		}
-
 		/// <summary>
-		/// The right EDIFACT login gives its customer; a wrong or empty password gives the code's message.
+		/// The right EDIFACT login gives its customer; the account of the document type and format
+		/// wins over the general one and its org unit replaces the customer's; a wrong or empty
+		/// password, and an account whose customer is gone, give the code's messages.
 		/// </summary>
 		[Fact]
-		public void GetCustomerFindsCustomerOfAccountAndRejectsWrongPassword()
+		public void GetCustomerFindsCustomerOfAccountAndRejectsWrongLogins()
 		{
+			string[] cleanUp = { "delete from lieferanten_oe where kunde in (960601, 960602)", "delete from kunden where nummer = 960601" };
 			DBConnect dbConn = Connect();
 			try
 			{
-				Execute(dbConn, "insert into kunden (nummer, oenr) values (960601, 3)");
-				Execute(dbConn, "insert into lieferanten_oe (benutzername, passwort, kunde) values ('EDI960601', 'geheim', 960601)");
+				Execute(cleanUp);
+				Execute("insert into kunden (nummer, oenr) values (960601, 3)",
+					"insert into lieferanten_oe (benutzername, passwort, kunde) values ('EDI960601', 'geheim', 960601)",
+					"insert into lieferanten_oe (benutzername, passwort, kunde, dokumenttyp, hersteller, oenr) values ('EDI960601', 'geheim', 960601, 1, 'EANCOM', 8)",
+					"insert into lieferanten_oe (benutzername, passwort, kunde) values ('EDI960602', 'geheim', 960602)");
 
-				var customer = Authentication.GetCustomer(dbConn, null, "edi960601", "geheim", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out EdifactAccount account);
+				var customer = Authentication.GetCustomer(dbConn, null, "edi960601", "geheim", EdifactAccountDocumentType.Invoice, EdifactAccountFormat.Eancom, out EdifactAccount account);
 				Assert.Equal(3, customer.nOeNr);
 				Assert.Equal(960601m, account.CustomerNumber);
+				Assert.Equal(8, Authentication.GetCustomer(dbConn, null, "EDI960601", "geheim", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account).nOeNr);
 
 				var ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960601", "falsch", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
 				Assert.Equal("Wrong username or password or you are not registered for import orders!", ex.Message);
 				ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960601", "", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
 				Assert.Equal("Password required!", ex.Message);
-			}
-			finally
-			{
-				Execute(dbConn, "delete from lieferanten_oe where kunde = 960601");
-				Execute(dbConn, "delete from kunden where nummer = 960601");
-				dbConn.CloseConnection();
-			}
-		}
-
-		/// <summary>
-		/// The account of the document type and format wins over the general one, its org unit
-		/// replaces the customer's, and an account whose customer is gone says so.
-		/// </summary>
-		[Fact]
-		public void GetCustomerPrefersMatchingAccountAndTellsRemovedCustomer()
-		{
-			DBConnect dbConn = Connect();
-			try
-			{
-				Execute(dbConn, "insert into kunden (nummer, oenr) values (960602, 3)");
-				Execute(dbConn, "insert into lieferanten_oe (benutzername, passwort, kunde) values ('EDI960602', 'geheim', 960602)");
-				Execute(dbConn, "insert into lieferanten_oe (benutzername, passwort, kunde, dokumenttyp, hersteller, oenr) values ('EDI960602', 'geheim', 960602, 1, 'EANCOM', 8)");
-				Execute(dbConn, "insert into lieferanten_oe (benutzername, passwort, kunde) values ('EDI960603', 'geheim', 960603)");
-
-				var customer = Authentication.GetCustomer(dbConn, null, "EDI960602", "geheim", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out EdifactAccount account);
-				Assert.Equal(8, customer.nOeNr);
-				customer = Authentication.GetCustomer(dbConn, null, "EDI960602", "geheim", EdifactAccountDocumentType.Invoice, EdifactAccountFormat.Eancom, out account);
-				Assert.Equal(3, customer.nOeNr);
-
-				var ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960603", "geheim", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
+				ex = Assert.Throws<GarletixException>(() => Authentication.GetCustomer(dbConn, null, "EDI960602", "geheim", EdifactAccountDocumentType.Order, EdifactAccountFormat.Eancom, out account));
 				Assert.Equal("You are registered as customer, but your customer account has been removed!", ex.Message);
 			}
 			finally
 			{
-				Execute(dbConn, "delete from lieferanten_oe where kunde in (960602, 960603)");
-				Execute(dbConn, "delete from kunden where nummer = 960602");
+				Execute(cleanUp);
 				dbConn.CloseConnection();
 			}
 		}
@@ -105,7 +72,7 @@ namespace CyleDor.Tests.ServiceBase
 			DBConnect dbConn = Connect();
 			try
 			{
-				Execute(dbConn, "insert into grundlagen_werte (name, wert) values ('Customers.DokumentenVerzeichnis', '/srv/kunden960604')");
+				Execute("insert into grundlagen_werte (name, wert) values ('Customers.DokumentenVerzeichnis', '/srv/kunden960604')");
 
 				var settings = Cache.GetErpSystemSettings(this, dbConn, true);
 				Assert.Equal("/srv/kunden960604", settings.Customers.DokumentenVerzeichnis);
@@ -117,7 +84,7 @@ namespace CyleDor.Tests.ServiceBase
 			}
 			finally
 			{
-				Execute(dbConn, "delete from grundlagen_werte where name = 'Customers.DokumentenVerzeichnis'");
+				Execute("delete from grundlagen_werte where name = 'Customers.DokumentenVerzeichnis'");
 				dbConn.CloseConnection();
 				if (ownFile)
 					File.Delete(urlFile);
@@ -136,7 +103,7 @@ namespace CyleDor.Tests.ServiceBase
 			{
 				Assert.False(new LogWriter(dbConn, "LogTest960605", root).IsActive);
 
-				Execute(dbConn, "insert into grundlagen_werte (name, wert) values ('LOGTEST960605', '1')");
+				Execute("insert into grundlagen_werte (name, wert) values ('LOGTEST960605', '1')");
 				var writer = new LogWriter(dbConn, "LogTest960605", root);
 				writer.Write("hello log");
 
@@ -147,7 +114,7 @@ namespace CyleDor.Tests.ServiceBase
 			}
 			finally
 			{
-				Execute(dbConn, "delete from grundlagen_werte where name = 'LOGTEST960605'");
+				Execute("delete from grundlagen_werte where name = 'LOGTEST960605'");
 				dbConn.CloseConnection();
 				if (Directory.Exists(root))
 					Directory.Delete(root, true);

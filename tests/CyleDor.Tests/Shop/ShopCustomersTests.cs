@@ -6,9 +6,9 @@ using System.ServiceModel;
 using CyleDor.Shop;
 using CyleDor.Shop.Common;
 using LC.Globals;
-using WELROFEN.DBAccess;
 using VatRegValidation = WELROFEN.SharedObjects.MasterData.VAT.VatRegValidation;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Shop
 {
@@ -20,43 +20,6 @@ namespace CyleDor.Tests.Shop
 	public class ShopCustomersTests
 	{
 		private const string Base = "http://127.0.0.1:8880/";
-
-		private static string Connection()
-		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-		}
-
-		private static object Scalar(string sql)
-		{
-			DBConnect dbConn = new DBConnect(Connection());
-			try
-			{
-				dbConn.CreateCommand();
-				return dbConn.ExecuteScalar(sql);
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			DBConnect dbConn = new DBConnect(Connection());
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
 
 		/// <summary>Opens the host and runs the calls on a client of the contract at the path.</summary>
 		private static void With<T>(string path, Action<T> calls)
@@ -242,7 +205,7 @@ namespace CyleDor.Tests.Shop
 				Assert.True(bank.IsChangingAllowed);
 				Assert.Equal(ResponseStatusType.OK, customers.SetBankAccount(new SetBankAccountRequest { Connection = Connection(), CustomerNumber = 888101, IBAN = "DE89 3704 0044 0532 0130 00", BIC = "COBADEFF-XXX" }).Status);
 				Assert.Equal("DE89370400440532013000", customers.GetBankAccount(new GetBankAccountRequest { Connection = Connection(), CustomerNumber = 888101 }).IBAN);
-				Execute("insert into lastschriften (inx, kundennummer, betrag, datum) values (888101, 888101, 10, sysdate)");
+				Execute("insert into lastschriften (kundennummer) values (888101)");
 				Assert.False(customers.GetBankAccount(new GetBankAccountRequest { Connection = Connection(), CustomerNumber = 888101 }).IsChangingAllowed);
 
 				GetAgentResponse agent = customers.GetAgent(new GetAgentRequest { Connection = Connection(), CustomerNumber = 888101 });
@@ -292,11 +255,10 @@ namespace CyleDor.Tests.Shop
 
 		/// <summary>
 		/// A customer created with a licence plate gets the vehicle, which is then found by plate
-		/// and among the brands; the vehicle types come from the default values; a parcel return
-		/// label without a carrier service of the unit is refused.
+		/// and among the brands; the vehicle types come from the default values.
 		/// </summary>
 		[Fact]
-		public void KeepsVehiclesAndRefusesLabelWithoutCarrier()
+		public void KeepsVehicles()
 		{
 			long number = 0;
 			Execute("delete from vorgabewerte_user where code = 69 and kz = 'SB-PKW'", "insert into vorgabewerte_user (code, kz, bezeichnung) values (69, 'SB-PKW', 'Personenwagen')");
@@ -314,14 +276,6 @@ namespace CyleDor.Tests.Shop
 					Assert.False(customers.LicensePlateExists(new LicensePlateExistsRequest { Connection = Connection(), LicensePlate = "G-SB 999" }).Exists);
 					Assert.Contains("SB-Marke", customers.GetVehicleBrands(new GetVehicleBrandsRequest { Connection = Connection() }).VehicleBrands);
 					Assert.Equal("Personenwagen", customers.GetVehicleTypes(new GetVehicleTypesRequest { Connection = Connection() }).VehicleTypes["SB-PKW"]);
-
-					GetParcelReturnLabelResponse label = customers.GetParcelReturnLabel(new GetParcelReturnLabelRequest
-					{
-						Connection = Connection(), Email = "otto@example.org", Name = "Otto Fahrer", Street = "Gasse 3", PostCode = "8010",
-						City = "Graz", CountryISOCode = "at", OUNumber = 8889
-					});
-					Assert.Equal(ResponseStatusType.ErrorNotClassified, label.Status);
-					Assert.Null(label.Data);
 				});
 			}
 			finally
@@ -335,12 +289,12 @@ namespace CyleDor.Tests.Shop
 		/// <summary>
 		/// A parcel return label of a unit with an account at the carrier's label service (port
 		/// 8920) is the service's PDF showing the sender and the order; a unit whose login the
-		/// service refuses gets the service's error and no label.
+		/// service refuses gets the service's error and no label, a unit without a carrier service none.
 		/// </summary>
 		[Fact]
 		public void ReturnLabelComesFromCarrierService()
 		{
-			Execute("delete from versanddienstleister where oenr in (8918, 8919)",
+			Execute("delete from versanddienstleister where oenr in (8917, 8918, 8919)",
 				"insert into versanddienstleister (dienstleister, oenr, url, benutzer, passwort) values (1, 8918, 'http://127.0.0.1:8920/labels', 'sb-user', 'sb-geheim')",
 				"insert into versanddienstleister (dienstleister, oenr, url, benutzer, passwort) values (1, 8919, 'http://127.0.0.1:8920/labels', 'sb-user', 'falsch')");
 			try
@@ -354,13 +308,16 @@ namespace CyleDor.Tests.Shop
 							Connection = Connection(), Email = "anna@example.org", Name = "Anna Rückläufer", Street = "Hauptplatz 18", PostCode = "8700",
 							City = "Leoben", CountryISOCode = "at", OUNumber = ou, OrderNumber = 891801
 						});
-						string text = CyleDor.Tests.Stubs.ReportRendererTests.PdfToText(label(8918).Data);
+						string text = PdfText(label(8918).Data);
 						Assert.Contains("Anna Rückläufer\nHauptplatz 18\n8700 Leoben\nAT\nRef. 891801", text);
 
 						GetParcelReturnLabelResponse refused = label(8919);
 						Assert.Equal(ResponseStatusType.ErrorNotClassified, refused.Status);
 						Assert.Null(refused.Data);
 						Assert.Contains("(401) Unauthorized", refused.ErrorMessage);
+						GetParcelReturnLabelResponse none = label(8917);
+						Assert.Equal(ResponseStatusType.ErrorNotClassified, none.Status);
+						Assert.Null(none.Data);
 					});
 				}
 			}

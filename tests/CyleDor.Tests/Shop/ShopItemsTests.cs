@@ -4,8 +4,8 @@ using System.Linq;
 using System.ServiceModel;
 
 using CyleDor.Shop;
-using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Shop
 {
@@ -17,29 +17,6 @@ namespace CyleDor.Tests.Shop
 	public class ShopItemsTests
 	{
 		private const string Base = "http://127.0.0.1:8860/";
-
-		private static string Connection()
-		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			DBConnect dbConn = new DBConnect(Connection());
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
 
 		private static readonly string[] Cleanup =
 		{

@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.ServiceModel;
 
 using CyleDor.Shop;
 using LC.Globals;
-using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Shop
 {
@@ -20,43 +18,6 @@ namespace CyleDor.Tests.Shop
 	public class ShopOrdersTests
 	{
 		private const string Base = "http://127.0.0.1:8890/";
-
-		private static string Connection()
-		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			return DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-		}
-
-		private static void Execute(params string[] sqls)
-		{
-			DBConnect dbConn = new DBConnect(Connection());
-			try
-			{
-				foreach (string sql in sqls)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
-
-		private static string Scalar(string sql)
-		{
-			DBConnect dbConn = new DBConnect(Connection());
-			try
-			{
-				dbConn.CreateCommand();
-				return Convert.ToString(dbConn.ExecuteScalar(sql));
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
-		}
 
 		private static readonly string[] Cleanup =
 		{
@@ -304,26 +265,6 @@ namespace CyleDor.Tests.Shop
 				CalculateBonusPointsResponse points = orders.CalculateBonusPoints(new CalculateBonusPointsRequest { Connection = Connection(), CustomerNumber = 889001, CalculateBonusPointValues = new List<CalculateBonusPointValue> { new CalculateBonusPointValue { ItemNumber = "SO-1", PositionAmount = 50, PositionQuantity = 1 } } });
 				Assert.Equal(100m, points.BonusPointsAmount);
 			});
-		}
-
-		/// <summary>The text of a PDF as pdftotext reads it.</summary>
-		private static string PdfText(byte[] pdf)
-		{
-			string file = Path.GetTempFileName();
-			try
-			{
-				File.WriteAllBytes(file, pdf);
-				using (Process process = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
-				{
-					string text = process.StandardOutput.ReadToEnd();
-					process.WaitForExit();
-					return text;
-				}
-			}
-			finally
-			{
-				File.Delete(file);
-			}
 		}
 	}
 }

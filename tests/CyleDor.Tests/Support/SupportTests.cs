@@ -3,34 +3,39 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
-using System.ServiceModel.Description;
 using System.Text;
 using CyleDor.Support;
-using WELROFEN.DBAccess;
 using Xunit;
+using static CyleDor.Tests.Settings;
 
 namespace CyleDor.Tests.Support
 {
 	/// <summary>
-	/// The Support service (CyleDor.Support.Main) in a ServiceHost, called by a SOAP client, on
-	/// rows of customer 883001 (CSI SUP8830) and its contact person 883001.
+	/// The Support service (CyleDor.Support.Main) in the host (port 8830), called by a SOAP client,
+	/// on rows of customer 883001 (CSI SUP8830) and its contact person 883001.
 	/// </summary>
-	public class SupportTests : IDisposable
+	public class SupportTests : IClassFixture<SupportTests.Host>, IDisposable
 	{
+		/// <summary>The host, opened once for the tests of this class.</summary>
+		public sealed class Host : HostFixture
+		{
+			public Host() : base("http://127.0.0.1:8830/")
+			{
+			}
+		}
+
 		private const string Csi = "SUP8830";
 		private const long CustomerNumber = 883001;
 		private const long ContactPersonIndex = 883001;
 		private const long EmployeeNumber = 883001;
-		private readonly ServiceHost _host;
 		private readonly ChannelFactory<IMain> _factory;
 		private readonly IMain _client;
 		private readonly string _connection;
 
-		public SupportTests()
+		public SupportTests(Host host)
 		{
-			string conn = "Data Source=SYSADM;user id=" + Settings.DbUser + ";password=" + Settings.DbPassword;
-			_connection = DBConnect.GenerateFullConnectionInfo(conn, "Oracle", double.NaN, "CyleDor.Tests", new Version(1, 0), Environment.MachineName, "test", 60, true);
-			Sql("DELETE FROM vg_anhang WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+			_connection = Connection();
+			Execute("DELETE FROM vg_anhang WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vg_detail WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vg_profkrit WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vorgang WHERE nummer = " + CustomerNumber,
@@ -40,39 +45,13 @@ namespace CyleDor.Tests.Support
 				"INSERT INTO kunden (nummer, csi, csi_passwort, aktiv, name1, suchbezeichnung) VALUES (" + CustomerNumber + ", '" + Csi + "', 'geheim', 1, 'Support Test', 'SUPPORTTEST')",
 				"INSERT INTO ansprechpartner (inx, kundennummer, vorname, name, csi_passwort) VALUES (" + ContactPersonIndex + ", " + CustomerNumber + ", 'Eva', 'Muster', 'eva')",
 				"INSERT INTO mitarbeiter (inx, nummer, name, benutzer) VALUES (" + EmployeeNumber + ", " + EmployeeNumber + ", 'Support Team', 'SUPPORT')");
-			_host = new ServiceHost(typeof(CyleDor.Support.Main), new Uri("http://127.0.0.1:8830/Support/Main.svc"));
-			_host.AddServiceEndpoint(typeof(IMain), new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
-			_host.Description.Behaviors.Find<ServiceDebugBehavior>().IncludeExceptionDetailInFaults = true;
-			// Mono's ServiceHost.Open leaves an ambient transaction on the opening thread, which the
-			// stand-in's connections would enlist in (never committed): open it on a thread of its own.
-			var open = new System.Threading.Thread(() => _host.Open());
-			open.Start();
-			open.Join();
-			_factory = new ChannelFactory<IMain>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "http://127.0.0.1:8830/Support/Main.svc");
+			_factory = new ChannelFactory<IMain>(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, new EndpointAddress(host.Address(typeof(CyleDor.Support.Main))));
 			_client = _factory.CreateChannel();
 		}
 
 		public void Dispose()
 		{
 			_factory.Abort();
-			_host.Abort();
-		}
-
-		private void Sql(params string[] statements)
-		{
-			var dbConn = new DBConnect(_connection);
-			try
-			{
-				foreach (string sql in statements)
-				{
-					dbConn.CreateCommand();
-					dbConn.ExecuteCommand(sql);
-				}
-			}
-			finally
-			{
-				dbConn.CloseConnection();
-			}
 		}
 
 		/// <summary>The client's hash of a password: SHA1 of password and salt in hex, ':' and the salt.</summary>
@@ -99,7 +78,7 @@ namespace CyleDor.Tests.Support
 			Assert.True(response.IsValid);
 			Assert.Equal(ContactPersonIndex, response.ContactPersonIndex);
 			Assert.NotEqual(true, response.IsLocked);
-			Sql("UPDATE kunden SET csi_passwort = 'geheim*' WHERE nummer = " + CustomerNumber);
+			Execute("UPDATE kunden SET csi_passwort = 'geheim*' WHERE nummer = " + CustomerNumber);
 			response = _client.Validate(new ValidateRequest { Connection = _connection, CSINumber = Csi, PasswordHash = Hash("geheim*", "s4lt") });
 			Assert.True(response.IsValid);
 			Assert.True(response.IsLocked);
@@ -147,7 +126,7 @@ namespace CyleDor.Tests.Support
 			string folder = Path.Combine(Path.GetTempPath(), "cyledor-support-8830");
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
-			Sql("UPDATE grundlagen3 SET ok_verzeichnis = '" + folder + "', ordner_kunden = 1");
+			Execute("UPDATE grundlagen3 SET ok_verzeichnis = '" + folder + "', ordner_kunden = 1");
 			var created = _client.NewProcess(_connection, new NewProcessData
 			{
 				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
