@@ -237,15 +237,15 @@ namespace WELROFEN.DBAccess
 
             foreach (string part in parts)
             {
-                // Prefix matching is case-sensitive, so "User Id=" is not recognized and username
-                // stays null.
+                // The dbType prefix is matched case-sensitively. The user id key is matched
+                // ignoring case, so "User Id=" is recognized as well.
                 if (part.StartsWith("dbType"))
                 {
                     // Takes everything after the first '='. For example, "dbType=ora" yields
                     // "ora".
                     dbType = part.Substring(part.IndexOf('=') + 1);
                 }
-                else if (part.StartsWith("user id"))
+                else if (part.TrimStart().StartsWith("user id", StringComparison.OrdinalIgnoreCase))
                 {
                     username = part.Substring(part.IndexOf('=') + 1);
                 }
