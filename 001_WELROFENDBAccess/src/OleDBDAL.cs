@@ -619,6 +619,16 @@ namespace WELROFEN.DBAccess
 		{
 			List<T> returnValue = null;
 
+			// The structure version is read before the reader opens, because the connection
+			// cannot run a second command while the reader is open.
+			Version previousVersion = _currentDatabaseStructureVersion;
+			if (!ignoreMissingColumns && previousVersion == null)
+			{
+				_currentDatabaseStructureVersion = this.GetDatabaseStructureVersion();
+			}
+
+			try
+			{
             using (OleDbDataReader dr = (OleDbDataReader)this.ExecuteReader(sqlText))
             {
                 if (dr != null)
@@ -648,6 +658,11 @@ namespace WELROFEN.DBAccess
                     dr.Close();
                 }
             }
+			}
+			finally
+			{
+				_currentDatabaseStructureVersion = previousVersion;
+			}
 
             ClearCommand();
 
@@ -1627,6 +1642,10 @@ namespace WELROFEN.DBAccess
 				// left untouched.
 				OleDbCommand command = _conn.CreateCommand();
 				command.CommandText = "select tcversion from progversion";
+				if (_trans != null)
+				{
+					command.Transaction = _trans;
+				}
 
 				try
 				{
@@ -2264,16 +2283,29 @@ namespace WELROFEN.DBAccess
 
         private string ReplaceParameter(OleDbCommand command, string sqlText)
         {
-            string result = sqlText;
-            foreach (OleDbParameter parameter in command.Parameters)
+            // Each ":name" marker of a known parameter is replaced by "?". OLE DB binds the values
+            // by position, so the parameters are rebuilt in marker order, with a copy for every
+            // repeated marker. Markers are matched by their whole name.
+            List<OleDbParameter> ordered = new List<OleDbParameter>();
+            string result = Regex.Replace(sqlText, @":(\w+)", m =>
             {
-                // Each ":name" marker is replaced by "?". OLE DB then binds the values by
-                // position, so the parameters must be added in the order their markers appear.
-                // Replace also hits longer names that begin with a shorter one: with a parameter
-                // "nr", ":nrx" becomes "?x".
-                string parString = ":" + parameter.ParameterName;
-                string parMarker = "?";
-                result = result.Replace(parString, parMarker);
+                string name = m.Groups[1].Value;
+                if (!command.Parameters.Contains(name))
+                {
+                    return m.Value;
+                }
+                OleDbParameter p = command.Parameters[name];
+                ordered.Add(ordered.Contains(p) ? (OleDbParameter)((ICloneable)p).Clone() : p);
+                return "?";
+            });
+
+            if (ordered.Count > 0)
+            {
+                command.Parameters.Clear();
+                foreach (OleDbParameter p in ordered)
+                {
+                    command.Parameters.Add(p);
+                }
             }
 
             return result;
