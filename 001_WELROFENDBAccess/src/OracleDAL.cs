@@ -274,8 +274,7 @@ namespace WELROFEN.DBAccess {
             // CreateColumn.
             String strSql = "create table " + _DefaultSchemaWithPrefix + tableName + " ( " + columnName;
             // An identity column ignores dataType, length and default and becomes an int primary
-            // key. A sequence is then requested, but only if ExecuteNonQuery returned more than
-            // zero.
+            // key. A sequence is then requested once the statement has run without error.
             if (isIdentity.HasValue && isIdentity.Value) {
                 strSql += " int primary key";
             } else {
@@ -302,7 +301,8 @@ namespace WELROFEN.DBAccess {
             bool bFlag = false;
             try {
                 SetCommandText(strSql);
-                bFlag = (command.ExecuteNonQuery() > 0);
+                command.ExecuteNonQuery();
+                bFlag = true;
             } catch (OracleException oex) {
                 if (oex.Code == 955) {
                     throw new SqlCommandException("Cannot create table '" + _DefaultSchemaWithPrefix + tableName + "' because it already exists!", strSql, this, SqlCommandErrorCode.TableAlreadyExists, oex);
@@ -342,7 +342,7 @@ namespace WELROFEN.DBAccess {
             AddParameter("synonym_name", GarletixDBType.Varchar, tableName.ToUpper());
             if (Exists("select '' from all_synonyms where synonym_name=:synonym_name")) {
                 CreateCommand();
-                ExecuteNQ("drop public synonym " + _DefaultSchemaWithPrefix + tableName);
+                ExecuteNQ("drop public synonym " + tableName);
             }
         }
 
@@ -417,7 +417,8 @@ namespace WELROFEN.DBAccess {
             bool bFlag = false;
             try {
                 SetCommandText(strSql);
-                bFlag = (command.ExecuteNonQuery() > 0);
+                command.ExecuteNonQuery();
+                bFlag = true;
             } catch (OracleException oex) {
                 if (oex.Code == 1430) {
                     throw new SqlCommandException("Cannot create column '" + _DefaultSchemaWithPrefix + tableName + "." + columnName + "' because it already exists!", strSql, this, SqlCommandErrorCode.ColumnAlreadyExists, oex);
@@ -1290,13 +1291,15 @@ namespace WELROFEN.DBAccess {
 
         public override bool SetLobColumn(string sqlText, byte[] buffer) {
             SetCommandText(sqlText);
+            OracleTransaction LobTrans = null;
+            OracleDataReader odReader = null;
             try {
                 // wir brauchen auf alle Fälle eine Transaction für BLOB Data!!
-                OracleTransaction LobTrans = _conn.BeginTransaction();
+                LobTrans = _conn.BeginTransaction();
                 //jetzt noch dem Command die Transaction übergeben
                 command.Transaction = LobTrans; ;
                 //jetzt nur mehr den Reader holen
-                OracleDataReader odReader = command.ExecuteReader();
+                odReader = command.ExecuteReader();
                 odReader.Read();
                 //Jetzt noch den OracleLob holen
                 OracleLob olBlobColumn = odReader.GetOracleLob(0);
@@ -1317,9 +1320,15 @@ namespace WELROFEN.DBAccess {
                 odReader.Close();
                 return (true);
             } catch {
+                if (LobTrans != null && LobTrans.Connection != null) {
+                    LobTrans.Rollback();
+                }
                 return (false);
             } finally {
-                _conn.Close();
+                if (odReader != null) {
+                    odReader.Close();
+                }
+                ClearCommand();
             }
         }
 
@@ -1887,8 +1896,8 @@ namespace WELROFEN.DBAccess {
                             + "WHERE t.table_name = c.table_name AND t.column_name = c.column_name AND UPPER(t.table_name) = UPPER(:table_name)";
             CreateCommand();
             AddParameter("table_name", GarletixDBType.Varchar, tableName);
-            IDataReader dr = ExecuteReader(sql);
             List<ColumnData> list = new List<ColumnData>();
+            using (IDataReader dr = ExecuteReader(sql)) {
             while (dr.Read()) {
                 ColumnData cd = new ColumnData {
                     Name = dr["COLUMN_NAME"].ToString(),
@@ -1912,6 +1921,7 @@ namespace WELROFEN.DBAccess {
                     }
                 }
                 list.Add(cd);
+            }
             }
             return list;
         }
