@@ -108,7 +108,7 @@ namespace WELROFEN.DBAccess
                             bool setMapping = false;
                             // The boxed value is unboxed to the column's field type, so a value of
                             // another runtime type makes the compiled setter throw when it runs.
-                            var valueToCast = Expression.Unbox(value, fieldType);
+                            var valueToCast = fieldType.IsValueType ? Expression.Unbox(value, fieldType) : Expression.Convert(value, fieldType);
                             // Expression building throws when no conversion exists between the
                             // field type and the property type; such columns are left out instead
                             // of failing the whole mapping.
