@@ -576,10 +576,11 @@ namespace WELROFEN.DBAccess
                 sqlText += ")";
             }
 
-            // This appends "default ..." to an ALTER COLUMN statement.
+            // A new default is added as its own constraint once the column has been altered.
+            string defaultSqlText = null;
             if (defaultValue != null && defaultValue.ToString() != "")
             {
-                sqlText += " default " + defaultValue;
+                defaultSqlText = "alter table " + tableName + " add default " + defaultValue + " for [" + columnName + "]";
             }
 
             if (allowNulls != null)
@@ -595,6 +596,12 @@ namespace WELROFEN.DBAccess
             }
 
             ExecuteNQ(sqlText);
+
+            if (defaultSqlText != null)
+            {
+                CreateCommand();
+                ExecuteNQ(defaultSqlText);
+            }
         }
 
         /// <summary>
@@ -3097,21 +3104,20 @@ WHERE
 
         /// <summary>
         /// Finds the first gap above startNumber. For example, values 1,2,3,5 with startNumber 0
-        /// give 4. The outer query always reads a column named nummer, while the inner one uses
-        /// columnName, so it only works when columnName is nummer. The last value's next_nummer is
-        /// NULL and so is never taken as a gap. It returns -1 only when the scalar is null, that is
-        /// when the query returns no row at all.
+        /// give 4. Both the outer and the inner query use columnName. The last value's next_nummer is
+        /// NULL and so is never taken as a gap. It returns -1 when no gap is found above
+        /// startNumber.
         /// </summary>
         public override long GetNextFreeNumber(long startNumber, string tableName, string columnName)
         {
             long nextValue = -1;
-            string strCommand = "select min(nummer+1) from " +
+            string strCommand = "select min(" + columnName + "+1) from " +
                                             " (select " + columnName + ", lead(" + columnName + ")over(order by " + columnName + ") next_nummer from " + tableName +
                                             ") b where " + columnName + "<> next_nummer - 1 and " + columnName + " > " + startNumber;
 
             object ob = ExecuteSC(strCommand);
 
-            if (ob != null)
+            if (ob != null && ob != DBNull.Value)
             {
                 nextValue = Converter.ParseLong(ob);
             }
