@@ -36,6 +36,7 @@ namespace WELROFEN.SharedObjects.MasterData.BonusCampaigns
         /// <summary>
         /// Art des Beleges (Auftrag/Rechnung) (1 = Order, 2 = Invoice)
         /// </summary>
+        [DataMember]
         public int DocumentType { get; set; }
 
         /// <summary>
