@@ -99,14 +99,14 @@ namespace WELROFEN.SharedObjects.MasterData.Items
         [WELROFEN.SmartMethods.DbField("KALK", "VAUF")]
         public decimal VAUF
         {
-            // Based on HK, not SEKO, so VVGK never feeds into VAUF or ESPV.
-            get { return HK * VAUF_PROZ / 100; }
+            // Based on SEKO, so VVGK feeds into VAUF and ESPV.
+            get { return SEKO * VAUF_PROZ / 100; }
         }
 
         [WELROFEN.SmartMethods.DbField("KALK", "ESPV")]
         public decimal ESPV
         {
-            get { return HK + VAUF; }
+            get { return SEKO + VAUF; }
         }
     }
 }
