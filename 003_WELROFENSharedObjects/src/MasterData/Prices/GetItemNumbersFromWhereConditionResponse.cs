@@ -8,6 +8,7 @@ namespace WELROFEN.SharedObjects.MasterData.Prices
     /// <summary>
     /// Item numbers matching the condition.
     /// </summary>
+    [DataContract]
     public class GetItemNumbersFromWhereConditionResponse : ServiceResponse
     {
         [DataMember]
