@@ -5,7 +5,7 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Accounting
     /// <summary>
     /// Accounting: Credit limit information - DocumentTypeEnum
     /// </summary>
-    [DbConstraint("AHSB_TYP", ValueType = ValueType.Int)]
+    [DbConstraint("AHSB_TYP", ValueType = WELROFEN.SmartMethods.ValueType.Int)]
     public enum DocumentTypeEnum
     {
         /// <summary>
