@@ -56,11 +56,11 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Edifact.AdHoc
 
             if (GetStockCount() == 1)
             {
-                // Checks the first item only; if it has no warehouse while others do, the result
-                // is false even though the count is 1.
-                if (_Items[0].StockNumber.HasValue)
+                // Checks the first item that carries a warehouse; items without one are skipped.
+                AdHocInquiryItem firstItem = _Items.First(i => i.StockNumber.HasValue);
+                if (firstItem.StockNumber.HasValue)
                 {
-                    if (_Items[0].StockNumber.Value == stockNumber)
+                    if (firstItem.StockNumber.Value == stockNumber)
                     {
                         result = true;
                     }
