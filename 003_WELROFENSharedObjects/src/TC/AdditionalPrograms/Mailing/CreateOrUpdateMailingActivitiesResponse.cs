@@ -4,8 +4,9 @@ using WELROFEN.Globals.Web;
 namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Mailing
 {
     /// <summary>
-    /// This class has no DataContract attribute, unlike its request.
+    /// This class has a DataContract attribute, like its request.
     /// </summary>
+    [DataContract]
     public class CreateOrUpdateMailingActivitiesResponse : ServiceResponse
     {
         #region Properties
