@@ -146,6 +146,36 @@ namespace WELROFEN.SharedObjects.TC.AdditionalPrograms.Production
         public decimal? CalendarWeek30 { get; set; }
 
         [DataMember()]
+        public decimal? CalendarWeek31 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek32 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek33 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek34 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek35 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek36 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek37 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek38 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek39 { get; set; }
+
+        [DataMember()]
+        public decimal? CalendarWeek40 { get; set; }
+
+        [DataMember()]
         public decimal? CalendarWeek41 { get; set; }
 
         [DataMember()]
