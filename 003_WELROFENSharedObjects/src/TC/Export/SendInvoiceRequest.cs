@@ -10,10 +10,12 @@ namespace WELROFEN.SharedObjects.TC.Export
 	public class SendInvoiceRequest : ServiceRequest
 	{
 		/// <summary>
-		/// Neither property has DataMember, and the class has DataContract, so neither value is
+		/// Both properties have DataMember, and the class has DataContract, so both values are
 		/// sent over the wire.
 		/// </summary>
+		[DataMember]
 		public double InvoiceNumber { get; set; }
+		[DataMember]
 		public byte[] PdfBytes { get; set; }
 	}	
 }
