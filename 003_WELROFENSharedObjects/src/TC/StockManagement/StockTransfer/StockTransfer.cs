@@ -7,14 +7,17 @@ using System;
 namespace WELROFEN.SharedObjects.TC.StockManagement.StockTransfer
 {
     /// <summary>
-    /// None of these properties has [DataMember], so with [DataContract] on the class they are not
-    /// serialized; add the attribute before relying on them over the wire.
+    /// Each of these properties has [DataMember], so with [DataContract] on the class they are
+    /// serialized over the wire.
     /// </summary>
     [DataContract]
     public class AddQuickTransferPositionsRequest : ServiceRequest
     {
+        [DataMember]
         public List<QuickTransferPosition> Positions { get; set; }
+        [DataMember]
         public bool CheckItemStockLevel { get; set; }
+        [DataMember]
         public bool UseSmartCenterConsignmentBooking { get; set; }
     }
 
@@ -22,8 +25,9 @@ namespace WELROFEN.SharedObjects.TC.StockManagement.StockTransfer
     public class AddQuickTransferPositionsResponse : ServiceResponse
     {
         /// <summary>
-        /// No [DataMember] either, so the note number is never sent back to the client as written.
+        /// Marked [DataMember], so the note number is sent back to the client.
         /// </summary>
+        [DataMember]
         public long? StockTransferNoteNumber { get; set; }
     }
 
