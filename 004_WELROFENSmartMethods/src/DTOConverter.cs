@@ -1743,10 +1743,10 @@ namespace WELROFEN.SmartMethods
         property.SetValue(dto, value ?? originalValue, null);
       }
 
-      // The walk goes into every non-null value that is not Nullable<T>, including strings, value
-      // types and non-public members, and pairs each one with the original's value of the same
-      // property.
-      if (value != null && Nullable.GetUnderlyingType(property.PropertyType) == null)
+      // The walk goes into every non-null value that is neither Nullable<T> nor a value type,
+      // including strings and non-public members, and pairs each one with the original's value of
+      // the same property.
+      if (value != null && !value.GetType().IsValueType && Nullable.GetUnderlyingType(property.PropertyType) == null)
       {
         PropertyInfo[] properties = value.GetType().GetProperties(
           BindingFlags.Public
