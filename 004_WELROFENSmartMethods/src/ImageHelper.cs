@@ -26,7 +26,7 @@ namespace WELROFEN.SmartMethods
                 new FileInfo(sourceFileName) != null)
             {
                 // Image.FromFile keeps the source file locked while the image lives.
-                Image sourceImage = Image.FromFile(sourceFileName);
+                using (Image sourceImage = Image.FromFile(sourceFileName))
 
 
                 if (sourceImage != null)
@@ -194,12 +194,13 @@ namespace WELROFEN.SmartMethods
                     // The stream stays open while the decoded image is used, because GDI+ needs
                     // the stream for the image's whole lifetime.
                     stream.Position = 0;
-                    Bitmap sourceBitMap = ImageHelper.ResizeImage(Image.FromStream(stream),
+                    using (Image streamImage = Image.FromStream(stream))
+                    using (Bitmap sourceBitMap = ImageHelper.ResizeImage(streamImage,
                                                                   width,
                                                                   height,
                                                                   xDpi,
                                                                   yDpi,
-                                                                  keepAspectRatio);
+                                                                  keepAspectRatio))
 
                     using(MemoryStream mStream = new MemoryStream())
                     {
