@@ -580,8 +580,7 @@ namespace WELROFEN.SmartMethods {
 		/// sValue = Registry.GetLocalMachineEntry("pickerscale","User","Testuser"); </code>
 		/// </example>
 		public static string GetLocalMachineEntry(string subKey, string entry, string defaultValue) {
-			// The default is returned only when the subkey is missing. If the subkey exists but
-			// has no entry, the result is null, not defaultValue.
+			// The default is returned when the subkey or the entry is missing.
 			string sReturn = "";
 			RegistryKey rkRead = null;
 			sReturn = defaultValue;
@@ -589,7 +588,7 @@ namespace WELROFEN.SmartMethods {
 			rkRead = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(_TaskCenterRoot + "\\" + subKey);
 			try {
 				if (rkRead != null) {
-					sReturn = (string)rkRead.GetValue(entry);
+					sReturn = (string)rkRead.GetValue(entry, defaultValue);
 				}
 			} finally {
 				if (rkRead != null) { rkRead.Close(); }
@@ -617,7 +616,7 @@ namespace WELROFEN.SmartMethods {
 			rkRead = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_TaskCenterRoot + "\\" + subKey);
 			try {
 				if (rkRead != null) {
-					sReturn = (string)rkRead.GetValue(entry);
+					sReturn = (string)rkRead.GetValue(entry, defaultValue);
 				}
 			} finally {
 				if (rkRead != null) { rkRead.Close(); }
@@ -741,9 +740,8 @@ namespace WELROFEN.SmartMethods {
 			RegistryKey rkRead = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_TaskCenterRoot + @"\POS");
 			try {
 				if (rkRead != null) {
-					// ToString on a missing value throws NullReferenceException, so the key must
-					// contain "Benutzer" whenever it exists.
-					sReturn = rkRead.GetValue("Benutzer").ToString(); 
+					// A missing "Benutzer" value falls back to the empty string.
+					sReturn = rkRead.GetValue("Benutzer", "").ToString(); 
 				}
 
 			} finally {
@@ -762,7 +760,7 @@ namespace WELROFEN.SmartMethods {
 			RegistryKey rkRead = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_TaskCenterRoot + @"\POS");
 			try {
 				if (rkRead != null) {
-					sReturn = rkRead.GetValue("Passwort").ToString();
+					sReturn = rkRead.GetValue("Passwort", "").ToString();
 				}
 
 			} finally {
