@@ -202,7 +202,7 @@ namespace WELROFEN.SmartMethods
                     responseStream = ftpResponse.GetResponseStream();
                     responseStreamReader = new StreamReader(responseStream, Encoding.UTF8);
                     destinationStreamWriter = new StreamWriter(destinationFile, false);
-                    destinationStreamWriter.Write(responseStreamReader.ReadToEnd());
+                    responseStream.CopyTo(destinationStreamWriter.BaseStream);
                 }
                 finally
                 {
@@ -248,6 +248,16 @@ namespace WELROFEN.SmartMethods
                 {
                     ftpRequest = (FtpWebRequest)WebRequest.Create(downloadUri);
                     ftpRequest.UsePassive = false;
+
+                    if (_tls12)
+                    {
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                    }
+
+                    if (_usePassive)
+                    {
+                        ftpRequest.UsePassive = true;
+                    }
 
                     if (!String.IsNullOrEmpty(_proxy))
                         ftpRequest.Proxy = new WebProxy(_proxy);
@@ -320,6 +330,7 @@ namespace WELROFEN.SmartMethods
 
                 ftpRequest.Method = "DELE";
                 var ftpResponse = (FtpWebResponse)ftpRequest.GetResponse();
+                ftpResponse.Close();
             }
             catch (Exception e)
             {
@@ -348,6 +359,7 @@ namespace WELROFEN.SmartMethods
                 ftpWebRequest.Method = "RENAME";
                 ftpWebRequest.RenameTo = newFile;
                 FtpWebResponse ftpResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
+                ftpResponse.Close();
 
 
             }
