@@ -83,12 +83,12 @@ namespace WELROFEN.SmartMethods
                 // script
                 result = Regex.Replace(result, @"<( )*script([^>])*>", "<script>", RegexOptions.IgnoreCase);
                 result = Regex.Replace(result, @"(<( )*(/)( )*script( )*>)", "</script>", RegexOptions.IgnoreCase);
-                result = Regex.Replace(result, @"(<script>)(.)*(</script>)", string.Empty, RegexOptions.IgnoreCase);
+                result = Regex.Replace(result, @"(<script>)(.)*?(</script>)", string.Empty, RegexOptions.IgnoreCase);
 
                 // style
                 result = Regex.Replace(result, @"<( )*style([^>])*>", "<style>", RegexOptions.IgnoreCase);
                 result = Regex.Replace(result, @"(<( )*(/)( )*style( )*>)", "</style>", RegexOptions.IgnoreCase);
-                result = Regex.Replace(result, @"(<style>)(.)*(</style>)", string.Empty, RegexOptions.IgnoreCase);
+                result = Regex.Replace(result, @"(<style>)(.)*?(</style>)", string.Empty, RegexOptions.IgnoreCase);
 
                 // insert tabs in bot of <td>-tags
                 result = Regex.Replace(result, @"<( )*td([^>])*>", "\t", RegexOptions.IgnoreCase);
@@ -208,6 +208,10 @@ namespace WELROFEN.SmartMethods
             if (idxStart >= 2 && source.Length > idxStart)
             {
                 var idxEnd = source.IndexOf("/", idxStart);
+                if (idxEnd < 0)
+                {
+                    idxEnd = source.Length;
+                }
                 if (idxEnd >= 0)
                 {
                     var len = idxEnd - idxStart;
