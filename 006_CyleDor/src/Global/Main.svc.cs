@@ -376,7 +376,9 @@ namespace CyleDor.Global
                             }
                         }
                         catch
-                        { }
+                        {
+                            toAdd = false;
+                        }
 
                         finalDiscountData.Quantity = WELROFEN.SmartMethods.Converter.ParseDecimalN(dataRow["AB_MENGE"]);
 
