@@ -229,7 +229,7 @@ namespace CyleDor.Shop
                         foreach (var customerFile in request.CustomerFiles)
                         {
                             var fileName = customerFile.Key;
-                            var lastIndex = fileName.LastIndexOf("\\");
+                            var lastIndex = fileName.LastIndexOfAny(new[] { '\\', '/' });
                             fileName = fileName.Substring(lastIndex + 1);
                             UploadFile(dbConn, customerIndex.Value, fileName, customerFile.Value);
                         }
@@ -342,6 +342,7 @@ namespace CyleDor.Shop
                     }
                     var persData = true;
                     var addrData = true;
+                    var updated = false;
                     ContactPerson contactPerson = null;
                     var customer = CustomerFunctions.GetCustomer(dbConn, request.CustomerNumber);
                     if (request.ContactPersonIndex.HasValue)
@@ -451,8 +452,8 @@ namespace CyleDor.Shop
                             customer.FreeDefaultValue2 = request.Free2;
                             customer.FreeDefaultValue3 = request.Free3;
                         }
-                        if (CustomerFunctions.UpdateCustomer(dbConn, systemSettings, customer,
-                            updateRelatedTablesWitName1: true, companyProfile: true)) response.SetStatus(ResponseStatusType.OK);
+                        updated = CustomerFunctions.UpdateCustomer(dbConn, systemSettings, customer,
+                            updateRelatedTablesWitName1: true, companyProfile: true);
                     }
                     if (contactPerson == null)
                         contactPerson = new ContactPerson();
@@ -497,6 +498,7 @@ namespace CyleDor.Shop
                     {
                         if (ContactPersons.UpdateContactPerson(dbConn, systemSettings, contactPerson,
                             true, false)) response.ContactPersonIndex = contactPerson.Index.Value;
+                        else updated = false;
                     }
                     else
                     {
@@ -521,6 +523,7 @@ namespace CyleDor.Shop
                         edifactSetting.CustomerNumber = request.CustomerNumber;
                         edifactSetting.NoEmailAviso = request.NoEmailAviso;
                         edifactSetting.NoTelephonicalAviso = request.NoTelephonicAviso;
+                        EdifactSettings.CreateEdifactSetting(dbConn, edifactSetting);
                     }
                     else
                     {
@@ -528,7 +531,7 @@ namespace CyleDor.Shop
                         edifactSetting.NoTelephonicalAviso = request.NoTelephonicAviso;
                         EdifactSettings.UpdateEdifactSetting(dbConn, edifactSetting);
                     }
-                    response.SetStatus(ResponseStatusType.OK);
+                    response.SetStatus(updated ? ResponseStatusType.OK : ResponseStatusType.Error);
                     dbConn.Commit();
                 }
             }
