@@ -264,7 +264,7 @@ namespace CyleDor.Shop.Functions
                     {
                         Customer distriCustomer = LC.LCFunctions.MasterData.Customers.Customers.GetCustomer(dbConnPrice, distributorCustomerNumber.Value);
 
-                        PriceInfoReturnValues customerPrice = Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity);
+                        PriceInfoReturnValues customerPrice = distriCustomer != null ? Core.GetCustomerPrice(dbConnPrice, systemSettings, baseItem.ItemNumber, distributorCustomerNumber.Value, currency, distriCustomer.OUNumber, basketItemBase.Quantity) : null;
                         dbConnPrice.Connect();
 
                         if (customerPrice != null)
@@ -416,7 +416,7 @@ namespace CyleDor.Shop.Functions
             // description 2 for all others.
             if (!string.IsNullOrWhiteSpace(basketItemBase.UserMessage) && systemSettings.InstalledProgramModules.LizenznummerEnum == StaticLicenseNumbers.PRIBERIO)
             {
-                if (item.ItemNumber == "R110008")
+                if (item != null && item.ItemNumber == "R110008")
                 {
                     sqlString = "insert into warenkorb (ad, inx, taninx, datum, kundennummer, artikelnummer";
                     sqlString += ", code, ok, bruttopreis, bruttopreis_inkl, rabatt, nettopreis, nettopreis_inkl";
