@@ -1230,6 +1230,7 @@ namespace CyleDor.Shop
       // The base entry is added even when the query returns nothing, so the empty string key can
       // hold null.
       this.Informations.Add(string.Empty, informations);
+      informations = informations ?? new ItemInformation();
 
       string sqlInformationTexts = "select t.*, l.iso from artikeltext t, laenderkennzeichen l where t.sprache = l.land and t.artikelnummer = :artikelnummer and t.web = :web";
 
