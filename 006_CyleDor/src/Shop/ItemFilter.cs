@@ -165,9 +165,8 @@ namespace CyleDor.Shop
                         InitTempTable(ref dbConn);
                     }
 
-                    // Checked again because InitTempTable clears the name on failure; the index
-                    // condition is then left out altogether, and the result is not restricted by
-                    // ID.
+                    // Checked again before use; InitTempTable passes on any failure, so the index
+                    // condition is added whenever the table was set up.
                     if (!string.IsNullOrWhiteSpace(TempTableName))
                     {
                         whereBuilder.Append(" and ")
@@ -262,9 +261,11 @@ namespace CyleDor.Shop
                 }
                 catch (Exception)
                 {
-                    // On any failure, including after a partial insert, the name is cleared;
-                    // CleanUp then does not drop a table that may already exist.
+                    // On any failure, including after a partial insert, a table that may already
+                    // exist is dropped, the name is cleared and the error is passed on.
+                    CleanUp(dbConn);
                     TempTableName = string.Empty;
+                    throw;
                 }
 
             }
