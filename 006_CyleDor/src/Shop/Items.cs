@@ -1968,8 +1968,7 @@ namespace CyleDor.Shop
                 }
                 if (orderByCondition.Length > 0)
                 {
-                    orderByCondition.Append(" ORDER BY ")
-                        .Append(orderByCondition);
+                    sqlCategories += " ORDER BY " + orderByCondition;
                 }
 
                 DataTable dtCategories = dbConn.FillTable(sqlCategories);
@@ -3104,7 +3103,7 @@ namespace CyleDor.Shop
                 foreach (var itemCriteriaResponseData in itemCriteriaResponse.List)
                 {
                     var itemCriterion = new ItemCriterion();
-                    itemCriterion.Description = itemCriteriaResponseData.Group;
+                    itemCriterion.Description = itemCriteriaResponseData.Description;
                     itemCriterion.Group = itemCriteriaResponseData.Group;
                     itemCriterion.Index = itemCriteriaResponseData.Index;
                     itemCriterion.IsWeb = itemCriteriaResponseData.IsWeb;
@@ -3851,6 +3850,10 @@ namespace CyleDor.Shop
                     {
                         var itemStatusData = new ItemStatusData();
                         itemStatusData.ItemIndex = long.Parse(drItemData["NUMMER"].ToString());
+                        if (!request.ItemIndizes.Contains(itemStatusData.ItemIndex))
+                        {
+                            continue;
+                        }
 
                         int active;
                         if (int.TryParse(drItemData["AKTIV"].ToString(), out active))
@@ -3909,6 +3912,10 @@ namespace CyleDor.Shop
 
                             foreach (DataRow drOu in dtOu.Rows)
                             {
+                                if (!request.OUNumbers.Contains(int.Parse(drOu["OE"].ToString())))
+                                {
+                                    continue;
+                                }
                                 var itemOUData = new ItemOUData();
 
                                 int isOUWebItem;
