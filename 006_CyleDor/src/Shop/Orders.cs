@@ -1005,8 +1005,8 @@ namespace CyleDor.Shop
 						#region user exit prices
 						if (request.UseUserExit && ds.Tables.Contains("ANGEBOTE") && ds.Tables.Contains("ANGEBOTSPOSITIONEN"))
 						{
-							decimal totalNet = 0;
-							decimal totalVat = 0;
+							decimal totalNet = Converter.ParseDecimalN(ds.Tables["ANGEBOTE"].Rows[0]["GESAMTVK"]) ?? 0;
+							decimal totalVat = Converter.ParseDecimalN(ds.Tables["ANGEBOTE"].Rows[0]["UST"]) ?? 0;
 							foreach (DataRow row in ds.Tables["ANGEBOTSPOSITIONEN"].Rows)
 							{
 								long? itemIndex = Converter.ParseLongN(row["ANUMMER"]);
@@ -1026,10 +1026,11 @@ namespace CyleDor.Shop
 										{
 											decimal netPrice = calculationResult.FiatResult.NetPriceExclusive.Value;
 											decimal totalPrice = netPrice * quantity.Value;
+											decimal oldTotalPrice = Converter.ParseDecimalN(row["GESAMTPREIS"]) ?? 0;
 											row["VK_PREIS"] = netPrice;
 											row["GESAMTPREIS"] = totalPrice;
-											totalNet += totalPrice;
-											totalVat += totalPrice * (vatRate.Value / 100);
+											totalNet += totalPrice - oldTotalPrice;
+											totalVat += (totalPrice - oldTotalPrice) * (vatRate.Value / 100);
 										}
 									}
 								}
