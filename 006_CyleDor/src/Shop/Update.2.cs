@@ -217,10 +217,16 @@ namespace CyleDor.Shop
                                                 filialen.Add(0, false);
                                             }
 
-                                            // Each pass replaces updateData, so only the last
-                                            // branch in the dictionary ends up in the response.
+                                            // Each pass adds the previous branch's entry to the
+                                            // response; the last one is added below.
                                             foreach (int key in filialen.Keys)
                                             {
+                                                if (updateData != null)
+                                                {
+                                                    updateData.Type = updateType;
+                                                    updateData.ID = updateID;
+                                                    response.UpdateData.Add(updateData);
+                                                }
                                                 updateData = new UpdateItemStatusData();
                                                 (updateData as UpdateItemStatusData).ItemIndex = (long)referenceIndex;
                                                 (updateData as UpdateItemStatusData).IsEnabled = filialen[key];
