@@ -178,7 +178,7 @@ namespace CyleDor.Shop {
           decimal availableAmount;
           RedeemStatus status;
           LC.LCFunctions.MasterData.GiftCards.GiftCards.IsRedeemable(db, settings, Cryption.Decrypt(request.GiftCardNumber), request.Amount, out availableAmount, out status);
-          response.GiftCardNumber = Cryption.Encrypt(request.GiftCardNumber);
+          response.GiftCardNumber = request.GiftCardNumber;
           response.Amount = request.Amount;
           response.AvailableAmount = availableAmount;
           response.RedeemStatus = Convert(status);
@@ -216,7 +216,7 @@ namespace CyleDor.Shop {
           decimal availableAmount;
           RedeemStatus status;
           LC.LCFunctions.MasterData.GiftCards.GiftCards.Redeem(db, settings, Cryption.Decrypt(request.GiftCardNumber), request.Amount, true, out availableAmount, out status, null, request.GiftCardReference);
-          response.GiftCardNumber = Cryption.Encrypt(request.GiftCardNumber);
+          response.GiftCardNumber = request.GiftCardNumber;
           response.Amount = request.Amount;
           response.AvailableAmount = availableAmount;
           response.RedeemStatus = Convert(status);
