@@ -83,7 +83,7 @@ namespace CyleDor.TC.Mobile
 	                    -- Falls Priorität mal benötigt wird:
                         -- , 1 + priority_language + priority_sublanguage + priority_area + priority_theme + priority_viewname AS priority
                     FROM base
-                    WHERE (priority_language + priority_sublanguage + priority_area + priority_theme + priority_viewname) > 0
+                    WHERE (priority_language + priority_sublanguage + priority_area + priority_theme + priority_viewname) >= 0
                     ORDER BY (priority_language + priority_sublanguage + priority_area + priority_theme + priority_viewname) DESC
                 ").ParseStringN();
                 // Set status.
