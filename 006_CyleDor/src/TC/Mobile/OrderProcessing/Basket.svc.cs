@@ -92,7 +92,8 @@ namespace CyleDor.TC.Mobile.OrderProcessing
 				if (tanInx != null)
 				{
 					// Basket-Felder aktualisieren
-					LC.LCFunctions.Basket.Functions.ChangeBasketCustomer(dbConn, tanInx.Value, req.CustomerNumber.Value);
+					if (req.CustomerNumber != null)
+						LC.LCFunctions.Basket.Functions.ChangeBasketCustomer(dbConn, tanInx.Value, req.CustomerNumber.Value);
 
 					if (req.DeliveryDate != null)
 						LC.LCFunctions.Basket.Functions.SetDeliveryDate(dbConn, tanInx.Value, req.DeliveryDate.Value);
