@@ -50,27 +50,26 @@ namespace CyleDor.TC.Mobile.StockManagement
                 string stockLocationName = null;
                 long? stockNumber = req.StockNumber;
                 // A caller-supplied location number wins; the name lookup below runs only when it
-                // is absent, and then stockLocationName stays null in the response.
+                // or the stock number is absent, otherwise stockLocationName stays null in the response.
                 long? stockLocationNumber = request.StockLocationNumber;
 
                 if (!String.IsNullOrWhiteSpace(req.StockLocationName))
                 {
-                    if (!request.StockLocationNumber.HasValue)
+                    if (!request.StockLocationNumber.HasValue || !stockNumber.HasValue)
                     { 
                         // The lookup can fill in stockNumber through ref when the caller gave only
                         // a location name.
-                        stockLocationNumber = StockLocation.GetStockLocationNumber(dbConn, ref stockNumber, req.StockLocationName, false, out stockLocationName);
+                        long? foundLocationNumber = StockLocation.GetStockLocationNumber(dbConn, ref stockNumber, req.StockLocationName, false, out stockLocationName);
+                        stockLocationNumber = request.StockLocationNumber ?? foundLocationNumber;
                     }
                 }
 
                 // Both flags start true and are corrected below if the stock location row is not
                 // found.
-                if (stockLocationNumber.HasValue)
+                if (stockLocationNumber.HasValue && stockNumber.HasValue)
                 {
                     response.IsStockLocationAvailable = true;
                     response.IsStockAvailable = true;
-                    // stockNumber.Value throws if only a location number was sent without a stock
-                    // number and no name lookup ran.
                     StockLocation stockLocation = StockLocation.Get(dbConn, stockNumber.Value, stockLocationNumber.Value);
                     if (stockLocation != null)
                     {
@@ -81,6 +80,7 @@ namespace CyleDor.TC.Mobile.StockManagement
                     else
                     {
                         response.IsStockLocationAvailable= false;
+                        response.IsStockAvailable = Stock.Get(dbConn, stockNumber.Value) != null;
                     }
 
                     // Active state is read for the stock even when the location itself was not
