@@ -177,10 +177,9 @@ namespace WELROFEN.DBAccess
 				    string[] split = aesConnString.Split(';');
 				    foreach (string keyPair in split)
 				    {
-					    // This check is case-sensitive and has no space trimming. Only a lowercase
-					    // "user id" right after a semicolon matches, and everything after the
-					    // first '=' becomes the user.
-					    if (keyPair.StartsWith("user id"))
+					    // The user id key is matched ignoring case, so "User Id" matches as
+					    // well, and everything after the first '=' becomes the user.
+					    if (keyPair.TrimStart().StartsWith("user id", StringComparison.OrdinalIgnoreCase))
 					    {
 						    _DbUser = keyPair.Substring(keyPair.IndexOf('=') + 1);
 					    }

@@ -167,13 +167,13 @@ namespace WELROFEN.DBAccess {
                 _connString = oralcleConnString;
                 _conn.ConnectionString = oralcleConnString;
                 _conn.Open();
-                // User and password are parsed only on the first connect. The match is
-                // case-sensitive and only finds keys at the start of a segment, so "User Id" or "
-                // user id" are not picked up.
+                // User and password are parsed only on the first connect. The password match is
+                // case-sensitive and only finds the key at the start of a segment; the user id key
+                // is matched ignoring case, so "User Id" is picked up as well.
                 if (String.IsNullOrWhiteSpace(DbUser)) {
                     string[] tmpConnParts = oralcleConnString.Split(new char[] { ';' });
                     foreach (String sMem in tmpConnParts) {
-                        if (sMem.StartsWith("user id")) {
+                        if (sMem.TrimStart().StartsWith("user id", StringComparison.OrdinalIgnoreCase)) {
                             _DbUser = sMem.Substring((sMem.IndexOf('=')) + 1);
                         }
                         if (sMem.StartsWith("password")) {

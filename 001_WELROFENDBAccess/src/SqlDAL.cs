@@ -206,10 +206,11 @@ namespace WELROFEN.DBAccess
 
                         foreach (string connStringPart in connStringParts)
                         {
-                            // These comparisons are case-sensitive and need no spaces before the
-                            // key. "User ID=x" or " password=x" are therefore not captured. The
-                            // value is everything after the first '='.
-                            if (connStringPart.StartsWith("user id"))
+                            // The password comparison is case-sensitive and needs no spaces before
+                            // the key, so " password=x" is not captured; the user id key is matched
+                            // ignoring case, so "User ID=x" is. The value is everything after the
+                            // first '='.
+                            if (connStringPart.TrimStart().StartsWith("user id", StringComparison.OrdinalIgnoreCase))
                             {
                                 _DbUser = connStringPart.Substring(connStringPart.IndexOf('=') + 1);
                             }
