@@ -2265,7 +2265,7 @@ namespace WELROFEN.DBAccess {
                             + " (select " + columnName + ", lead(" + columnName + ")over(order by " + columnName + ") next_nummer from " + tableName + ") "
                             + "where " + columnName + "<> next_nummer - 1 and " + columnName + " > " + startNumber;
             Object objValue = ExecuteSC(sqlText);
-            if (objValue != null) {
+            if (objValue != null && objValue != DBNull.Value) {
                 Result = Converter.ParseLong(objValue);
             }
             return Result;
