@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using WELROFEN.DBAccess;
 using WELROFEN.SmartMethods;
 using Xunit;
@@ -65,6 +66,27 @@ namespace CyleDor.Tests.DBAccess
 				Assert.Single(rows);
 				Assert.Equal(1L, rows[0].Nummer);
 				Assert.Equal("Erster: 'a'", rows[0].Name);
+			}
+			finally
+			{
+				if (dbConn != null)
+				{
+					dbConn.CloseConnection();
+				}
+			}
+		}
+
+		[Fact]
+		public void ReadsTheTablesWithTheirColumns()
+		{
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(Connection());
+				var tables = dbConn.GetTableData(true).ToList();
+				Assert.True(tables.Count > 1);
+				var userRights = tables.Single(t => t.Name == "USERRECHTE");
+				Assert.Contains(userRights.Columns, c => c.Name == "USERNAME" && !c.IsNullable);
 			}
 			finally
 			{
