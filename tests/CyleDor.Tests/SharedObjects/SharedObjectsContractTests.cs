@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.Global.Main;
+using WELROFEN.SharedObjects.TC.Export;
+using WELROFEN.SharedObjects.TC.StockManagement.StockTransfer;
 using Xunit;
 
 namespace CyleDor.Tests.SharedObjects
@@ -45,6 +49,38 @@ namespace CyleDor.Tests.SharedObjects
             var main = ContractDescription.GetContract(typeof(IMain));
             Assert.Contains(main.Operations, o => o.Name == "GetPollingData");
             Assert.Equal("Global/Main.svc", ((ServiceUrlAttribute)typeof(IMain).GetCustomAttributes(typeof(ServiceUrlAttribute), false).Single()).Url);
+        }
+
+        /// <summary>
+        /// The values a client sets on a request, and the service on a response, come through the
+        /// data contract serializer that WCF sends them with.
+        /// </summary>
+        [Fact]
+        public void RequestAndResponseValuesCrossTheWire()
+        {
+            var transfer = RoundTrip(new AddQuickTransferPositionsRequest
+            {
+                Positions = new List<QuickTransferPosition> { new QuickTransferPosition { ItemNumber = "4711", Quantity = 3 } },
+                CheckItemStockLevel = true,
+            });
+            Assert.Equal("4711", Assert.Single(transfer.Positions).ItemNumber);
+            Assert.True(transfer.CheckItemStockLevel);
+            Assert.Equal(815L, RoundTrip(new AddQuickTransferPositionsResponse { StockTransferNoteNumber = 815 }).StockTransferNoteNumber);
+
+            var invoice = RoundTrip(new SendInvoiceRequest { InvoiceNumber = 20001, PdfBytes = new byte[] { 37, 80, 68, 70 } });
+            Assert.Equal(20001d, invoice.InvoiceNumber);
+            Assert.Equal(new byte[] { 37, 80, 68, 70 }, invoice.PdfBytes);
+        }
+
+        private static T RoundTrip<T>(T value)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, value);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
         }
     }
 }
