@@ -1219,6 +1219,7 @@ namespace CyleDor.Support
 			{
 				throw new ArgumentNullException("filename");
 			}
+			filename = filename.Substring(filename.LastIndexOfAny(new[] { '\\', '/' }) + 1);
 			if (bytes == null || bytes.Length == 0)
 			{
 				throw new ArgumentNullException("bytes");
