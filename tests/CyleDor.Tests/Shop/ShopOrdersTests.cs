@@ -220,6 +220,21 @@ namespace CyleDor.Tests.Shop
 		}
 
 		/// <summary>
+		/// A gift card's check and redemption answer the card's number as it was sent, encrypted.
+		/// </summary>
+		[Fact]
+		public void GiftCardAnswersCarryTheNumberSent()
+		{
+			WithCustomer((orders, vouchers, userExit) =>
+			{
+				Execute("insert into gutscheine (inx, gutscheinnummer, artikelnummer, betrag, datum, kundennummer, storno, reserviert) values (889901, 'SO-GC1', 'SO-1', 30, sysdate, 889001, 0, 0)");
+				string number = WELROFEN.SmartMethods.Cryption.Encrypt("SO-GC1");
+				Assert.Equal("SO-GC1", WELROFEN.SmartMethods.Cryption.Decrypt(vouchers.IsGiftCardRedeemable(new IsGiftCardRedeemableRequest { Connection = Connection(), GiftCardNumber = number, Amount = 10 }).GiftCardNumber));
+				Assert.Equal("SO-GC1", WELROFEN.SmartMethods.Cryption.Decrypt(vouchers.RedeemGiftCard(new RedeemGiftCardRequest { Connection = Connection(), GiftCardNumber = number, Amount = 10, GiftCardReference = "SO-R3" }).GiftCardNumber));
+			});
+		}
+
+		/// <summary>
 		/// The Fiat user exit takes a promotion's discount off the net price; the sales block lets
 		/// a blocked item not into the customer's basket, another item does.
 		/// </summary>
