@@ -35,7 +35,9 @@ namespace CyleDor.Tests.Shop
 			"delete from tour_tage where tournr = 8860",
 			"delete from tour_kunden where tournr = 8860",
 			"delete from geraete where inx between 886001 and 886003",
-			"delete from ersatzteile where geraete_id like 'SI-%'"
+			"delete from ersatzteile where geraete_id like 'SI-%'",
+			"delete from artikeltext where artikelnummer like 'SI-%'",
+			"delete from laenderkennzeichen where land = 'SI9'"
 		};
 
 		/// <summary>
@@ -93,6 +95,22 @@ namespace CyleDor.Tests.Shop
 				Assert.Equal(5m, stock.DisposableQuantity);
 
 				Assert.ThrowsAny<FaultException>(() => items.GetItems(new GetItemsRequest { Connection = "" }));
+			});
+		}
+
+		/// <summary>
+		/// An item with a web text in a language but no row of label and statistic texts is read
+		/// with that language's information.
+		/// </summary>
+		[Fact]
+		public void ReadsLanguageInformationWithoutBaseTexts()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into laenderkennzeichen (land, iso) values ('SI9', 'SX')",
+					"insert into artikeltext (inx, artikelnummer, sprache, web, bezeichnung1, user1) values (886001, 'SI-1', 'SI9', 1, 'Ventil', 'Gelb')");
+				ItemData item = items.GetItem(new GetItemRequest { Connection = Connection(), ItemIndex = 886001 }).ItemData;
+				Assert.Equal("Gelb", item.Informations["sx"].User1);
 			});
 		}
 
