@@ -159,7 +159,9 @@ namespace CyleDor.Tests.Shop
 			"delete from kd_profkrit_vorgabe where kriterium = 'SB-FARBE'",
 			"delete from kd_profkrit where kundennummer = 888101",
 			"delete from bonuskampagnen where nummer = 8881",
-			"delete from bonuspunkte where kundennummer = 888101"
+			"delete from bonuspunkte where kundennummer = 888101",
+			"delete from ansprechpartner where kundennummer = 888101",
+			"delete from kd_edifact where kundennummer = 888101"
 		};
 
 		/// <summary>
@@ -179,6 +181,19 @@ namespace CyleDor.Tests.Shop
 			{
 				Execute(MasterDataCleanup);
 			}
+		}
+
+		/// <summary>
+		/// A customer without EDIFACT settings gets them by an update, with the notices asked for.
+		/// </summary>
+		[Fact]
+		public void UpdateCustomerStoresNoticeSettings()
+		{
+			WithCustomer(customers =>
+			{
+				Assert.Equal(ResponseStatusType.OK, customers.UpdateCustomer(new UpdateCustomerRequest { Connection = Connection(), CustomerNumber = 888101, Lastname = "Stamm", NoEmailAviso = true }).Status);
+				Assert.Equal("1", Scalar("select kein_email_aviso from kd_edifact where kundennummer = 888101").ToString());
+			});
 		}
 
 		/// <summary>
