@@ -37,7 +37,8 @@ namespace CyleDor.Tests.Shop
 			"delete from geraete where inx between 886001 and 886003",
 			"delete from ersatzteile where geraete_id like 'SI-%'",
 			"delete from artikeltext where artikelnummer like 'SI-%'",
-			"delete from laenderkennzeichen where land = 'SI9'"
+			"delete from laenderkennzeichen where land = 'SI9'",
+			"delete from artikelstamm_oe where artikelnummer like 'SI-%'"
 		};
 
 		/// <summary>
@@ -111,6 +112,24 @@ namespace CyleDor.Tests.Shop
 					"insert into artikeltext (inx, artikelnummer, sprache, web, bezeichnung1, user1) values (886001, 'SI-1', 'SI9', 1, 'Ventil', 'Gelb')");
 				ItemData item = items.GetItem(new GetItemRequest { Connection = Connection(), ItemIndex = 886001 }).ItemData;
 				Assert.Equal("Gelb", item.Informations["sx"].User1);
+			});
+		}
+
+		/// <summary>
+		/// Statuses are given for the requested item only, with the requested unit only.
+		/// </summary>
+		[Fact]
+		public void GivesStatusesOfRequestedItemsAndUnits()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into artikelstamm (nummer, artikelnummer, aktiv) values (886002, 'SI-2', 1)",
+					"insert into artikelstamm_oe (artikelnummer, oe, show_net) values ('SI-1', 8860, 1)",
+					"insert into artikelstamm_oe (artikelnummer, oe, show_net) values ('SI-1', 8861, 0)");
+				GetItemStatusesResponse found = items.GetItemStatuses(new GetItemStatusesRequest { Connection = Connection(), ItemIndizes = new List<long> { 886001 }, OUNumbers = new List<int> { 8860 } });
+				ItemStatusData status = Assert.Single(found.ItemStatuses);
+				Assert.Equal(886001, status.ItemIndex);
+				Assert.Equal(new[] { 8860 }, status.OUValues.Keys);
 			});
 		}
 
