@@ -38,7 +38,8 @@ namespace CyleDor.Tests.Shop
 			"delete from ersatzteile where geraete_id like 'SI-%'",
 			"delete from artikeltext where artikelnummer like 'SI-%'",
 			"delete from laenderkennzeichen where land = 'SI9'",
-			"delete from artikelstamm_oe where artikelnummer like 'SI-%'"
+			"delete from artikelstamm_oe where artikelnummer like 'SI-%'",
+			"delete from filialen where nummer in (8860, 8861)"
 		};
 
 		/// <summary>
@@ -149,6 +150,25 @@ namespace CyleDor.Tests.Shop
 				Guid application = Guid.NewGuid();
 				GetChangesResponse changes = update.GetChanges(new GetChangesRequest { Connection = Connection(), ApplicationID = application });
 				Assert.Contains(changes.UpdateData, x => x.ID == 886001);
+			});
+		}
+
+		/// <summary>
+		/// A unit-less enabling of an item is delivered once for each branch, with the branch's own
+		/// web flag.
+		/// </summary>
+		[Fact]
+		public void ItemEnablingWithoutUnitReachesEveryBranch()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into filialen (nummer, name1) values (8860, 'Branch A')",
+					"insert into filialen (nummer, name1) values (8861, 'Branch B')",
+					"insert into artikelstamm_oe (artikelnummer, oe, show_net) values ('SI-1', 8861, 0)",
+					"insert into webshop_update (id, createdate, type, referenceindex, oe, valuenumber, isduplicate) values (886001, sysdate, 2, 886001, 0, 1, 0)");
+				var statuses = update.GetChanges(new GetChangesRequest { Connection = Connection(), ApplicationID = Guid.NewGuid() }).UpdateData.Where(x => x.ID == 886001).Cast<UpdateItemStatusData>().ToList();
+				Assert.True(statuses.Single(x => x.OUNumber == 8860).IsEnabled);
+				Assert.False(statuses.Single(x => x.OUNumber == 8861).IsEnabled);
 			});
 		}
 
