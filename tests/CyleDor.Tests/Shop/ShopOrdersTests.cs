@@ -131,6 +131,24 @@ namespace CyleDor.Tests.Shop
 		}
 
 		/// <summary>
+		/// With the user exit on, the confirmation prints the promotion's price of one position and
+		/// keeps the other position, which has no promotion, in the order's totals.
+		/// </summary>
+		[Fact]
+		public void ConfirmationWithUserExitKeepsPositionsWithoutPromotionInTotals()
+		{
+			WithCustomer((orders, vouchers, userExit) =>
+			{
+				Assert.Equal(ResponseStatusType.Success, orders.CreateOrder(OrderRequest(889001)).Status);
+				Execute("insert into my$aktionspreise (artikelinx, rabatt) values (889001, 10)");
+				GetOrderConfirmationResponse confirmation = orders.GetOrderConfirmation(new GetOrderConfirmationRequest { Connection = Connection(), OrderNumber = 889001, UseUserExit = true });
+				string text = PdfText(CyleDor.Common.Compression.Decompress(confirmation.Data));
+				Assert.Contains("Summe 110.00", text);
+				Assert.Contains(" 132.00", text);
+			});
+		}
+
+		/// <summary>
 		/// A promotion voucher is found with its percentage; once the customer has redeemed it, it
 		/// is used; an unknown number is not found.
 		/// </summary>
