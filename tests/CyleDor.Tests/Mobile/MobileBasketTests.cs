@@ -126,5 +126,16 @@ namespace CyleDor.Tests.Mobile
 			Assert.Contains("884799 nicht vorhanden", unknown.Messages.Single().Text);
 			Assert.Equal(0L, Converter.ParseLong(Scalar("select count(*) from warenkorb where kundennummer = 884799")));
 		}
+
+		/// <summary>An update of a basket with a new delivery date only keeps the basket's customer.</summary>
+		[Fact]
+		public void BasketUpdateWithoutCustomerSetsDeliveryDate()
+		{
+			string connection = Login();
+			AddBasketItemsResponse added = Basket<AddBasketItemsResponse>("AddBasketItems", new AddBasketItemsRequest { Connection = connection, CustomerNumber = 884701, Items = new List<BasketItem> { new BasketItem { ItemNumber = "M47-A", Quantity = 1, StockNumber = 847 } } });
+			AssertSuccess(added);
+			AssertSuccess(Basket<UpdateBasketResponse>("UpdateBasket", new UpdateBasketRequest { Connection = connection, BasketNumber = added.BasketNumber, DeliveryDate = new DateTime(2027, 3, 1) }));
+			Assert.Equal("884701 2027-03-01", Scalar("select kundennummer || ' ' || to_char(lieferdatum, 'YYYY-MM-DD') from warenkorb where basketnumber = " + added.BasketNumber));
+		}
 	}
 }

@@ -391,6 +391,34 @@ namespace CyleDor.Tests.Mobile
 			});
 		}
 
+		/// <summary>
+		/// A stock location given by number and name without a stock is found in the name's stock; a
+		/// location number in a stock that does not exist answers that the stock is not there.
+		/// </summary>
+		[Fact]
+		public void StockLocationIsFoundByNumberAndName()
+		{
+			WithStock(connection =>
+			{
+				ExistsStockLocationResponse location = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockLocations, ExistsStockLocationResponse>("ExistsStockLocation", new ExistsStockLocationRequest { Connection = connection, StockLocationNumber = 2, StockLocationName = "b-01" });
+				Assert.Equal("True 812 2", location.IsStockLocationAvailable + " " + location.StockNumber + " " + location.StockLocationNumber);
+				ExistsStockLocationResponse noStock = _Fixture.Post<CyleDor.TC.Mobile.StockManagement.StockLocations, ExistsStockLocationResponse>("ExistsStockLocation", new ExistsStockLocationRequest { Connection = connection, StockNumber = 899, StockLocationNumber = 1 });
+				Assert.Equal("False False", noStock.IsStockAvailable + " " + noStock.IsStockLocationAvailable);
+			});
+		}
+
+		/// <summary>A label whose text has no language of its own is localised for any language.</summary>
+		[Fact]
+		public void GenericTextIsLocalisedForAnyLanguage()
+		{
+			WithStock(new[] { "delete from lokalisierung where dll_nr = 881201" }, connection =>
+			{
+				Execute("insert into lokalisierung (dll_nr, text) values (881201, 'Speichern')", "insert into lokalisierung (dll_nr, text, language) values (881201, 'Save', 'ENGLISCH')");
+				Func<string, string> localise = language => _Fixture.Post<CyleDor.TC.Mobile.Global, LocaliseResponse>("Localise", new LocaliseRequest { Connection = connection, Code = 881201, LocaliseLanguage = language }).Text;
+				Assert.Equal("Save Speichern", localise("ENGLISCH") + " " + localise("ITALIENISCH"));
+			});
+		}
+
 		/// <summary>The texts of the PDFs printed on the printer (its folder is removed).</summary>
 		private static string[] Printed(string printer)
 		{
