@@ -196,7 +196,7 @@ CREATE TABLE dok_anhang (
   pfad varchar2(500)
 );
 
--- TC/Mobile (issue 12): stock locations, stock levels, serial and lot numbers, stock transfer notes
+-- TC/Mobile: stock locations, stock levels, serial and lot numbers, stock transfer notes
 -- Stock locations of a stock (ARTIKELREIN 1: holds one item only; STANDARDARTIKEL: its default item).
 DROP TABLE IF EXISTS lagerorte;
 CREATE TABLE lagerorte (
@@ -272,7 +272,7 @@ CREATE TABLE umlagerungspos (
 -- Counter of the stock transfer note numbers (DBConnect.NeuerIndex("umlagerungsnr")).
 ALTER TABLE indizes ADD umlagerungsnr number(15);
 
--- 006 DORTADOR (issue 10): web users, customers' vehicles and stored tyres, meeting points and
+-- 006 DORTADOR: web users, customers' vehicles and stored tyres, meeting points and
 -- their schedule, opening times per organizational unit, API users and their rights.
 -- Counter of the DORTADOR rows (DBConnect.NeuerIndex("DORTADOR_INX")).
 ALTER TABLE indizes ADD COLUMN IF NOT EXISTS dortador_inx number(15);
@@ -368,7 +368,7 @@ CREATE TABLE angebote (
 DROP TABLE IF EXISTS reparatur;
 CREATE TABLE reparatur (nummer number(12) NOT NULL PRIMARY KEY, annahmetext varchar2(40), user10 varchar2(40));
 
--- 006 Support (issue 11): web support logins, CRM processes and their tasks, profiling values,
+-- 006 Support: web support logins, CRM processes and their tasks, profiling values,
 -- attachments, DMS documents, employees and the full text index.
 -- Customers' web support login (CSI, CSI_PASSWORT; a '*' in it locks the login), dealers' final
 -- customers (KNR: the dealer), the serial number error reports come with (BAHNHOF).
@@ -881,7 +881,7 @@ CREATE TABLE webshop_update_status (
   PRIMARY KEY (id, applicationid)
 );
 
--- 006 Shop orders/customers (issue 9): customers' columns, addresses, countries, languages, agents,
+-- 006 Shop orders/customers: customers' columns, addresses, countries, languages, agents,
 -- customer profiling, EDIFACT settings, direct debits, bonus points, gift cards, carriers' services.
 ALTER TABLE kunden ADD COLUMN IF NOT EXISTS inx number(15), ADD COLUMN IF NOT EXISTS name2 varchar2(248),
   ADD COLUMN IF NOT EXISTS zhd varchar2(110), ADD COLUMN IF NOT EXISTS suchbezeichnung varchar2(30),
@@ -950,7 +950,7 @@ CREATE TABLE warenkorb (
   vk_preis_pf number(14,4), lager number(10), zusatz varchar2(2000), ek number(14,4)
 );
 
--- TC/Mobile (issue 12), continued: sessions and user settings, item barcodes and mandatory serial/lot
+-- TC/Mobile, continued: sessions and user settings, item barcodes and mandatory serial/lot
 -- booking, purchase orders and purchase delivery notes (goods received), document locks.
 -- The user's working language (DatabaseUser.GetUserLanguage) and further rights (USERRECHTE2: MFA).
 ALTER TABLE userrechte ADD COLUMN IF NOT EXISTS sprache varchar2(20);
@@ -1060,7 +1060,7 @@ CREATE TABLE beleg_sperren (
   PRIMARY KEY (journal, nummer)
 );
 
--- 006 Shop customers/baskets (issue 9): basket lines of the shop's basket service, sets put
+-- 006 Shop customers/baskets: basket lines of the shop's basket service, sets put
 -- together in the basket, default stock locations, further columns of contact persons.
 -- Basket lines (CODE A item, S set, P set part, X not in the item master; STKL_INDEX: the parent
 -- line's INX; FOLGEARTIKEL 1: has follow-up lines; TEMP_SET 1: parts in SET_KOMBINATIONEN).
@@ -1127,7 +1127,7 @@ CREATE TABLE ersatzteile (
 DROP TABLE IF EXISTS vorgabewerte_user;
 CREATE TABLE vorgabewerte_user (code number(5) NOT NULL, kz varchar2(20) NOT NULL, bezeichnung varchar2(80), PRIMARY KEY (code, kz));
 
--- 006 Shop orders, vouchers, gift cards, user exits (issue 9: CyleDor.Shop.Orders/Vouchers/UserExit,
+-- 006 Shop orders, vouchers, gift cards, user exits (CyleDor.Shop.Orders/Vouchers/UserExit,
 -- LC.LCFunctions Basket, Print, GiftCards, Vouchers, UserExit).
 -- Customers: a different address (ABW_ADRESSE as Customer.DifferentAddressType, ABW_ADRESSNUMMER,
 -- KOND_ABW_ADRESSE 1: documents take that address's terms), credit limit, PO box, default terms.
@@ -1405,7 +1405,7 @@ CREATE TABLE versand_pakete (versandnummer number(15) NOT NULL, paketnr varchar2
 ALTER TABLE indizes ADD COLUMN IF NOT EXISTS versand number(15), ADD COLUMN IF NOT EXISTS nve number(15),
   ADD COLUMN IF NOT EXISTS nve_inx number(15), ADD COLUMN IF NOT EXISTS packliste_leergut number(15);
 
--- TC/Mobile assembly orders and consignment (issue 12, second helper)
+-- TC/Mobile assembly orders and consignment
 -- Assembly orders (FANUMMER; the item made, its quantity, PRODUZIERT so far, ERLEDIGT 1: finished)
 -- and their positions (KB 1 production line, 2 consumption line, 3 work step; AG_INX: the work step
 -- a line belongs to; GEBUCHT: quantity booked in stock; DISPO_STATUS 0 open, 7 completed, 9 posted;
@@ -1439,7 +1439,7 @@ ALTER TABLE packliste_zuordnung ADD COLUMN IF NOT EXISTS typ number(2), ADD COLU
 ALTER TABLE angebotspositionen ADD COLUMN IF NOT EXISTS geliefert number(14,4), ADD COLUMN IF NOT EXISTS kommissioniert number(14,4);
 -- Counters of the invoices (RECHNUNGEN.INX, RENUMMER).
 ALTER TABLE indizes ADD COLUMN IF NOT EXISTS reinx number(15), ADD COLUMN IF NOT EXISTS renummer number(15);
--- TC/Mobile basket (issue 12): mobile baskets in WARENKORB (BASKETNUMBER: the basket, counter
+-- TC/Mobile basket: mobile baskets in WARENKORB (BASKETNUMBER: the basket, counter
 -- WARENKORB; TANINX groups its lines; AP: the program that added the line; SACHBEARBEITER: the
 -- employee in charge; the basket's purchase order number, shipping type and delivery date; serial or
 -- lot number of the line; KASSENART: kind of cash point). Delivery notes made of orders (counters
