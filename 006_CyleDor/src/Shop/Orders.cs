@@ -2221,7 +2221,7 @@ namespace CyleDor.Shop
 				{
 					deliveryCountryCode = LC.LCFunctions.MasterData.Countries.Country.GetCountryCodeFromIsoCode(DBConn, request.DeliveryCountryIsoCode);
 				}
-				bool success = GeneralFunctions.Versandkosten(DBConn, settings, 99, tanInx, request.DeliveryCondition, ref shippingType,
+				bool success = GeneralFunctions.Versandkosten(DBConn, settings, GeneralFunctions.ShipmentCostsOfBasket, tanInx, request.DeliveryCondition, ref shippingType,
 					double.NaN, deliveryCountryCode, request.DeliveryPostcode, (double)request.DeliveryOE, false, string.Empty, out shippingCost, out carriagePriceCOD);
 
 				response.ShippingCosts = Converter.ParseDecimalN(shippingCost);
