@@ -83,7 +83,7 @@ namespace CyleDor.Shop
 				string alreadyExistsSql = "SELECT angebotsnummer FROM angebote WHERE web_auftrag = :web_auftrag AND (bestellnummer_kd = :bestellnummer OR dok_ss_referenz = :bestellnummer) AND kundennummer = :kundennummer AND ap=:ap";
 				MainDBConn.AddParameter("web_auftrag", GarletixDBType.Number, 1);
 				MainDBConn.AddParameter("kundennummer", GarletixDBType.Number, request.Order.CustomerNumber);
-				MainDBConn.AddParameter("ap", GarletixDBType.Number, 310);
+				MainDBConn.AddParameter("ap", GarletixDBType.Number, LC.LCFunctions.Basket.Functions.WebOrderProgram);
 				string ponr = request.Order.WebOrderNumber.ToString();
 				if (request.Order.IsPartialDelivery)
 				{
