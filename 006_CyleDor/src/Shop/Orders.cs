@@ -1467,11 +1467,11 @@ namespace CyleDor.Shop
 
 						order.PriceExclusive = order.PriceInclusive - order.VATAmount;
 						order.DeliveryStatus = ExportOrderDeliveryStatusType.NotDelivered;
-						if ((bool)order.IsFinished && dt.HasValues() && dt.Rows[0]["STATUS"].ParseDecimalNvl() >= 0)
+						if (order.IsFinished && dt.HasValues() && dt.Rows[0]["STATUS"].ParseDecimalNvl() >= 0)
 						{
 							order.DeliveryStatus = ExportOrderDeliveryStatusType.Delivered;
 						}
-						else if (!(bool)order.IsFinished && dt.HasValues() && dt.Rows[0]["GELIEFERT"].ParseDecimalNvl() > 0)
+						else if (!order.IsFinished && dt.HasValues() && dt.Rows[0]["GELIEFERT"].ParseDecimalNvl() > 0)
 						{
 							order.DeliveryStatus = ExportOrderDeliveryStatusType.PartialDelivered;
 						}
@@ -1487,8 +1487,8 @@ namespace CyleDor.Shop
 							{
 								LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData();
 								fiatData.CustomerNumber = request.CustomerNumber;
-								fiatData.ItemID = (long)item.ItemIndex;
-								fiatData.NetPriceExclusive = (decimal)item.SalesPrice;
+								fiatData.ItemID = item.ItemIndex;
+								fiatData.NetPriceExclusive = item.SalesPrice;
 								var calculationResult = UserExits.DoAfterPriceCalculation(dbConn, UserExits.UserExitType.FIATItemUnitAndPromotionFungatorum, fiatData);
 								if (calculationResult != null)
 								{
@@ -1661,11 +1661,11 @@ namespace CyleDor.Shop
 					{
 						order.PriceExclusive = order.PriceInclusive - order.VATAmount;
 						order.DeliveryStatus = ExportOrderDeliveryStatusType.NotDelivered;
-						if ((bool)order.IsFinished && Status[order.Index] >= 0)
+						if (order.IsFinished && Status[order.Index] >= 0)
 						{
 							order.DeliveryStatus = ExportOrderDeliveryStatusType.Delivered;
 						}
-						else if (!(bool)order.IsFinished && geliefert[order.Index] > 0)
+						else if (!order.IsFinished && geliefert[order.Index] > 0)
 						{
 							order.DeliveryStatus = ExportOrderDeliveryStatusType.PartialDelivered;
 						}
@@ -1682,8 +1682,8 @@ namespace CyleDor.Shop
 							{
 								LC.LCFunctions.UserExit.Types.Fiat.FiatData fiatData = new LC.LCFunctions.UserExit.Types.Fiat.FiatData();
 								fiatData.CustomerNumber = request.CustomerNumber;
-								fiatData.ItemID = (long)item.ItemIndex;
-								fiatData.NetPriceExclusive = (decimal)item.SalesPrice;
+								fiatData.ItemID = item.ItemIndex;
+								fiatData.NetPriceExclusive = item.SalesPrice;
 								var calculationResult = UserExits.DoAfterPriceCalculation(dbConn, UserExits.UserExitType.FIATItemUnitAndPromotionFungatorum, fiatData);
 								if (calculationResult != null)
 								{
@@ -1947,8 +1947,8 @@ namespace CyleDor.Shop
 					foreach (ExportOrderWithDetailsData row in response.Orders)
 					{
 						row.IsDelivered = row.Finished || row.Status >= 0;
-						row.IsPartialDelivered = !(bool)row.Finished && row.Delivered > 0;
-						row.IsNotDelivered = !(bool)row.Finished && row.Delivered <= 0;
+						row.IsPartialDelivered = !row.Finished && row.Delivered > 0;
+						row.IsNotDelivered = !row.Finished && row.Delivered <= 0;
 						if (request.WithTrackingLinks)
 						{
 							dbConn.CreateCommand();
