@@ -239,7 +239,7 @@ namespace CyleDor.Shop
                                         {
                                             updateData = new UpdateItemTopOfferData();
                                             (updateData as UpdateItemTopOfferData).ItemIndex = (long)referenceIndex;
-                                            (updateData as UpdateItemTopOfferData).IsTopOffer = valueNumber == (decimal)1;
+                                            (updateData as UpdateItemTopOfferData).IsTopOffer = valueNumber == 1;
                                             (updateData as UpdateItemTopOfferData).OUNumber = oeNumber;
                                         }
                                         break;
