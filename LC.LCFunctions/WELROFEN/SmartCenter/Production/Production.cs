@@ -34,8 +34,8 @@ namespace WELROFEN.LCFunctions.SmartCenter.Production
             dbConn.CreateCommand();
             dbConn.AddParameter("fainx", GarletixDBType.Long, assemblyOrderInx.Value);
             dbConn.AddParameter("kb", GarletixDBType.Long, KindWorkStep);
-            dbConn.AddParameter("open", GarletixDBType.Long, (int)adp.DispoStatus.Completed);
-            string condition = "fainx = :fainx AND kb = :kb AND nvl(dispo_status, 0) < :open";
+            dbConn.AddParameter("completed", GarletixDBType.Long, (int)adp.DispoStatus.Completed);
+            string condition = "fainx = :fainx AND kb = :kb AND nvl(dispo_status, 0) < :completed";
             if (previousAssemblyOrderPositionInx.HasValue)
             {
                 dbConn.AddParameter("previous", GarletixDBType.Long, previousAssemblyOrderPositionInx.Value);
