@@ -1,83 +1,208 @@
 namespace WELROFEN.SharedObjects.TC.OrderProcessing.PurchaseOrders
 {
-    #region Using Directives
+    #region Using
+
+    using System.ServiceModel;
+
+    using WELROFEN.Globals.Web;
+
 
     #endregion
 
     /// <summary>
-    /// The replenishment calculation modes of the dispo manager.
+    /// WCF service contract for purchase orders; the relative endpoint address comes from the
+    /// ServiceUrl attribute, so renaming the svc file requires changing it here too.
     /// </summary>
-    public enum ExecuteDispoManagerCalculateEnum
+    [ServiceContract]
+    [ServiceUrl("TC/OrderProcessing/PurchaseOrders.svc")]
+    public interface IPurchaseOrders : IBaseService
     {
         /// <summary>
-        /// The numbering of these calculation modes is part of the contract with callers. Keep
-        /// existing values and append new modes after BedarfDurchAndereLagerDecken.
+        /// Returns only the base ServiceResponse, so callers get no typed result beyond what that
+        /// base type carries.
         /// </summary>
-        AuffuellungAufMindestbestand = 0,
-        AuffuellungAufMaximalbestand = 1,
-        AuffuellungAufMeldebestand = 2,
-        AuffuellungAufLinVerbrauch = 3,
-        AuffuellungAufReichweite = 4,
-        /// <summary>
-        /// KeineAuffuellung is not zero, so an unset mode defaults to AuffuellungAufMindestbestand
-        /// rather than to this value.
-        /// </summary>
-        KeineAuffuellung = 5,
-        BedarfDurchAndereLagerDecken = 6,
-    }
+        [OperationContract]
+        ServiceResponse CalculateDocumentTotalPrice(CalculateDocumentTotalPriceRequest request);
 
-    /// <summary>
-    /// The inclusion criteria of the dispo manager.
-    /// </summary>
-    public enum ExecuteDispoManagerInclusionEnum
-    {
-        /// <summary>
-        /// Zero is DisponibelKleinerMeldebestand, which is therefore the inclusion criterion used
-        /// when none is set.
-        /// </summary>
-        DisponibelKleinerMeldebestand = 0,
-        DisponibelKleinerMindestbestand = 1,
-        DisponibelKleinerLinVerbrauch = 2,
-        DisponibelKleinerReichweite = 3,
-        DisponibelKleiner0 = 4,
-        OhneVerfuegbarkeitspruefung = 5,
-        ArtikelMitNullEinfuegen = 6,
-        /// <summary>
-        /// This member was placed after ArtikelMitNullEinfuegen rather than next to the other
-        /// Disponibel members. Keep the numbers as they are instead of regrouping the members.
-        /// </summary>
-        DisponibelKleinerMindestRahmenmenge = 7,
-    }
+        [OperationContract]
+        UpdateAllDataResponse UpdateAllData(UpdateAllDataRequest request);
 
-    /// <summary>
-    /// The supplier sources of the dispo manager.
-    /// </summary>
-    public enum ExecuteDispoManagerSupplierEnum
-    {
-        /// <summary>
-        /// Zero, Artikelstamm, is the default supplier source when a request does not choose one.
-        /// </summary>
-        Artikelstamm = 0,
-        NiedrigsterEk = 1,
-        AusAuftrag = 2,
-    }
+        [OperationContract]
+        GetOpenPurchaseOrdersResponse GetOpenPurchaseOrders(GetOpenPurchaseOrdersRequest request);
 
-    /// <summary>
-    /// The document types for open and assigned purchase orders.
-    /// </summary>
-    public enum GetOpenAndAssignedPurchaseOrderDocumentTypes
-    {
+        [OperationContract]
+        GetPurchaseOrderPositionsResponse GetPurchaseOrderPositions(GetPurchaseOrderPositionsRequest request);
+
+        [OperationContract]
+        DeleteResponse Delete(DeleteRequest request);
+
+        [OperationContract]
+        DeleteTransactionDataResponse DeleteTransactionData(DeleteTransactionDataRequest request);
+
         /// <summary>
-        /// Zero is PurchaseOrder, and Undefined comes last at 3, so an unset document type reads as
-        /// PurchaseOrder rather than Undefined.
+        /// The operation name on the wire is GetOpenAndAssignedOrders, not the request type's name;
+        /// renaming the method changes the contract action and breaks existing clients.
         /// </summary>
-        PurchaseOrder = 0,
-        AssemblyOrder = 1,
-        FrameOrder = 2,
+        [OperationContract]
+        GetOpenAndAssignedPurchaseOrdersResponse GetOpenAndAssignedOrders(GetOpenAndAssignedPurchaseOrdersRequest request);
+
+
+        [OperationContract]
+        ServiceResponse UpdateAssignedOrders(UpdateAssignedPurchaseOrdersRequest request);
+
+        [OperationContract]
+        CreatePurchaseOrderResponse CreatePurchaseOrder(CreatePurchaseOrderRequest request);
+
+        [OperationContract]
+        PurchaseOrderDeliveryAddressResponse PurchaseOrderDeliveryAddress(PurchaseOrderDeliveryAddressRequest request);
+
+        [OperationContract]
+        ServiceResponse CreatePurchaseOrderProposal(CreatePurchaseOrderProposalRequest request);
+
+        [OperationContract]
+        CreatePurchaseOrderPositionByItemNoResponse CreatePurchaseOrderPositionByItemNo(
+            CreatePurchaseOrderPositionByItemNoRequest request);
+
+        [OperationContract]
+        GetCopyPurchaseOrderListResponse GetCopyPurchaseOrderList(GetCopyPurchaseOrderListRequest request);
+
+        [OperationContract]
+        GetCopyPositionsResponse GetCopyPositions(GetCopyPositionsRequest request);
+
         /// <summary>
-        /// Append new document types after Undefined so that the values already in use stay the
-        /// same.
+        /// Takes the plain ServiceRequest, so creating a profile needs no input beyond what every
+        /// request already carries.
         /// </summary>
-        Undefined = 3,
+        [OperationContract]
+        NewDispoManagerProfileResponse NewDispoManagerProfile(ServiceRequest request);
+
+        [OperationContract]
+        GetDispoManagerProfileResponse GetDispoManagerProfile(GetDispoManagerProfileRequest request);
+
+        /// <summary>
+        /// Takes the plain ServiceRequest, so the profile list cannot be filtered by the caller.
+        /// </summary>
+        [OperationContract]
+        GetDispoManagerProfilesResponse GetDispoManagerProfiles(ServiceRequest request);
+
+        [OperationContract]
+        ServiceResponse DeleteDispoManagerProfile(DeleteDispoManagerProfileRequest request);
+
+        [OperationContract]
+        ServiceResponse UpdateDispoManagerProfile(UpdateDispoManagerProfileRequest request);
+
+        [OperationContract]
+        CopyDispoManagerProfileResponse CopyDispoManagerProfile(CopyDispoManagerProfileRequest request);
+
+        [OperationContract]
+        ExecuteDispoManagerResponse ExecuteDispoManager(ExecuteDispoManagerRequest request);
+
+        [OperationContract]
+        CreatePurchaseOrderAtOrgUnitResponse CreatePurchaseOrderAtOrgUnit(CreatePurchaseOrderAtOrgUnitRequest request);
+
+        [OperationContract]
+        CreatePurchaseOrderAtOwnOrgUnitResponse CreatePurchaseOrderAtOwnOrgUnit(
+            CreatePurchaseOrderAtOwnOrgUnitRequest request);
+
+        [OperationContract]
+        CreateStockTransferResponse CreateStockTransfer(CreateStockTransferRequest request);
+
+        [OperationContract]
+        GetFrameOrderAssignmentResponse GetFrameOrderAssignment(GetFrameOrderAssignmentRequest request);
+
+        [OperationContract]
+        UpdateFrameOrderAssignmentResponse UpdateFrameOrderAssignment(UpdateFrameOrderAssignmentRequest request);
+
+        [OperationContract]
+        FrameOrderForPurchaseOrderExistsResponse FrameOrderForPurchaseOrderExists(
+            FrameOrderForPurchaseOrderExistsRequest request);
+
+        [OperationContract]
+        CreateThirdPartyOrderResponse CreateThirdPartyOrder(CreateThirdPartyOrderRequest request);
+
+        [OperationContract]
+        UpdateConsumptionWeightingLevelResponse UpdateConsumptionWeightingLevel(
+            UpdateConsumptionWeightingLevelRequest request);
+
+        [OperationContract]
+        GetConsumptionWeightingPositionsResponse GetConsumptionWeightingPositions(
+            GetConsumptionWeightingPositionsRequest request);
+
+        [OperationContract]
+        UpdateConsumptionWeightingPositionsResponse UpdateConsumptionWeightingPositions(
+            UpdateConsumptionWeightingPositionsRequest request);
+
+        [OperationContract]
+        ExportPurchaseOrderResponse ExportPurchaseOrder(ExportPurchaseOrderRequest request);
+
+        [OperationContract]
+        RequestSupplierOrderStatusResponse RequestSupplierOrderStatus(RequestSupplierOrderStatusRequest request);
+
+
+        [OperationContract]
+        GetPurchaseOrderProposalPositionsResponse GetPurchaseOrderProposalPositions(
+            GetPurchaseOrderProposalPositionsRequest request);
+
+        /// <summary>
+        /// OC is kept as it stands in the name.
+        /// </summary>
+        [OperationContract]
+        GetOCUrgenciesResponse GetOCUrgencies(GetOCUrgenciesRequest request);
+
+        [OperationContract]
+        AddPurchaseOrderProposalToPurchaseOrderResponse AddPurchaseOrderProposalToPurchaseOrder(
+            AddPurchaseOrderProposalToPurchaseOrderRequest request);
+
+        [OperationContract]
+        GetCreatePurchaseOrdersSupplierListResponse GetCreatePurchaseOrdersSupplierList(
+            GetCreatePurchaseOrdersSupplierListRequest request);
+
+        [OperationContract]
+        UpdatePurchaseOrderProposalAssignmentResponse UpdatePurchaseOrderProposalAssignment(
+            UpdatePurchaseOrderProposalAssignmentRequest request);
+
+        [OperationContract]
+        ImportPurchaseOrderExcelResponse ImportPurchaseOrderExcel(ImportPurchaseOrderExcelRequest request);
+
+        [OperationContract]
+        GetBatchPrintingTableResponse GetBatchPrintingTable(GetBatchPrintingTableRequest request);
+
+        [OperationContract]
+        CopyResponse Copy(CopyRequest request);
+
+        [OperationContract]
+        GetItemsForCalculateAverageDeliveryDaysResponse GetItemsForCalculateAverageDeliveryDays(GetItemsForCalculateAverageDeliveryDaysRequest request);
+
+        [OperationContract]
+        CalculateAverageDeliveryDaysResponse CalculateAverageDeliveryDays(CalculateAverageDeliveryDaysRequest request);
+
+        [OperationContract]
+        UpdateAverageDeliveryDaysResponse UpdateAverageDeliveryDays(UpdateAverageDeliveryDaysRequest request);
+
+        /// <summary>
+        /// ABCXYZ is kept as it stands in the name; the limits read here feed ExecuteABCXYZAnalysis
+        /// below.
+        /// </summary>
+        [OperationContract]
+        GetABCXYZClassificationLimitsResponse GetABCXYZClassificationLimits(GetABCXYZClassificationLimitsRequest request);
+
+        [OperationContract]
+        AddOrUpdateABCXYZClassificationLimitResponse AddOrUpdateABCXYZClassificationLimit(AddOrUpdateABCXYZClassificationLimitRequest request);
+
+        [OperationContract]
+        DeleteABCXYZClassificationLimitsResponse DeleteABCXYZClassificationLimits(DeleteABCXYZClassificationLimitsRequest request);
+
+        [OperationContract]
+        ExecuteABCXYZAnalysisResponse ExecuteABCXYZAnalysis(ExecuteABCXYZAnalysisRequest request);
+
+        [OperationContract]
+        GetABCXYZEntriesResponse GetABCXYZEntries(GetABCXYZEntriesRequest request);
+
+        /// <summary>
+        /// Void operation on the public contract; it is still part of the WSDL, so removing it
+        /// changes the contract for generated clients.
+        /// </summary>
+        [OperationContract]
+        void TestMethod();
     }
 }
