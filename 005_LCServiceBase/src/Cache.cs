@@ -130,7 +130,7 @@ namespace LCServiceBase
             {
                 string warnings = string.Empty;
 
-                result = LC.LCFunctions.DocumentCenter.Config.SystemSettings.GetSystemSettings((DBConnect)dbConn, ref warnings);
+                result = LC.LCFunctions.DocumentCenter.Config.SystemSettings.GetSystemSettings(dbConn, ref warnings);
                 result.ServerMapPath = AppDomain.CurrentDomain.BaseDirectory;
                 result.WwwRootPath = GetWwwRootPath();
                 result.CompanyPath = GetCompanyPath();
