@@ -109,11 +109,11 @@ namespace WELROFEN.DBAccess {
 
 				
 				// The trailing newline leaves an empty line after the Format entry.
-				sr.WriteLine(head1.ToString() + "\n" + head2.ToString() + "\n" + head3.ToString() + "\n");
+				sr.WriteLine(head1 + "\n" + head2 + "\n" + head3 + "\n");
 				if (head4 != "") {
-					sr.WriteLine(head4.ToString());
+					sr.WriteLine(head4);
 				}
-				sr.WriteLine(head5.ToString());
+				sr.WriteLine(head5);
 
 				for (int i = 0; i < columnsAndTypes.Length; i++) {
 					sr.WriteLine(columnsAndTypes[i]);
