@@ -229,7 +229,7 @@ namespace WELROFEN.Reporting
             if (obj is int)
             {
                 string value = obj.ToString();
-                sw.WriteLine("<td bgcolor=\"" + color + "\">" + value.ToString() + "</td>");
+                sw.WriteLine("<td bgcolor=\"" + color + "\">" + value + "</td>");
                 found = true;
             }
             if (obj is DateTime)
