@@ -868,24 +868,23 @@ namespace WELROFEN.Reporting
         }
 
         /// <summary>
-        /// The long arguments are boxed to object so the object overload of ParseDecimalNvl is
-        /// used; null order number or position index leaves the cell empty.
+        /// A null order number or position index leaves the cell empty.
         /// </summary>
         public void GoodsReceiptDetail(long purchaseDeliveryNoteNumber, DateTime purchaseDeliveryNoteDate, long supplierNumber, long weposinx, long stockNumber, double quantity, long? purchaseOrderNumber, long? beposinx)
         {
             sw.WriteLine("<tr>");
-            sw.WriteLine("<td class=\"style5\" align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)purchaseDeliveryNoteNumber).ToString("#0") + "</td>");
+            sw.WriteLine("<td class=\"style5\" align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(purchaseDeliveryNoteNumber).ToString("#0") + "</td>");
             sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + purchaseDeliveryNoteDate.ToString("dd.MM.yyyy") + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)supplierNumber).ToString("#0") + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)weposinx).ToString("#0") + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)stockNumber).ToString("#0") + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(supplierNumber).ToString("#0") + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(weposinx).ToString("#0") + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(stockNumber).ToString("#0") + "</td>");
             sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(quantity).ToString("#0.00") + "</td>");
             if (purchaseOrderNumber.HasValue)
-                sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)purchaseOrderNumber.Value).ToString("#0") + "</td>");
+                sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(purchaseOrderNumber.Value).ToString("#0") + "</td>");
             else
                 sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + "" + "</td>");
             if (beposinx.HasValue)
-                sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl((object)beposinx.Value).ToString("#0") + "</td>");
+                sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + Converter.ParseDecimalNvl(beposinx.Value).ToString("#0") + "</td>");
             else
                 sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + "" + "</td>");
             sw.WriteLine("</tr>");
@@ -1524,7 +1523,7 @@ namespace WELROFEN.Reporting
             else
                 sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + "" + "</td>");
             // Writes the price-list flag as the integer from ParseInt rather than as a checkbox.
-            sw.WriteLine("<td align=\"center\" bgcolor=\"" + color + "\">" + Converter.ParseInt((object)isPriceListItem).ToString() + "</td>");
+            sw.WriteLine("<td align=\"center\" bgcolor=\"" + color + "\">" + Converter.ParseInt(isPriceListItem).ToString() + "</td>");
             if (currentListPrice.HasValue)
                 sw.WriteLine("<td align=\"right\" bgcolor=\"" + color + "\">" + currentListPrice.Value.ToString("#0.00") + "</td>");
             else
@@ -1677,12 +1676,12 @@ namespace WELROFEN.Reporting
             sw.WriteLine("<td class=\"style5\" align=\"center\" bgcolor=\"" + color + "\">" + rowNumber.ToString("#0") + "</td>");
             // The strings are passed through ParseString before encoding, unlike the EAN number
             // and the code 1 details.
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString((object)supplierItemNumber)) + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString(supplierItemNumber)) + "</td>");
             sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(eanNumber) + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString((object)itemNumber)) + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString((object)description1)) + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString((object)description2)) + "</td>");
-            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString((object)description3)) + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString(itemNumber)) + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString(description1)) + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString(description2)) + "</td>");
+            sw.WriteLine("<td align=\"left\" bgcolor=\"" + color + "\">" + HttpUtility.HtmlEncode(Converter.ParseString(description3)) + "</td>");
             sw.WriteLine("</tr>");
             if (color == "#FFFFC0")
                 color = "#E0E0E0";
