@@ -1119,20 +1119,20 @@ namespace WELROFEN.DBAccess {
         }
 
         public override List<String> FillListString(String sqlText) {
-            List<String> resultTypic = null;
+            List<String> result = null;
             using (OracleDataReader odReader = (OracleDataReader)ExecuteReader(sqlText)) {
                 if (odReader != null) {
-                    resultTypic = new List<String>();
+                    result = new List<String>();
                     while (odReader.Read()) {
-                        String Minitype = null;
-                        Minitype = odReader.GetValue(0).ToString();
-                        resultTypic.Add(Minitype);
+                        String value = null;
+                        value = odReader.GetValue(0).ToString();
+                        result.Add(value);
                     }
                     odReader.Close();
                 }
             }
             ClearCommand(); // notwendig, damit die Verbindung wieder frei gegeben wird
-            return resultTypic;
+            return result;
         }
 
         public override List<Guid> FillListGuid(String sqlText) {
@@ -1151,14 +1151,14 @@ namespace WELROFEN.DBAccess {
         }
 
         public override List<Decimal?> FillListDecimal(string sqlText) {
-            List<Decimal?> resultTypic = null;
+            List<Decimal?> result = null;
             using (OracleDataReader odReader = (OracleDataReader)ExecuteReader(sqlText)) {
                 if (odReader != null) {
-                    resultTypic = new List<Decimal?>();
+                    result = new List<Decimal?>();
                     while (odReader.Read()) {
-                        Decimal? Minitype = null;
+                        Decimal? value = null;
                         try {
-                            Minitype = Converter.ParseDecimalN(odReader.GetValue(0));
+                            value = Converter.ParseDecimalN(odReader.GetValue(0));
                         } catch (OracleException oex) {
                             if (oex.Code == 22053) {
                                 OracleNumber oraNumber = odReader.GetOracleNumber(0);
@@ -1168,7 +1168,7 @@ namespace WELROFEN.DBAccess {
                                     if (decimalPosition < 0) decimalPosition = 0; // minimal value over hight database life
 
                                     if (decimalPosition > 26) decimalPosition = 26; // maximale value for given Database Type
-                                    Minitype = (Decimal)(OracleNumber.Round(oraNumber, 26 - decimalPosition));
+                                    value = (Decimal)(OracleNumber.Round(oraNumber, 26 - decimalPosition));
                                 }
                             } else {
                                 throw;
@@ -1176,49 +1176,49 @@ namespace WELROFEN.DBAccess {
                         } catch {
                             throw;
                         }
-                        resultTypic.Add(Minitype);
+                        result.Add(value);
                     }
                     odReader.Close();
                 }
             }
             ClearCommand(); // notwendig, damit die Verbindung wieder frei gegeben wird
-            return resultTypic;
+            return result;
         }
 
         public override List<long> FillListLong(String sqlText) {
-            List<long> resultTypic = null;
+            List<long> result = null;
             using (OracleDataReader odReader = (OracleDataReader)ExecuteReader(sqlText)) {
                 if (odReader != null) {
-                    resultTypic = new List<long>();
+                    result = new List<long>();
                     while (odReader.Read()) {
-                        long? Minitype = null;
-                        Minitype = Converter.ParseLongN(odReader.GetValue(0));
-                        if (Minitype.HasValue) {
-                            resultTypic.Add(Minitype.Value);
+                        long? value = null;
+                        value = Converter.ParseLongN(odReader.GetValue(0));
+                        if (value.HasValue) {
+                            result.Add(value.Value);
                         }
                     }
                     odReader.Close();
                 }
             }
             ClearCommand(); // notwendig, damit die Verbindung wieder frei gegeben wird
-            return resultTypic;
+            return result;
         }
 
         public override List<DateTime?> FillListDateTime(string sqlText) {
-            List<DateTime?> resultTypic = null;
+            List<DateTime?> result = null;
             using (OracleDataReader odReader = (OracleDataReader)ExecuteReader(sqlText)) {
                 if (odReader != null) {
-                    resultTypic = new List<DateTime?>();
+                    result = new List<DateTime?>();
                     while (odReader.Read()) {
-                        DateTime? Minitype = null;
-                        Minitype = Converter.ParseDateTimeN(odReader.GetValue(0));
-                        resultTypic.Add(Minitype);
+                        DateTime? value = null;
+                        value = Converter.ParseDateTimeN(odReader.GetValue(0));
+                        result.Add(value);
                     }
                     odReader.Close();
                 }
             }
             ClearCommand(); // notwendig, damit die Verbindung wieder frei gegeben wird
-            return resultTypic;
+            return result;
         }
 
 
