@@ -902,17 +902,17 @@ namespace WELROFEN.DBAccess {
         private void FillDTOInternal(OracleDataReader reader, object dto, string basePropertyName, String tableName, bool ignoreMissingColumns = false) {
             if (dto != null) {
                 PropertyInfo[] propInfo = dto.GetType().GetProperties(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (PropertyInfo dfdr in propInfo) {
-                    object[] DbFields = dfdr.GetCustomAttributes(typeof(DbFieldAttribute), false);
+                foreach (PropertyInfo property in propInfo) {
+                    object[] DbFields = property.GetCustomAttributes(typeof(DbFieldAttribute), false);
                     if (DbFields.Length > 0) {
-                        foreach (DbFieldAttribute dfatt in DbFields) {
+                        foreach (DbFieldAttribute dbFieldAttribute in DbFields) {
                             // A property is filled only from attributes whose TableName matches
                             // the requested one. Among those, only an attribute with no
                             // BaseProperty or a matching BaseProperty is used, so nested DTOs bind
                             // only their own columns.
-                            if (dfatt.TableName == tableName) {
-                                if (string.IsNullOrEmpty(dfatt.BaseProperty) || basePropertyName == dfatt.BaseProperty) {
-                                    string columnName = dfatt.ColumnName;
+                            if (dbFieldAttribute.TableName == tableName) {
+                                if (string.IsNullOrEmpty(dbFieldAttribute.BaseProperty) || basePropertyName == dbFieldAttribute.BaseProperty) {
+                                    string columnName = dbFieldAttribute.ColumnName;
                                     object value = null;
                                     bool bFieldExists = true;
                                     // With ignoreMissingColumns, a column absent from the reader
@@ -926,8 +926,8 @@ namespace WELROFEN.DBAccess {
                                                 break;
                                             }
                                         }
-                                    } else if (dfatt.RequiredStructureVersion != null) {
-                                        if (GetDatabaseStructureVersion() < dfatt.RequiredStructureVersion) {
+                                    } else if (dbFieldAttribute.RequiredStructureVersion != null) {
+                                        if (GetDatabaseStructureVersion() < dbFieldAttribute.RequiredStructureVersion) {
                                             bFieldExists = false;
                                             for (int i = 0; i < reader.FieldCount; i++) {
                                                if (reader.GetName(i).ToUpper() == columnName) { 
@@ -984,21 +984,21 @@ namespace WELROFEN.DBAccess {
                                     if ((value == null) || (value == DBNull.Value)) {
                                         break;
                                     }
-                                    DTOConverter.SetValue(dto, dfdr, value, dfatt);
+                                    DTOConverter.SetValue(dto, property, value, dbFieldAttribute);
                                     break;
                                 }
                             }
                         }
-                    } else if (dfdr.PropertyType.IsClass && dfdr.PropertyType.Name != "String") {
-                        if (dfdr.GetCustomAttributes(typeof(IgnoreDbField), false).Length == 0) {
-                            object subDto = dfdr.GetValue(dto, null);
+                    } else if (property.PropertyType.IsClass && property.PropertyType.Name != "String") {
+                        if (property.GetCustomAttributes(typeof(IgnoreDbField), false).Length == 0) {
+                            object subDto = property.GetValue(dto, null);
                             if (subDto == null) {
                                 // A null nested object is created only if the property is writable
                                 // and marked DbFieldSubClass. Otherwise it is left null and not
                                 // filled.
-                                if (dfdr.CanWrite && dfdr.GetCustomAttributes(typeof(DbFieldSubClassAttribute), false).Length > 0) {
-                                    subDto = Activator.CreateInstance(dfdr.PropertyType);
-                                    dfdr.SetValue(dto, subDto, null);
+                                if (property.CanWrite && property.GetCustomAttributes(typeof(DbFieldSubClassAttribute), false).Length > 0) {
+                                    subDto = Activator.CreateInstance(property.PropertyType);
+                                    property.SetValue(dto, subDto, null);
                                 };
                             }
                             // Collections are not recursed into. The property name becomes the
@@ -1006,7 +1006,7 @@ namespace WELROFEN.DBAccess {
                             if ((subDto != null) && !(subDto is IEnumerable)) {
                                 // ignoreMissingColumns is not passed on, so nested DTOs use the
                                 // default of false.
-                                FillDTOInternal(reader, subDto, dfdr.Name, tableName);
+                                FillDTOInternal(reader, subDto, property.Name, tableName);
                             }
                         }
                     }
