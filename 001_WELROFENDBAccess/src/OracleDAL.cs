@@ -141,37 +141,37 @@ namespace WELROFEN.DBAccess {
                 if (String.IsNullOrEmpty(connString)) {
                     throw new Exception("Error at OracleDAL.Connect(). Connection String is EMPTY!");
                 } 
-                string oralcleConnString = connString;
+                string oracleConnString = connString;
                 // decrypt connstring
-                if (!oralcleConnString.ToUpper().Contains("DATA SOURCE")) {
+                if (!oracleConnString.ToUpper().Contains("DATA SOURCE")) {
                     // connstring mit base 64 encrypt
                     try {
                         // dlll decrypt
-                        oralcleConnString = Cryption.Decrypt(connString);
+                        oracleConnString = Cryption.Decrypt(connString);
                     } catch {
                         // direkt in fehlerroutine
                     }
                 }
 
-                if (!oralcleConnString.ToUpper().Contains("DATA SOURCE")) {
+                if (!oracleConnString.ToUpper().Contains("DATA SOURCE")) {
                     // FromBase64String throws on invalid input rather than returning null. That
                     // exception is rethrown below as a plain Exception with only its message.
                     bData = Convert.FromBase64String(connString);
                     if (bData != null) {
-                        oralcleConnString = System.Text.Encoding.Unicode.GetString(bData);
+                        oracleConnString = System.Text.Encoding.Unicode.GetString(bData);
                     } else {
                         throw new Exception("Error at OracleDAL.Connect(). Failed to decrypt Connection String!");
                     }
                 } 
                 // Db Information anpassen
-                _connString = oralcleConnString;
-                _conn.ConnectionString = oralcleConnString;
+                _connString = oracleConnString;
+                _conn.ConnectionString = oracleConnString;
                 _conn.Open();
                 // User and password are parsed only on the first connect. The password match is
                 // case-sensitive and only finds the key at the start of a segment; the user id key
                 // is matched ignoring case, so "User Id" is picked up as well.
                 if (String.IsNullOrWhiteSpace(DbUser)) {
-                    string[] tmpConnParts = oralcleConnString.Split(new char[] { ';' });
+                    string[] tmpConnParts = oracleConnString.Split(new char[] { ';' });
                     foreach (String sMem in tmpConnParts) {
                         if (sMem.TrimStart().StartsWith("user id", StringComparison.OrdinalIgnoreCase)) {
                             _DbUser = sMem.Substring((sMem.IndexOf('=')) + 1);
