@@ -2404,7 +2404,7 @@ namespace WELROFEN.DBAccess {
 
         #endregion
 
-        #region private ExceptionMehods
+        #region private ExceptionMethods
 
         // ----------------------------------------------------------------------------
         // CHECK_DOUBLE_PARAMETERS
