@@ -371,25 +371,25 @@ namespace WELROFEN.SharedObjects.TC.Search.FullTextSearch
 		public static int GetSearchTypeDLLNumber(SearchType searchType)
 		{
 			// Starts at zero but every switch branch overwrites it, so zero is never returned.
-			Int32 z_NKBez = 0;
+			Int32 dllNumber = 0;
 
 			switch ( searchType )
 			{
-				case SearchType.Device: z_NKBez = 7289; break; //Anlagen
-				case SearchType.DeviceSupplier: z_NKBez = 8897; break; // Anlagenlieferanten
-				case SearchType.DeviceManufacturer: z_NKBez = 2979; break; // Anlagenhersteller
-				case SearchType.Legacy: z_NKBez = 135; break; // Legacy Videoprodukte
-				case SearchType.CRMObjectOrder: z_NKBez = 7415; break; // CRM-Objekte
-				case SearchType.CRMSortation: z_NKBez = 8407; break; // CRM-Suchbegriffe
-				case SearchType.Customer: z_NKBez = 900; break; // Kunden
-				case SearchType.Employee: z_NKBez = 932; break; // Mitarbeiter
-				case SearchType.ContactPerson: z_NKBez = 8410; break; // Ansprechpartner
-				case SearchType.Supplier: z_NKBez = 2921; break; // Lieferanten
+				case SearchType.Device: dllNumber = 7289; break; //Anlagen
+				case SearchType.DeviceSupplier: dllNumber = 8897; break; // Anlagenlieferanten
+				case SearchType.DeviceManufacturer: dllNumber = 2979; break; // Anlagenhersteller
+				case SearchType.Legacy: dllNumber = 135; break; // Legacy Videoprodukte
+				case SearchType.CRMObjectOrder: dllNumber = 7415; break; // CRM-Objekte
+				case SearchType.CRMSortation: dllNumber = 8407; break; // CRM-Suchbegriffe
+				case SearchType.Customer: dllNumber = 900; break; // Kunden
+				case SearchType.Employee: dllNumber = 932; break; // Mitarbeiter
+				case SearchType.ContactPerson: dllNumber = 8410; break; // Ansprechpartner
+				case SearchType.Supplier: dllNumber = 2921; break; // Lieferanten
 				// Unlisted search types all share this number, so a new type needs its own case
 				// here if it must resolve differently.
-				default: z_NKBez = 5972; break;
+				default: dllNumber = 5972; break;
 			}
-			return z_NKBez;
+			return dllNumber;
 		}
     }
 
