@@ -28,7 +28,7 @@ namespace WELROFEN.SharedObjects.TC.Reports
 		CheckWasteBalanceResponse CheckWasteBalance(CheckWasteBalanceRequest request);
 
 		/// <summary>
-		/// Creates an XML table for the WasteBalance live document/ report with the information required. (TCPRINT-3250)
+		/// Creates an XML table for the WasteBalance live document/ report with the information required.
 		/// </summary>
 		/// <param name="request">Request parameter that contains the selected company, item Numbers and filters.</param>
 		/// <returns>Returns a response indicating if the function succeeded or failed</returns>

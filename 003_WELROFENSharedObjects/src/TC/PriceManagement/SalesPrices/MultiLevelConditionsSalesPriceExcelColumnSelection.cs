@@ -3,7 +3,7 @@ using WELROFEN.SmartMethods;
 namespace WELROFEN.SharedObjects.TC.PriceManagement.SalesPrices
 {
 	/// <summary>
-	/// Selection of available columns to export to excel with TCWEB-4151
+	/// Selection of available columns to export to excel
 	/// </summary>
 	public enum MultiLevelConditionsSalesPriceExcelColumnSelection
 	{

@@ -59,12 +59,10 @@ namespace WELROFEN.SharedObjects.TC.Print.PrintSource
 		/// <summary>
 		/// The customer conditions master sheet multi-level has a multiple base conditions (up to five columns)
 		///
-		/// Modification 31.07.2018 from TCWEB-4529:
+		/// Modification 31.07.2018:
 		///
-		/// Issue 1:
 		///Bei multi level conditons master sheet besteht die Möglichkeit aus artikelbezogenen Sonderpreise auzudrucken. Man kann z. B. als Kriterium Top-Verkaufspreis hinterlegen. Der Druck zeigt als Hinweis die LADENPREISE (LOKAL PREISE im Druck). Weiters sollte es zudem möglich sein auch die WEB-Preise ausgeben zu lassen.
 		///
-		/// Issue 2:
 		///Bei Webpreisen scheinen Margenverletzungen auf. Auch hier sollte ohne Fehlermeldung der WEB-Preis und eine gesonderte Anmerkung angedruckt werden.
 		///
 		/// </summary>
