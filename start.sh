@@ -9,4 +9,4 @@ dotnet build CyleDor.slnx -nologo -v q
 mono stubs/OutsideServers/bin/Debug/OutsideServers.exe &
 mono stubs/SmsGateway/bin/Debug/SmsGateway.exe &
 mono stubs/LabelService/bin/Debug/LabelService.exe &
-exec mono 006_CyleDor/Host/bin/Debug/CyleDor.Host.exe
+exec mono CyleDor/Host/bin/Debug/CyleDor.Host.exe

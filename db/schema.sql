@@ -2,7 +2,7 @@
 -- Only the rows the program needs to run; no test data.
 SET sql_mode = 'ORACLE';
 
--- LC.Globals / LC.LCFunctions / 005_LCServiceBase: system settings, customers, EDIFACT accounts
+-- LC.Globals / LC.LCFunctions / LCServiceBase: system settings, customers, EDIFACT accounts
 -- Values of the system settings ("Group.Property" of LC.Globals.DTO.SystemSettings) and the
 -- switches of the service logs (name = method key, wert 1/0).
 DROP TABLE IF EXISTS grundlagen_werte;
@@ -69,7 +69,7 @@ CREATE TABLE angebotspositionen (
   stueck number(14,4)
 );
 
--- 001_WELROFENDBAccess: DBConnect's counters and the Oracle dictionary OracleDAL reads.
+-- WELROFEN.DBAccess: DBConnect's counters and the Oracle dictionary OracleDAL reads.
 -- Counters that DBConnect.NeuerIndex draws: one row, one column per counter (NULL starts at 1).
 DROP TABLE IF EXISTS indizes;
 CREATE TABLE indizes (
