@@ -5,6 +5,9 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 # The print spooler's lp stand-in, which the shipping labels are printed through.
 export PATH="$PWD/stubs/PrintSpooler:$PATH"
+# Under Mono each open service keeps two pool threads waiting for its requests, and the pool grows
+# by a few threads a second from its minimum (this many a CPU): calls would wait up to a minute.
+export MONO_THREADS_PER_CPU=100
 dotnet build CyleDor.slnx -nologo -v q
 # The console runner, with its config telling Mono to keep running when one of its WCF listener
 # threads throws while a test's hosts are aborted.
