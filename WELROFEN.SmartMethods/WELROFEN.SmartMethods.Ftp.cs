@@ -194,13 +194,11 @@ namespace WELROFEN.SmartMethods
                 ftpRequest.Method = "RETR";
                 var ftpResponse = (FtpWebResponse)ftpRequest.GetResponse();
                 Stream responseStream = null;
-                StreamReader responseStreamReader = null;
                 StreamWriter destinationStreamWriter = null;
 
                 try
                 {
                     responseStream = ftpResponse.GetResponseStream();
-                    responseStreamReader = new StreamReader(responseStream, Encoding.UTF8);
                     destinationStreamWriter = new StreamWriter(destinationFile, false);
                     responseStream.CopyTo(destinationStreamWriter.BaseStream);
                 }
@@ -209,11 +207,6 @@ namespace WELROFEN.SmartMethods
                     if (responseStream != null)
                     {
                         responseStream.Close();
-                    }
-
-                    if (responseStreamReader != null)
-                    {
-                        responseStreamReader.Close();
                     }
 
                     if (destinationStreamWriter != null)
