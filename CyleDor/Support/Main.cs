@@ -827,6 +827,9 @@ namespace CyleDor.Support
 								case "FEHLERBERICHT":
 									processData.Type = ProcessSupportType.ErrorReport;
 									break;
+								case "DIENSTLEISTUNG":
+									processData.Type = ProcessSupportType.ServiceRequest;
+									break;
 								default:
 									processData.Type = ProcessSupportType.Unkown;
 									break;
@@ -1219,7 +1222,7 @@ namespace CyleDor.Support
 			{
 				throw new ArgumentNullException("filename");
 			}
-			filename = filename.Substring(filename.LastIndexOfAny(new[] { '\\', '/' }) + 1);
+			filename = filename.Substring(filename.LastIndexOfAny(new[] { '\\', '/', ':' }) + 1);
 			if (bytes == null || bytes.Length == 0)
 			{
 				throw new ArgumentNullException("bytes");
@@ -1297,16 +1300,31 @@ namespace CyleDor.Support
 					}
 					if (useGarletixDMS)
 					{
-						DBConnect dbConnDMS = new DBConnect(systemSettings.DocumentManagementSystem.FullConnectionInfo);
-						dbConnDMS.BeginTransaction(IsolationLevel.ReadCommitted);
-						LC.Globals.DMS.SystemSettings systemSettingsDMS = Core.GetDMSSystemSettings(dbConnDMS, dbConn);
-						string fullPath = Path.Combine(directory, filename);
-						ds.Tables[0].TableName = "VORGANG";
-						if (LC.LCFunctions.Dms.FileTransfer.AddErpDocument(dbConnDMS, systemSettingsDMS, fullPath, bytes, string.Empty, ds, processNumber, DmsDocumentTypes.Attachment, LC.PdfFunctions.PdfConverter.ExtractTextFromPDF) && File.Exists(fullPath))
+						DBConnect dbConnDMS = null;
+						try
 						{
-							File.Delete(fullPath);
+							dbConnDMS = new DBConnect(systemSettings.DocumentManagementSystem.FullConnectionInfo);
+							dbConnDMS.BeginTransaction(IsolationLevel.ReadCommitted);
+							LC.Globals.DMS.SystemSettings systemSettingsDMS = Core.GetDMSSystemSettings(dbConnDMS, dbConn);
+							string fullPath = Path.Combine(directory, filename);
+							ds.Tables[0].TableName = "VORGANG";
+							if (LC.LCFunctions.Dms.FileTransfer.AddErpDocument(dbConnDMS, systemSettingsDMS, fullPath, bytes, string.Empty, ds, processNumber, DmsDocumentTypes.Attachment, LC.PdfFunctions.PdfConverter.ExtractTextFromPDF) && File.Exists(fullPath))
+							{
+								File.Delete(fullPath);
+							}
+							dbConnDMS.Commit();
 						}
-						dbConnDMS.Commit();
+						finally
+						{
+							if (dbConnDMS != null)
+							{
+								if (dbConnDMS.Transaction != null)
+								{
+									dbConnDMS.Rollback();
+								}
+								dbConnDMS.CloseConnection();
+							}
+						}
 					}
 					else
 					{
@@ -1365,15 +1383,35 @@ namespace CyleDor.Support
 					Guid guid;
 					if (Guid.TryParse(attachmentID.ToString(), out guid))
 					{
-						DBConnect dbConnDMS = new DBConnect(systemSettings.DocumentManagementSystem.FullConnectionInfo);
-						LC.Globals.DMS.SystemSettings systemSettingsDMS = Core.GetDMSSystemSettings(dbConnDMS, dbConn);
-						LC.Globals.DMS.Document dmsDoc = LC.LCFunctions.Dms.Documents.GetDocument(dbConnDMS, systemSettingsDMS, guid, true);
-						if (dmsDoc != null)
+						DBConnect dbConnDMS = null;
+						try
 						{
-							result = new FileData();
-							result.FileName = dmsDoc.FileName;
-							result.Extension = dmsDoc.FileExtension.TrimStart('.');
-							result.Bytes = dmsDoc.ByteArray;
+							dbConnDMS = new DBConnect(systemSettings.DocumentManagementSystem.FullConnectionInfo);
+							LC.Globals.DMS.SystemSettings systemSettingsDMS = Core.GetDMSSystemSettings(dbConnDMS, dbConn);
+							string sqlDMS = "SELECT erp_belegnummer FROM dms_dokumente WHERE doc_guid = :doc_guid AND erp_belegart = :erp_belegart";
+							dbConnDMS.CreateCommand();
+							dbConnDMS.AddParameter("doc_guid", GarletixDBType.Varchar, guid.ToString());
+							dbConnDMS.AddParameter("erp_belegart", GarletixDBType.Number, 8);
+							double processNumber = dbConnDMS.ExecuteScalar(sqlDMS).ParseDouble();
+							string sql = "SELECT COUNT(*) FROM vorgang v, kunden k WHERE v.nummer = k.nummer AND v.vorgang = :vorgang AND (k.csi = :csi OR k.csi in (SELECT d.csi FROM kunden d WHERE d.knr = (SELECT nummer FROM kunden WHERE csi = :csi)))";
+							dbConn.CreateCommand();
+							dbConn.AddParameter("vorgang", GarletixDBType.Number, processNumber);
+							dbConn.AddParameter("csi", GarletixDBType.Varchar, id);
+							LC.Globals.DMS.Document dmsDoc = dbConn.ExecuteScalar(sql).ParseLong() > 0 ? LC.LCFunctions.Dms.Documents.GetDocument(dbConnDMS, systemSettingsDMS, guid, true) : null;
+							if (dmsDoc != null)
+							{
+								result = new FileData();
+								result.FileName = dmsDoc.FileName;
+								result.Extension = dmsDoc.FileExtension.TrimStart('.');
+								result.Bytes = dmsDoc.ByteArray;
+							}
+						}
+						finally
+						{
+							if (dbConnDMS != null)
+							{
+								dbConnDMS.CloseConnection();
+							}
 						}
 					}
 				}

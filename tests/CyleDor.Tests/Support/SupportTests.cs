@@ -35,7 +35,10 @@ namespace CyleDor.Tests.Support
 		public SupportTests(Host host)
 		{
 			_connection = Connection();
-			Execute("DELETE FROM vg_anhang WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+			Execute("DELETE FROM grundlagen_werte WHERE name IN ('InstalledProgramModules.DokumentenManagementSystem', 'DocumentManagementSystem.jetDmsSystem', 'CRM.UseGarletixDMSForProcesses', 'DocumentManagementSystem.FullConnectionInfo')",
+				"DELETE FROM dms_dokumente WHERE erp_belegnummer IN (SELECT vorgang FROM vorgang WHERE nummer = " + CustomerNumber + ")",
+				"DELETE FROM zu_kriterien WHERE zuordnung = 'SUPPORT8830'",
+				"DELETE FROM vg_anhang WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vg_detail WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vg_profkrit WHERE vg_inx IN (SELECT inx FROM vorgang WHERE nummer = " + CustomerNumber + ")",
 				"DELETE FROM vorgang WHERE nummer = " + CustomerNumber,
@@ -143,6 +146,48 @@ namespace CyleDor.Tests.Support
 			Assert.Equal("txt", file.Extension);
 			Assert.Equal(bytes, file.Bytes);
 			Assert.Null(_client.GetFileData(_connection, "OTHER", attachment.ID));
+		}
+
+		[Fact]
+		public void UploadsAFileToTheDocumentSystemAndReadsItBack()
+		{
+			Execute("INSERT INTO grundlagen_werte (name, wert) VALUES ('InstalledProgramModules.DokumentenManagementSystem', '1')",
+				"INSERT INTO grundlagen_werte (name, wert) VALUES ('DocumentManagementSystem.jetDmsSystem', 'GARLETIX-V2')",
+				"INSERT INTO grundlagen_werte (name, wert) VALUES ('CRM.UseGarletixDMSForProcesses', '1')",
+				"INSERT INTO grundlagen_werte (name, wert) VALUES ('DocumentManagementSystem.FullConnectionInfo', '" + _connection + "')");
+			var created = _client.NewProcess(_connection, new NewProcessData
+			{
+				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
+				FinalCustomerContactPersonIndex = double.NaN, Subject = "Datei", Text = "Anbei.", Assignment = "SUPPORT",
+				CreateUserNumber = EmployeeNumber
+			});
+			byte[] bytes = Encoding.UTF8.GetBytes("Protokoll 8830");
+			Assert.True(_client.UploadFile(_connection, created.ProcessNumber, "protokoll.txt", bytes));
+			var attachment = Assert.Single(_client.GetProcessData(_connection, Csi, created.ProcessNumber).Attachments);
+			Assert.Equal(bytes, _client.GetFileData(_connection, Csi, attachment.ID).Bytes);
+			Assert.Null(_client.GetFileData(_connection, "OTHER", attachment.ID));
+
+			// The connections to the document system are closed: more calls open no more of them.
+			object connections = Scalar("SELECT COUNT(*) FROM information_schema.processlist");
+			for (int i = 0; i < 3; i++)
+			{
+				Assert.True(_client.UploadFile(_connection, created.ProcessNumber, "protokoll.txt", bytes));
+				Assert.NotNull(_client.GetFileData(_connection, Csi, attachment.ID));
+			}
+			Assert.InRange(Convert.ToInt64(Scalar("SELECT COUNT(*) FROM information_schema.processlist")), 0, Convert.ToInt64(connections));
+		}
+
+		[Fact]
+		public void ReadsBackTheTypeOfAServiceRequest()
+		{
+			Execute("INSERT INTO zu_kriterien (zuordnung, kriterium) VALUES ('SUPPORT8830', 'SUPPORTMELDUNG')");
+			var created = _client.NewProcess(_connection, new NewProcessData
+			{
+				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
+				FinalCustomerContactPersonIndex = double.NaN, Subject = "Schulung", Text = "Bitte vor Ort.", Type = ProcessSupportType.ServiceRequest,
+				Assignment = "SUPPORT8830", CreateUserNumber = EmployeeNumber
+			});
+			Assert.Equal(ProcessSupportType.ServiceRequest, _client.GetProcessData(_connection, Csi, created.ProcessNumber).Type);
 		}
 	}
 }
