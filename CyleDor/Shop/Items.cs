@@ -2974,7 +2974,7 @@ namespace CyleDor.Shop
                         getItemCriterionValuesRequest.CriterionIndex = itemCriteriaResponseData.Index;
                         
                         getItemCriterionValuesRequest.ItemFilter = new LC.LCFunctions.DTO.Filter.ItemFilter();
-                        getItemCriterionValuesRequest.ItemFilter.ItemIndex = request.Filter.ItemIndex;
+                        getItemCriterionValuesRequest.ItemFilter.ItemIndex = request.Filter?.ItemIndex;
                         
                         var getItemCriterionValuesResponse = ItemCriteriaFunctions.GetItemCriterionValues(getItemCriterionValuesRequest, criterionTranslations);
 

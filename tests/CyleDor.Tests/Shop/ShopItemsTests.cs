@@ -39,7 +39,9 @@ namespace CyleDor.Tests.Shop
 			"delete from artikeltext where artikelnummer like 'SI-%'",
 			"delete from laenderkennzeichen where land = 'SI9'",
 			"delete from artikelstamm_oe where artikelnummer like 'SI-%'",
-			"delete from filialen where nummer in (8860, 8861)"
+			"delete from filialen where nummer in (8860, 8861)",
+			"delete from kritsettings where inx = 886001",
+			"delete from art_profkrit where kritinx = 886001"
 		};
 
 		/// <summary>
@@ -150,6 +152,21 @@ namespace CyleDor.Tests.Shop
 				Guid application = Guid.NewGuid();
 				GetChangesResponse changes = update.GetChanges(new GetChangesRequest { Connection = Connection(), ApplicationID = application });
 				Assert.Contains(changes.UpdateData, x => x.ID == 886001);
+			});
+		}
+
+		/// <summary>
+		/// Criteria asked for without a filter come with the values items have.
+		/// </summary>
+		[Fact]
+		public void GivesCriteriaWithoutFilter()
+		{
+			WithItem((items, update) =>
+			{
+				Execute("insert into kritsettings (inx, kriterium, bezeichnung, suchkategorie) values (886001, 'SI-K', 'Colour', 'SI')",
+					"insert into art_profkrit (artikelinx, kritinx, kriterium, wert) values (886001, 886001, 'SI-K', 'red')");
+				ItemCriterion criterion = items.GetCriteria(new GetCriteriaRequest { Connection = Connection() }).List.Single(x => x.Index == 886001);
+				Assert.Equal(886001, criterion.Values.Single(x => x.Value == "red").ItemIndizes.Single());
 			});
 		}
 
