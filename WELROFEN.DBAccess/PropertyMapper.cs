@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
@@ -6,6 +7,7 @@ using System.Data.SqlClient;
 using System.Data.OracleClient;
 using System.Xml.Serialization;
 using System.Data.Common;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 
@@ -51,31 +53,18 @@ namespace WELROFEN.DBAccess
         }
 
         /// <summary>
-        /// Setters are cached per Target type from the first record seen, so every later reader for
-        /// the same Target must have the same column order and field types; a different query shape
-        /// reuses indexes that may not match.
+        /// Setters are cached per Target type and query shape (the column names and field types in
+        /// their order), so a reader with another column order or other field types gets its own.
         /// </summary>
         private static class Mapper<Target> where Target : class
         {
-            private static readonly object SyncRoot = new object();
-
-            private static Dictionary<int, Action<Target, object>> _Setters = null;
+            private static readonly ConcurrentDictionary<string, Dictionary<int, Action<Target, object>>> _Setters = new ConcurrentDictionary<string, Dictionary<int, Action<Target, object>>>();
 
             public static Dictionary<int, Action<Target, object>> GetSetters(IDataRecord Record)
             {
-                // Double-checked locking builds the setters once; readers after the first build
-                // skip the lock.
-                if (_Setters == null)
-                {
-                    lock (SyncRoot)
-                    {
-                        if (_Setters == null)
-                        {
-                            _Setters = CreateSetters(Record);
-                        }
-                    }
-                }
-                return _Setters;
+                // The setters of a query shape are built once, on the first record of that shape.
+                string shape = string.Join(";", Enumerable.Range(0, Record.FieldCount).Select(idx => Record.GetName(idx) + ":" + Record.GetFieldType(idx)));
+                return _Setters.GetOrAdd(shape, key => CreateSetters(Record));
             }
 
             private static Dictionary<int, Action<Target, object>> CreateSetters(IDataRecord Record)

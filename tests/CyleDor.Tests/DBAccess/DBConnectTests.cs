@@ -76,6 +76,41 @@ namespace CyleDor.Tests.DBAccess
 			}
 		}
 
+		/// <summary>
+		/// Rows of a reader land in the properties of their column names, also when a second query
+		/// reads the same class with its columns in another order.
+		/// </summary>
+		[Fact]
+		public void ReaderRowsLandByColumnNameInEveryQuery()
+		{
+			DBConnect dbConn = null;
+			try
+			{
+				dbConn = new DBConnect(Connection());
+				dbConn.CreateCommand();
+				using (IDataReader reader = dbConn.ExecuteDataReader("SELECT 7 AS nummer, 'Sieben' AS name FROM dual"))
+				{
+					var first = Assert.Single(reader.ToList<DBAccessTestRow>());
+					Assert.Equal(7L, first.Nummer);
+					Assert.Equal("Sieben", first.Name);
+				}
+				dbConn.CreateCommand();
+				using (IDataReader reader = dbConn.ExecuteDataReader("SELECT 'Acht' AS name, 8 AS nummer FROM dual"))
+				{
+					var second = Assert.Single(reader.ToList<DBAccessTestRow>());
+					Assert.Equal(8L, second.Nummer);
+					Assert.Equal("Acht", second.Name);
+				}
+			}
+			finally
+			{
+				if (dbConn != null)
+				{
+					dbConn.CloseConnection();
+				}
+			}
+		}
+
 		[Fact]
 		public void ReadsTheTablesWithTheirColumns()
 		{
