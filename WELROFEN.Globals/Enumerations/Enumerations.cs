@@ -36,7 +36,8 @@ namespace WELROFEN.Globals.Enumerations
         [EnumMember] DeviceManufacturer,
         [EnumMember] Legacy,
         [EnumMember] CRMObjectOrder,
-        [EnumMember] CRMSortation
+        [EnumMember] CRMSortation,
+        [EnumMember] ProcessProfilingCriterion
     }
 }
 

@@ -7,6 +7,8 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using WELROFEN.Globals.Web;
 using WELROFEN.SharedObjects.Global.Main;
+using WELROFEN.SharedObjects.Global.SearchIntern;
+using WELROFEN.SharedObjects.Global.SearchIntern.SearchTypes;
 using WELROFEN.SharedObjects.TC.Export;
 using WELROFEN.SharedObjects.TC.StockManagement.StockTransfer;
 using Xunit;
@@ -70,6 +72,18 @@ namespace CyleDor.Tests.SharedObjects
             var invoice = RoundTrip(new SendInvoiceRequest { InvoiceNumber = 20001, PdfBytes = new byte[] { 37, 80, 68, 70 } });
             Assert.Equal(20001d, invoice.InvoiceNumber);
             Assert.Equal(new byte[] { 37, 80, 68, 70 }, invoice.PdfBytes);
+        }
+
+        /// <summary>
+        /// A search response's hits, typed as the abstract result, come back as the kind of hit
+        /// they were, an item text among them.
+        /// </summary>
+        [Fact]
+        public void SearchHitsCrossTheWireAsTheirKind()
+        {
+            var response = RoundTrip(new SearchResponse { Results = new List<SearchTypeResult> { new ItemText { ItemNumber = "4711" }, new Item { Number = "4712" } } });
+            Assert.Equal("4711", Assert.IsType<ItemText>(response.Results.First()).ItemNumber);
+            Assert.Equal("4712", Assert.IsType<Item>(response.Results.Last()).Number);
         }
 
         private static T RoundTrip<T>(T value)

@@ -11,10 +11,10 @@ namespace WELROFEN.SharedObjects.Global.SearchIntern.SearchTypes {
     public class ProcessProfilingCriterion : SearchTypeResult {
         public ProcessProfilingCriterion() : this(null) { }
         /// <summary>
-        /// Passes SearchType.Task as its tag. Code that switches on SearchType has to match this
-        /// exact value.
+        /// Passes SearchType.ProcessProfilingCriterion as its tag. Code that switches on SearchType
+        /// has to match this exact value.
         /// </summary>
-        public ProcessProfilingCriterion(Dictionary<String, String> values) : base(SearchType.Task, values) {
+        public ProcessProfilingCriterion(Dictionary<String, String> values) : base(SearchType.ProcessProfilingCriterion, values) {
 
         }
         /// <summary>

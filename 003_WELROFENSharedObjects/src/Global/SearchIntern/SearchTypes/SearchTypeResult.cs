@@ -13,6 +13,7 @@ namespace WELROFEN.SharedObjects.Global.SearchIntern.SearchTypes {
     [KnownType(typeof(ContactPerson))]
     [KnownType(typeof(Customer))]
     [KnownType(typeof(Item))]
+    [KnownType(typeof(ItemText))]
     [KnownType(typeof(ItemProfilingCriterion))]
     [KnownType(typeof(Supplier))]
     [KnownType(typeof(GarletixDms))]
