@@ -120,6 +120,7 @@ namespace WELROFEN.SmartMethods
                 if (_tls12)
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                    ftpRequest.EnableSsl = true;
                 }
 
                 if (_usePassive)
@@ -176,6 +177,7 @@ namespace WELROFEN.SmartMethods
                 if (_tls12)
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                    ftpRequest.EnableSsl = true;
                 }
 
                 if (_usePassive)
@@ -245,6 +247,7 @@ namespace WELROFEN.SmartMethods
                     if (_tls12)
                     {
                         ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                        ftpRequest.EnableSsl = true;
                     }
 
                     if (_usePassive)
@@ -321,6 +324,7 @@ namespace WELROFEN.SmartMethods
                     ftpRequest.Credentials = new NetworkCredential(_userName, _password);
                 }
 
+                ftpRequest.EnableSsl = _tls12;
                 ftpRequest.Method = "DELE";
                 var ftpResponse = (FtpWebResponse)ftpRequest.GetResponse();
                 ftpResponse.Close();
@@ -349,6 +353,7 @@ namespace WELROFEN.SmartMethods
                     ftpWebRequest.Credentials = new NetworkCredential(_userName, _password);
                 }
 
+                ftpWebRequest.EnableSsl = _tls12;
                 ftpWebRequest.Method = "RENAME";
                 ftpWebRequest.RenameTo = newFile;
                 FtpWebResponse ftpResponse = (FtpWebResponse)ftpWebRequest.GetResponse();
@@ -403,10 +408,12 @@ namespace WELROFEN.SmartMethods
             if (_tls12)
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+                ftpRequest.EnableSsl = true;
             }
             else if (_tlsUnsecure)
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
+                ftpRequest.EnableSsl = true;
             }
 
             if (_usePassive)
