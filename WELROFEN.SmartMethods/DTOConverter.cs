@@ -359,12 +359,17 @@ namespace WELROFEN.SmartMethods
         foreach (PropertyInfo property in properties)
         {
           string targetColumnName = "";
-          // For the table name "Table1", no attribute lookup takes place and targetColumnName is
-          // set to the upper-cased property name. Nothing is read from the row in that case, so
-          // the DTO keeps its constructor values.
+          // For the table name "Table1", no attribute lookup takes place and the column is the
+          // upper-cased property name, as ToDataSet names it. A property without such a column, or
+          // with DBNull in it, keeps its constructor value.
           if (tableName == "Table1")
           {
             targetColumnName = property.Name.ToUpper();
+            object value = dr.Table.Columns.Contains(targetColumnName) ? dr[targetColumnName] : null;
+            if (value != null && value != DBNull.Value)
+            {
+              SetValue(dto, property, value, null);
+            }
           }
           else
           {
