@@ -33,18 +33,15 @@ namespace WELROFEN.SmartMethods
                 {
                     String inputFileName = Path.GetFileNameWithoutExtension(sourceFileName);
 
-                    ResizeImage(sourceImage,
-                                targetFileName,
-                                overwriteFile,
-                                imageFormat,
-                                width,
-                                height,
-                                xDpi,
-                                yDpi,
-                                keepAspectRatio);
-                    // The return value of the inner call is not checked, so true is returned even
-                    // when the target existed and was not overwritten.
-                    ret = true;
+                    ret = ResizeImage(sourceImage,
+                                      targetFileName,
+                                      overwriteFile,
+                                      imageFormat,
+                                      width,
+                                      height,
+                                      xDpi,
+                                      yDpi,
+                                      keepAspectRatio);
                 }
             }
 
