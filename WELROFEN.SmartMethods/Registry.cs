@@ -135,15 +135,15 @@ namespace WELROFEN.SmartMethods {
 		/// </summary>
 		/// <returns> bool </returns>
 		public static bool GetLocalUserDmsTempDirectory() {
-			// The default is true, unlike the other bool readers, and it applies only when the key
-			// itself is missing.
+			// The default is true, unlike the other bool readers, and it applies when the key or the
+			// value is missing.
 			bool bReturn = true;
 			RegistryKey rkRead = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_DmsRoot);
 			try {
 				if (rkRead != null) {
 					// Values are stored as bool.ToString() text ("True"/"False") by the matching
 					// setter, so they are parsed back from the string.
-					bReturn = Converter.ParseBool( (string)rkRead.GetValue("LocalUserDmsTempDirectory"));
+					bReturn = Converter.ParseBool( (string)rkRead.GetValue("LocalUserDmsTempDirectory", "True"));
 				}
 
 			} finally {
@@ -346,16 +346,15 @@ namespace WELROFEN.SmartMethods {
 		/// </summary>
 		/// <returns> Array mit den eingestellten Styleklassen </returns>
 		public static string[] GetStyle() {
-			// The defaults hold only when the key is missing. Once the key exists, both slots take
-			// GetValue's result, which can be null.
+			// The defaults hold when the key or a value is missing.
 			string[] sReturn = new string[2];
 			sReturn[0] = "TaskCenterDefault";
 			sReturn[1] = "252;252;254";
 			RegistryKey rkRead = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(_TaskCenterRoot);
 			try {
 				if (rkRead != null) {
-					sReturn[0] = (string)rkRead.GetValue("Style");
-					sReturn[1] = (string)rkRead.GetValue("FormBackColor");
+					sReturn[0] = (string)rkRead.GetValue("Style", sReturn[0]);
+					sReturn[1] = (string)rkRead.GetValue("FormBackColor", sReturn[1]);
 				}
 			} finally {
 				if (rkRead != null) { rkRead.Close(); }
