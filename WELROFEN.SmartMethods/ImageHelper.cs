@@ -34,14 +34,14 @@ namespace WELROFEN.SmartMethods
                     String inputFileName = Path.GetFileNameWithoutExtension(sourceFileName);
 
                     ret = ResizeImage(sourceImage,
-                                      targetFileName,
-                                      overwriteFile,
-                                      imageFormat,
-                                      width,
-                                      height,
-                                      xDpi,
-                                      yDpi,
-                                      keepAspectRatio);
+                                targetFileName,
+                                overwriteFile,
+                                imageFormat,
+                                width,
+                                height,
+                                xDpi,
+                                yDpi,
+                                keepAspectRatio);
                 }
             }
 

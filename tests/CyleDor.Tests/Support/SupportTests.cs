@@ -58,6 +58,17 @@ namespace CyleDor.Tests.Support
 		}
 
 		/// <summary>The client's hash of a password: SHA1 of password and salt in hex, ':' and the salt.</summary>
+		/// <summary>A new process of the customer to attach files to.</summary>
+		private NewProcessResult NewFileProcess()
+		{
+			return _client.NewProcess(_connection, new NewProcessData
+			{
+				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
+				FinalCustomerContactPersonIndex = double.NaN, Subject = "Datei", Text = "Anbei.", Assignment = "SUPPORT",
+				CreateUserNumber = EmployeeNumber
+			});
+		}
+
 		private static string Hash(string password, string salt)
 		{
 			using (var sha1 = SHA1.Create())
@@ -130,12 +141,7 @@ namespace CyleDor.Tests.Support
 			if (Directory.Exists(folder))
 				Directory.Delete(folder, true);
 			Execute("UPDATE grundlagen3 SET ok_verzeichnis = '" + folder + "', ordner_kunden = 1");
-			var created = _client.NewProcess(_connection, new NewProcessData
-			{
-				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
-				FinalCustomerContactPersonIndex = double.NaN, Subject = "Datei", Text = "Anbei.", Assignment = "SUPPORT",
-				CreateUserNumber = EmployeeNumber
-			});
+			var created = NewFileProcess();
 			byte[] bytes = Encoding.UTF8.GetBytes("Protokoll 8830");
 			Assert.True(_client.UploadFile(_connection, created.ProcessNumber, "protokoll.txt", bytes));
 			Assert.Throws<FaultException<ExceptionDetail>>(() => _client.UploadFile(_connection, created.ProcessNumber, "setup.exe", bytes));
@@ -155,12 +161,7 @@ namespace CyleDor.Tests.Support
 				"INSERT INTO grundlagen_werte (name, wert) VALUES ('DocumentManagementSystem.jetDmsSystem', 'GARLETIX-V2')",
 				"INSERT INTO grundlagen_werte (name, wert) VALUES ('CRM.UseGarletixDMSForProcesses', '1')",
 				"INSERT INTO grundlagen_werte (name, wert) VALUES ('DocumentManagementSystem.FullConnectionInfo', '" + _connection + "')");
-			var created = _client.NewProcess(_connection, new NewProcessData
-			{
-				ContactPersonIndex = ContactPersonIndex, CustomerNumber = CustomerNumber, FinalCustomerNumber = double.NaN,
-				FinalCustomerContactPersonIndex = double.NaN, Subject = "Datei", Text = "Anbei.", Assignment = "SUPPORT",
-				CreateUserNumber = EmployeeNumber
-			});
+			var created = NewFileProcess();
 			byte[] bytes = Encoding.UTF8.GetBytes("Protokoll 8830");
 			Assert.True(_client.UploadFile(_connection, created.ProcessNumber, "protokoll.txt", bytes));
 			var attachment = Assert.Single(_client.GetProcessData(_connection, Csi, created.ProcessNumber).Attachments);
